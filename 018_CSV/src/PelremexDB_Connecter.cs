@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using DataMods;
 
 namespace 記録公認申請用CSVデータ作成ソフト
 {
