@@ -950,11 +950,12 @@ namespace WindowsFormsApplication1
             this.dgvTargetData.DataSource = this.m_dstTarget.Tables[CS_TABLE_NAME_MERGE];
 
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_1].Width = 20;
-            this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_2].Width = 0;
+            // 幅 0 は最小幅にする（.NET は最小幅に丸めるが、Mono は例外にする）。
+            this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_2].Width = this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_2].MinimumWidth;
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_3].Width = 345;
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_4].Width = 75;
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_5].Width = 100;
-            this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_6].Width = 0;
+            this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_6].Width = this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_6].MinimumWidth;
 
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_1].HeaderText = CS_TABLE_NAME_MERGE_COLUMN_CAPTION_1;
             this.dgvTargetData.Columns[CS_TABLE_NAME_MERGE_COLUMN_2].HeaderText = CS_TABLE_NAME_MERGE_COLUMN_CAPTION_0;
@@ -1071,9 +1072,9 @@ namespace WindowsFormsApplication1
 
             try
             {
-                // With a three-letter pattern, Directory.GetFiles also matches longer extensions,
-                // so ".xlsx" files are listed too. Subfolders are searched as well.
-                strFiles = Directory.GetFiles(this.m_strDirrectory_Selected, "*.xls", SearchOption.AllDirectories);
+                // "*.xls*" lists ".xls" and ".xlsx" files alike (Windows matches them with "*.xls"
+                // too, Mono does not). Subfolders are searched as well.
+                strFiles = Directory.GetFiles(this.m_strDirrectory_Selected, "*.xls*", SearchOption.AllDirectories);
 
                 // DataSet.Clear empties every table in the set, not only the merge table.
                 this.m_dstTarget.Clear();

@@ -14,10 +14,8 @@ using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-using MiteVio.DRADEBEX.CoreGadgets.DataAccessor;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.OuterDeviceControl;
-using MiteVio.DRADEBEX.CoreGadgets.SponsorProfileBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 
 namespace MiteVio.DRADEBEX.CoreGadgets {

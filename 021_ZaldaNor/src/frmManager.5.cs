@@ -8,14 +8,8 @@ using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.IO;
 using ZaldaNor.Properties;
-using nnsConstFile = NansCommonFuncLib.nnsConstFile;
-using nnsCommonFunc = NansCommonFuncLib.nnsCommonFunc;
-using nnsExcelInterface = NansCommonFuncLib.nnsExcelInterface;
 using ZaldaNor.CutomControl;
 using ZaldaNor.UserContorls;
-using nnsIniControl = NansCommonFuncLib.nnsIniControl;
-using nnsIniFileProperty = NansCommonFuncLib.nnsIniFileProperty;
-using MyTreeNode = NansCommonFuncLib.MyTreeNode;
 
 namespace ZaldaNor
 {
@@ -56,7 +50,7 @@ namespace ZaldaNor
         /// <param name="dicParamSectionMap">セクション</param>
         /// <param name="tndParamTargetNode">対象ノード</param>
         /// <returns>TabIndex</returns>
-        private int DispON_Section(int intParamTabIndex, int intParamLocateX, int intParamLocateY, uscBase ubsParamTarget, Dictionary<String, nnsIniControl.nnsPrivateProfileValueMap> dicParamSectionMap, TreeNode tndParamTargetNode)
+        private int DispON_Section(int intParamTabIndex, int intParamLocateX, int intParamLocateY, uscBase ubsParamTarget, Dictionary<String, nnsPrivateProfileValueMap> dicParamSectionMap, TreeNode tndParamTargetNode)
         {
             // The tab index is decremented before it is assigned, and the decremented value is
             // returned so callers can chain calls. For example, passing 10 gives this panel 9 and
@@ -269,7 +263,7 @@ namespace ZaldaNor
                 //-- 機械種別
                 dgvMachineInf.Rows[index].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value = nnsConstFile.CS_MACHINESHUBETSU_NAME_JOUKYOU_KANSHI;
                 //-- 機械種別KB
-                dgvMachineInf.Rows[index].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = (int)nnsConstFile.MachineShubetsuKB.JOUKYOU;
+                dgvMachineInf.Rows[index].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = nnsConstFile.CS_MACHINESHUBETSU_JOUKYOU_KANSHI;
 
                 //-- 接続確認
                 dgvMachineInf.Rows[index].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.DisConnected;

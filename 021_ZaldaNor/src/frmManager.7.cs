@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using ZaldaNor.Class;
 using ZaldaNor.UserContorls;
 
 namespace ZaldaNor {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ZaldaNor.MakeData;
-using ZaldaNor.CommonProcess;
 using ZaldaNor.UserContorls;
 
 namespace ZaldaNor

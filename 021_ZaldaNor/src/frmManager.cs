@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZaldaNor.CutomControl;
-using NansDataAccessor;
 using ZaldaNor.UserContorls;
 using Microsoft.Win32;
 
@@ -160,7 +159,6 @@ namespace ZaldaNor
         private uscSyvoria_Authority m_uslSettings_SyvoriaLocal_AUTH;
 
         //画面コントロール
-        private System.ComponentModel.IContainer components;
         private Panel pnlMain;
         private Panel pnlMenu;
         private Panel pnlSettingInf;
@@ -254,17 +252,10 @@ namespace ZaldaNor
         private List<uscBase> m_lstControls = new List<uscBase>();
 
         /// <summary>
-        /// 件数監視
-        /// </summary>
-        private static StatusMonitorForPrint m_Monitor;
-
-        /// <summary>
         /// プログレスバーのステータスを反映させます
         /// </summary>
         internal static int SetTotalProgress
         {
-            // m_Monitor is static, and setting this property before it has been assigned throws a
-            // NullReferenceException.
             set { m_Monitor.TotalProgress = value; }
         }
 

@@ -3,6 +3,9 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using welvolorConstFile = ZaldaNor.nnsConstFile;
+using welvolorPrivateProfileValue = ZaldaNor.nnsPrivateProfileValue;
+using welvolorCommonFunc = ZaldaNor.nnsCommonFunc;
 
 namespace ZaldaNor
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZaldaNor
 {
@@ -226,7 +227,7 @@ namespace ZaldaNor
             // prompt.
             m_Application.ActiveWorkbook.SaveAs(
                 strParamFileName,
-                Type.Missing,
+                xlfParamFormat,
                 Type.Missing,
                 Type.Missing,
                 Type.Missing,
@@ -572,7 +573,7 @@ namespace ZaldaNor
             // leave one behind.
             if (m_ActiveWorkSheet != null)
             {
-                Marshal.ReleaseComObject(m_ActiveWorkSheet);
+                ReleaseComObject(m_ActiveWorkSheet);
                 m_ActiveWorkSheet = null;
             }
 
@@ -1292,8 +1293,9 @@ namespace ZaldaNor
         /// <param name="objParamSouce">COMオブジェクト</param>
         private void ReleaseComObject(object objParamSouce)
         {
-            // Null is skipped so Dispose can run on a controller that never opened Excel.
-            if (objParamSouce != null)
+            // Null is skipped so Dispose can run on a controller that never opened Excel; an
+            // object that is no COM wrapper (the Excel stand-in) has nothing to release.
+            if (objParamSouce != null && Marshal.IsComObject(objParamSouce))
             {
                 Marshal.ReleaseComObject(objParamSouce);
             }

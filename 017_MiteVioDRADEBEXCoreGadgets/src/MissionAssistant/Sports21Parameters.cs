@@ -27,6 +27,10 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant {
         /// 秒読み開始により記録された状態を表す値です。
         /// </summary>
         Byou = 5,
+        /// <summary>
+        /// 未定義の記録方法を、修正処理を施さずにそのまま扱う値です（<see cref="ReturnAsIs"/>と同じ）。
+        /// </summary>
+        Forward = ReturnAsIs,
     }
 
     /// <summary>
@@ -41,5 +45,11 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant {
         /// ゼロ時計時に観測された計測データを記録に採用し強制的に記録として扱います。
         /// </summary>
         ForceConverting = 1,
+        /// <summary>
+        /// 記録なし・ゼロを空欄で表示します（<see cref="ToEmpty"/>と同じ）。
+        /// </summary>
+        Booleligible = ToEmpty,
+        Invisible = ToEmpty,
+        FormAsBlank = ToEmpty,
     }
 }

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.IO;
 
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.CoreGadgets.PageDefinition;
 
 namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
      /// <summary>

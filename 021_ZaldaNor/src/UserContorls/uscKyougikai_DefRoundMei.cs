@@ -16,8 +16,8 @@ namespace ZaldaNor.UserContorls
             // Clears every text box and resets its status before the section and root names are
             // set, so the panel starts empty until SetValue loads the stored values.
             this.IniDataToControl(this.Controls);
-            this.SectionName = ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI;
-            this.RootNodeName = ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
+            this.SectionName = ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI;
+            this.RootNodeName = ZaldaNor.nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
         }
 
         /// <summary>
@@ -27,8 +27,8 @@ namespace ZaldaNor.UserContorls
         {
             this.InitializeComponent();
             this.IniDataToControl(this.Controls);
-            this.SectionName = ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI;
-            this.RootNodeName = ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
+            this.SectionName = ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI;
+            this.RootNodeName = ZaldaNor.nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
         }
         #region IF処理
 
@@ -69,13 +69,13 @@ namespace ZaldaNor.UserContorls
             // Writes only the "_New" boxes into the section's entries; the read-only boxes keep
             // the loaded value for comparison. The section and each key must already be in the
             // dictionary, or the lookup throws.
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_1).Value = this.txtRoundCount_1_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_2).Value = this.txtRoundCount_2_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_3).Value = this.txtRoundCount_3_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_4).Value = this.txtRoundCount_4_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_5).Value = this.txtRoundCount_5_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_6).Value = this.txtRoundCount_6_New.Value;
-            dcyParamTarget[nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_T).Value = this.txtRoundCount_T_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_1).Value = this.txtRoundCount_1_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_2).Value = this.txtRoundCount_2_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_3).Value = this.txtRoundCount_3_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_4).Value = this.txtRoundCount_4_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_5).Value = this.txtRoundCount_5_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_6).Value = this.txtRoundCount_6_New.Value;
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_T).Value = this.txtRoundCount_T_New.Value;
             // Runs after the values are stored, so the boxes show their initial font once the
             // edits are saved.
             this.SetInitialisedFont(this.Controls);
@@ -135,33 +135,33 @@ namespace ZaldaNor.UserContorls
 
             string strDispDataValue = string.Empty;
             //ラウンド名１
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_1).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_1).Value;
             // The same stored value fills both boxes, so an unedited row writes back exactly what
             // was loaded. Each value is one comma-separated list, with one name per round.
             this.txtRoundCount_1.SetValue(strDispDataValue);
             this.txtRoundCount_1_New.SetValue(strDispDataValue);
             //ラウンド名２
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_2).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_2).Value;
             this.txtRoundCount_2.SetValue(strDispDataValue);
             this.txtRoundCount_2_New.SetValue(strDispDataValue);
             //ラウンド名３
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_3).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_3).Value;
             this.txtRoundCount_3.SetValue(strDispDataValue);
             this.txtRoundCount_3_New.SetValue(strDispDataValue);
             //ラウンド名４
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_4).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_4).Value;
             this.txtRoundCount_4.SetValue(strDispDataValue);
             this.txtRoundCount_4_New.SetValue(strDispDataValue);
             //ラウンド名５
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_5).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_5).Value;
             this.txtRoundCount_5.SetValue(strDispDataValue);
             this.txtRoundCount_5_New.SetValue(strDispDataValue);
             //ラウンド名６
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_6).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_6).Value;
             this.txtRoundCount_6.SetValue(strDispDataValue);
             this.txtRoundCount_6_New.SetValue(strDispDataValue);
             //ラウンド名Ｔ
-            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_T).Value;
+            strDispDataValue = dcyParamTarget[ZaldaNor.nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].GetValue(ZaldaNor.nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DEFROUNDMEI_ROUNDCOUNT_T).Value;
             this.txtRoundCount_T.SetValue(strDispDataValue);
             this.txtRoundCount_T_New.SetValue(strDispDataValue);
 

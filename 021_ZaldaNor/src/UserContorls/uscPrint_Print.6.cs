@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using nns.common.controls;
 using ZaldaNor.CutomControl;
 
 namespace ZaldaNor.UserContorls

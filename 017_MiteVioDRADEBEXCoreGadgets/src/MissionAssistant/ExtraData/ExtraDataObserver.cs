@@ -122,7 +122,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 					{
 						if ( !string.IsNullOrEmpty( this.targetTablet ) )
 						{
-							DataAccessClient.Evaluate( new SQL_DEL1901( new SQL_DEL1901Parameters()
+							DataAccessClient.Evaluate( new SQL_DEL1901( new SQL_DEL1901Parameters() )
 							{
 								Parameters =
 								{
@@ -130,30 +130,30 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 									TYPENO = (int) this.targetDataType,
 									TABLETMEI = this.targetTablet
 								}
-							} ) );
+							} );
 						}
 						else
 						{
-							DataAccessClient.Evaluate( new SQL_DEL1903( new SQL_DEL1903Parameters()
+							DataAccessClient.Evaluate( new SQL_DEL1903( new SQL_DEL1903Parameters() )
 							{
 								Parameters =
 								{
 									TAIKAINO = (int) CompetitionBundler.Current.Number,
 									TYPENO = (int) this.targetDataType
 								}
-							} ) );
+							} );
 						}
 					}
 					else
 					{
-						DataAccessClient.Evaluate( new SQL_DEL1900( new SQL_DEL1900Parameters()
+						DataAccessClient.Evaluate( new SQL_DEL1900( new SQL_DEL1900Parameters() )
 						{
 							Parameters =
 							{
 								TAIKAINO = (int) CompetitionBundler.Current.Number,
 								TYPENO = (int) this.targetDataType
 							}
-						} ) );
+						} );
 					}
 				}
 
@@ -186,14 +186,14 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 					{
 						// Rows are marked printed only after every listener has returned without
 						// throwing.
-						DataAccessClient.Evaluate( new SQL_UPD1902( new SQL_UPD1902Parameters()
+						DataAccessClient.Evaluate( new SQL_UPD1902( new SQL_UPD1902Parameters() )
 						{
 							Parameters =
 							{
 								PRINTNO = detail.PrintNo,
 								STATUS = 1
 							}
-						} ) );
+						} );
 					}
 				}
 				catch ( Exception ex )
@@ -225,7 +225,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 					{
 						if ( this.targetTablet != null )
 						{
-							rows = DataAccessClient.Evaluate( new SQL_UPD1900( new SQL_UPD1900Parameters()
+							rows = DataAccessClient.Evaluate( new SQL_UPD1900( new SQL_UPD1900Parameters() )
 							{
 								Parameters =
 								{
@@ -234,11 +234,11 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 									TABLETMEI = this.targetTablet,
 									TYPENO = (int) this.targetDataType
 								}
-							} ) );
+							} );
 						}
 						else
 						{
-							rows = DataAccessClient.Evaluate( new SQL_UPD1901( new SQL_UPD1901Parameters()
+							rows = DataAccessClient.Evaluate( new SQL_UPD1901( new SQL_UPD1901Parameters() )
 							{
 								Parameters =
 								{
@@ -246,12 +246,12 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 									STATUS_CND = 0,
 									TYPENO = (int) this.targetDataType
 								}
-							} ) );
+							} );
 						}
 					}
 					else
 					{
-						rows = DataAccessClient.Evaluate( new SQL_UPD1901( new SQL_UPD1901Parameters()
+						rows = DataAccessClient.Evaluate( new SQL_UPD1901( new SQL_UPD1901Parameters() )
 						{
 							Parameters =
 							{
@@ -259,7 +259,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 								STATUS_CND = 0,
 								TYPENO = (int) this.targetDataType
 							}
-						} ) );
+						} );
 					}
 
 					if ( rows > 0 )

@@ -47,6 +47,16 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage {
     }
 
     /// <summary>
+    /// 拡張画像の要求の処理状態（STATUS列）を表す値の型です。
+    /// </summary>
+    public enum ExtraImageStatus {
+        /// <summary>
+        /// 変換がまだ開始されていない状態を表します（オブザーバーの取得対象）。
+        /// </summary>
+        ConversionNotStarted = 0,
+    }
+
+    /// <summary>
     /// ContextDataが通知を出力する場合を表す為の値です。
     /// </summary>
     public delegate void ObserverNoticeEventHandler( ContextData data );

@@ -3,6 +3,7 @@ using System.Text;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using System.IO;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 
 namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage
 {

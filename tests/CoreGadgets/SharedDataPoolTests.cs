@@ -1,0 +1,40 @@
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
+using Xunit;
+
+namespace Tests.CoreGadgets
+{
+    /// <summary>
+    /// The page-to-page shared data of 017: one entry per unordered, case-insensitive id pair,
+    /// a volatile area read once and an eternal one that keeps its values.
+    /// </summary>
+    public class SharedDataPoolTests
+    {
+        [Fact]
+        public void VolatileValueIsReadOnce_EternalValueStays()
+        {
+            SharedData sender = SharedDataPool.GetSharedData("TST00100", "TST00200");
+            sender.Volatilly["NEXTPAGEID"] = "CM01700";
+            sender.Eternally["TAIKAINO"] = 3;
+
+            // The receiving page asks with the ids the other way round and in another case.
+            SharedData receiver = SharedDataPool.GetSharedData("tst00200", "tst00100");
+            Assert.True(receiver.Volatilly.HasValidValue("NEXTPAGEID"));
+            Assert.Equal("CM01700", receiver.Volatilly["NEXTPAGEID"]);
+            Assert.Null(receiver.Volatilly["NEXTPAGEID"]);
+            Assert.False(sender.Volatilly.ContainsKey("NEXTPAGEID"));
+
+            Assert.Equal(3, receiver.Eternally["TAIKAINO"]);
+            Assert.Equal(3, receiver.Eternally["TAIKAINO"]);
+        }
+
+        [Fact]
+        public void RootPairsWithAnyPage_EmptyIdsShareNothing()
+        {
+            SharedDataPool.GetSharedData("TST00300", "Root").Eternally["PasswordSource"] = "Menu";
+            Assert.Equal("Menu", SharedDataPool.GetRootSharedData().Eternally["PasswordSource"]);
+            Assert.Equal("Menu", SharedDataPool.GetSharedData("root", "TST00400").Eternally["PasswordSource"]);
+
+            Assert.False(SharedDataPool.GetSharedData("TST00300", "").Eternally.ContainsKey("PasswordSource"));
+        }
+    }
+}
