@@ -12,7 +12,7 @@ namespace 記録公認申請用CSVデータ作成ソフト
     /// </summary>
     static class Program
     {
-        static int Main(string[] args)
+        internal static int Main(string[] args)
         {
             if (args.Length < 2)
             {

@@ -9,7 +9,7 @@ namespace SYVORIADataBase復元バックアップツール
     /// </summary>
     static class Program
     {
-        static int Main(string[] args)
+        internal static int Main(string[] args)
         {
             if (args.Length < 2)
             {

@@ -36,7 +36,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public bool Interactive { get; set; }
+        public bool Interactive { private get; set; }
 
         public bool DisplayAlerts { get; set; }
 
@@ -78,7 +78,7 @@ namespace Microsoft.Office.Interop.Excel
             }
             string strFolder = ScreenFolder;
             Directory.CreateDirectory(strFolder);
-            foreach (Workbook wkb in m_Workbooks)
+            foreach (Workbook wkb in m_Workbooks.Books)
             {
                 wkb.WriteTo(Path.Combine(strFolder, wkb.FileNameWithExtension));
             }

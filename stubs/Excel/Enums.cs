@@ -16,14 +16,10 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlHAlign
     {
         xlHAlignGeneral = 1,
-        xlHAlignLeft = -4131,
-        xlHAlignCenter = -4108,
-        xlHAlignRight = -4152,
     }
 
     public enum XlVAlign
     {
-        xlVAlignTop = -4160,
         xlVAlignCenter = -4108,
         xlVAlignBottom = -4107,
     }

@@ -17,7 +17,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Size
         {
-            get { return m_Range.FirstStyle.GetFont(m_Range.Book).FontHeightInPoints; }
             set
             {
                 double dblSize = Convert.ToDouble(value);
@@ -27,7 +26,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Bold
         {
-            get { return m_Range.FirstStyle.GetFont(m_Range.Book).IsBold; }
             set
             {
                 bool blnBold = Convert.ToBoolean(value);
@@ -37,7 +35,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Italic
         {
-            get { return m_Range.FirstStyle.GetFont(m_Range.Book).IsItalic; }
             set
             {
                 bool blnItalic = Convert.ToBoolean(value);
@@ -48,8 +45,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Interior
     {
-        private const int CS_XL_COLOR_INDEX_NONE = -4142;
-
         private readonly Range m_Range;
 
         internal Interior(Range rngParent)
@@ -59,11 +54,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object ColorIndex
         {
-            get
-            {
-                ICellStyle style = m_Range.FirstStyle;
-                return style.FillPattern == FillPattern.NoFill ? CS_XL_COLOR_INDEX_NONE : style.FillForegroundColor - 7;
-            }
             set
             {
                 int intColorIndex = Convert.ToInt32(value);
@@ -118,7 +108,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object LineStyle
         {
-            get { return ToExcel(CurrentStyle, out XlBorderWeight weight); }
             set
             {
                 ToExcel(CurrentStyle, out XlBorderWeight weight);
@@ -128,11 +117,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Weight
         {
-            get
-            {
-                ToExcel(CurrentStyle, out XlBorderWeight weight);
-                return weight;
-            }
             set
             {
                 XlLineStyle lineStyle = ToExcel(CurrentStyle, out XlBorderWeight weight);
@@ -146,7 +130,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object ColorIndex
         {
-            get { return (int)CurrentColor - 7; }
             set
             {
                 int intColorIndex = Convert.ToInt32(value);
@@ -175,21 +158,6 @@ namespace Microsoft.Office.Interop.Excel
                     case Side.Top: return style.BorderTop;
                     case Side.Right: return style.BorderRight;
                     default: return style.BorderBottom;
-                }
-            }
-        }
-
-        private short CurrentColor
-        {
-            get
-            {
-                ICellStyle style = m_Range.FirstStyle;
-                switch (SideOf(m_Index))
-                {
-                    case Side.Left: return style.LeftBorderColor;
-                    case Side.Top: return style.TopBorderColor;
-                    case Side.Right: return style.RightBorderColor;
-                    default: return style.BottomBorderColor;
                 }
             }
         }

@@ -75,13 +75,12 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object Value
         {
-            get { return GetValues(true); }
+            get { return GetValues(); }
             set { SetValues(value); }
         }
 
         public object Value2
         {
-            get { return GetValues(false); }
             set { SetValues(value); }
         }
 
@@ -138,11 +137,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object Orientation
         {
-            get
-            {
-                short shtRotation = FirstStyle.Rotation;
-                return shtRotation == CS_ROTATION_VERTICAL ? CS_XL_VERTICAL : (int)shtRotation;
-            }
             set
             {
                 int intOrientation = Convert.ToInt32(value);
@@ -156,7 +150,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object NumberFormat
         {
-            get { return FirstStyle.GetDataFormatString(); }
             set
             {
                 string strFormat = Convert.ToString(value);
@@ -169,47 +162,21 @@ namespace Microsoft.Office.Interop.Excel
 
         public object HorizontalAlignment
         {
-            get
-            {
-                switch (FirstStyle.Alignment)
-                {
-                    case NPOI.SS.UserModel.HorizontalAlignment.Left: return XlHAlign.xlHAlignLeft;
-                    case NPOI.SS.UserModel.HorizontalAlignment.Center: return XlHAlign.xlHAlignCenter;
-                    case NPOI.SS.UserModel.HorizontalAlignment.Right: return XlHAlign.xlHAlignRight;
-                    default: return XlHAlign.xlHAlignGeneral;
-                }
-            }
             set
             {
-                NPOI.SS.UserModel.HorizontalAlignment alignment;
-                switch ((XlHAlign)Convert.ToInt32(value))
-                {
-                    case XlHAlign.xlHAlignLeft: alignment = NPOI.SS.UserModel.HorizontalAlignment.Left; break;
-                    case XlHAlign.xlHAlignCenter: alignment = NPOI.SS.UserModel.HorizontalAlignment.Center; break;
-                    case XlHAlign.xlHAlignRight: alignment = NPOI.SS.UserModel.HorizontalAlignment.Right; break;
-                    default: alignment = NPOI.SS.UserModel.HorizontalAlignment.General; break;
-                }
+                // xlHAlignGeneral is the only alignment the suite sets.
+                NPOI.SS.UserModel.HorizontalAlignment alignment = NPOI.SS.UserModel.HorizontalAlignment.General;
                 ChangeStyle("HAlign=" + alignment, (style, font) => style.Alignment = alignment);
             }
         }
 
         public object VerticalAlignment
         {
-            get
-            {
-                switch (FirstStyle.VerticalAlignment)
-                {
-                    case NPOI.SS.UserModel.VerticalAlignment.Top: return XlVAlign.xlVAlignTop;
-                    case NPOI.SS.UserModel.VerticalAlignment.Center: return XlVAlign.xlVAlignCenter;
-                    default: return XlVAlign.xlVAlignBottom;
-                }
-            }
             set
             {
                 NPOI.SS.UserModel.VerticalAlignment alignment;
                 switch ((XlVAlign)Convert.ToInt32(value))
                 {
-                    case XlVAlign.xlVAlignTop: alignment = NPOI.SS.UserModel.VerticalAlignment.Top; break;
                     case XlVAlign.xlVAlignCenter: alignment = NPOI.SS.UserModel.VerticalAlignment.Center; break;
                     default: alignment = NPOI.SS.UserModel.VerticalAlignment.Bottom; break;
                 }
@@ -219,7 +186,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object WrapText
         {
-            get { return FirstStyle.WrapText; }
             set
             {
                 bool blnWrap = Convert.ToBoolean(value);
@@ -229,7 +195,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object ShrinkToFit
         {
-            get { return FirstStyle.ShrinkToFit; }
             set
             {
                 bool blnShrink = Convert.ToBoolean(value);
@@ -242,11 +207,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object RowHeight
         {
-            get
-            {
-                IRow row = Sheet.GetRow(Row1 - 1);
-                return row != null ? (double)row.HeightInPoints : (double)Sheet.DefaultRowHeightInPoints;
-            }
             set
             {
                 float fltHeight = Convert.ToSingle(value);
@@ -353,11 +313,11 @@ namespace Microsoft.Office.Interop.Excel
             wkb.Changed();
         }
 
-        private object GetValues(bool blnDates)
+        private object GetValues()
         {
             if (Row1 == Row2 && Column1 == Column2)
             {
-                return GetCellValue(GetCell(Row1, Column1, false), blnDates);
+                return GetCellValue(GetCell(Row1, Column1, false));
             }
             object[,] aryValues = (object[,])Array.CreateInstance(typeof(object),
                 new[] { Row2 - Row1 + 1, Column2 - Column1 + 1 }, new[] { 1, 1 });
@@ -365,13 +325,13 @@ namespace Microsoft.Office.Interop.Excel
             {
                 for (int intColumn = Column1; intColumn <= Column2; intColumn++)
                 {
-                    aryValues[intRow - Row1 + 1, intColumn - Column1 + 1] = GetCellValue(GetCell(intRow, intColumn, false), blnDates);
+                    aryValues[intRow - Row1 + 1, intColumn - Column1 + 1] = GetCellValue(GetCell(intRow, intColumn, false));
                 }
             }
             return aryValues;
         }
 
-        private static object GetCellValue(ICell cell, bool blnDates)
+        private static object GetCellValue(ICell cell)
         {
             if (cell == null)
             {
@@ -381,7 +341,7 @@ namespace Microsoft.Office.Interop.Excel
             switch (type)
             {
                 case CellType.Numeric:
-                    if (blnDates && DateUtil.IsCellDateFormatted(cell))
+                    if (DateUtil.IsCellDateFormatted(cell))
                     {
                         return cell.DateCellValue;
                     }

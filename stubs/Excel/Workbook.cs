@@ -66,7 +66,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return Wrap(Book.GetSheetAt(Book.ActiveSheetIndex)); }
         }
 
-        public bool Saved { get; set; }
+        public bool Saved { private get; set; }
 
         public void Activate()
         {
@@ -197,23 +197,13 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// A 1-based index or a sheet name.
+        /// A 1-based index.
         /// </summary>
         public object this[object Index]
         {
             get
             {
                 IWorkbook book = m_Workbook.Book;
-                string strName = Index as string;
-                if (strName != null)
-                {
-                    int intFound = book.GetSheetIndex(strName);
-                    if (intFound < 0)
-                    {
-                        throw new COMException("Sheet not found: " + strName);
-                    }
-                    return m_Workbook.Wrap(book.GetSheetAt(intFound));
-                }
                 int intIndex = Convert.ToInt32(Index);
                 if (intIndex < 1 || intIndex > book.NumberOfSheets)
                 {

@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (no Excel on this machine): the workbooks of one
 // application; a workbook is an NPOI HSSF (.xls) or XSSF (.xlsx) workbook.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -10,7 +9,7 @@ using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Workbooks : IEnumerable
+    public class Workbooks
     {
         private readonly Application m_Application;
         private readonly List<Workbook> m_Books = new List<Workbook>();
@@ -29,7 +28,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// A 1-based index, a workbook name or a workbook of this collection.
+        /// A 1-based index or a workbook of this collection.
         /// </summary>
         public Workbook this[object Index]
         {
@@ -39,18 +38,6 @@ namespace Microsoft.Office.Interop.Excel
                 if (wkb != null && m_Books.Contains(wkb))
                 {
                     return wkb;
-                }
-                string strName = Index as string;
-                if (strName != null)
-                {
-                    foreach (Workbook wkbItem in m_Books)
-                    {
-                        if (string.Equals(wkbItem.Name, strName, StringComparison.OrdinalIgnoreCase))
-                        {
-                            return wkbItem;
-                        }
-                    }
-                    throw new COMException("Workbook not found: " + strName);
                 }
                 int intIndex = Convert.ToInt32(Index);
                 if (intIndex < 1 || intIndex > m_Books.Count)
@@ -99,9 +86,9 @@ namespace Microsoft.Office.Interop.Excel
             Active = null;
         }
 
-        public IEnumerator GetEnumerator()
+        internal List<Workbook> Books
         {
-            return new List<Workbook>(m_Books).GetEnumerator();
+            get { return m_Books; }
         }
 
         private Workbook AddBook(Workbook wkb)

@@ -125,6 +125,8 @@ BEGIN
     CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = public.tsql_boolne);
   END IF;
 END $$;
+-- BIT columns are boolean: 0/1 literals are assigned to them as SQL Server does
+UPDATE pg_catalog.pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype AND castcontext = 'e';
 CREATE OR REPLACE FUNCTION public.object_id(text) RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT c.oid::integer FROM pg_class c
   WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v')
@@ -132,6 +134,7 @@ CREATE OR REPLACE FUNCTION public.object_id(text) RETURNS integer LANGUAGE sql S
 CREATE OR REPLACE FUNCTION public.object_id(text, text) RETURNS integer LANGUAGE sql STABLE AS $$ SELECT public.object_id($1) $$;
 CREATE OR REPLACE FUNCTION public.db_id(text) RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT oid::integer FROM pg_database WHERE datname = CASE WHEN lower($1) = 'master' THEN 'postgres' ELSE lower($1) END $$;
+CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE sql VOLATILE AS $$ SELECT lastval()::numeric $$;
 CREATE OR REPLACE FUNCTION public.db_name() RETURNS text LANGUAGE sql STABLE AS $$ SELECT current_database() $$;
 CREATE OR REPLACE VIEW sys.sysobjects AS
   SELECT c.oid::integer AS id, coalesce(n.name, c.relname)::varchar(128) AS name,
@@ -321,11 +324,14 @@ CREATE OR REPLACE VIEW sys.syscolumns AS
             return Convert.ToInt64(cmd.ExecuteScalar());
         }
 
+        // UTF-8 whatever the cluster's locale; C collation (binary order)
+        const string CreateOptions = " TEMPLATE template0 ENCODING 'UTF8' LC_COLLATE 'C' LC_CTYPE 'C'";
+
         public static void CreateDatabase(string db)
         {
             string pgDb = PgDbName(db);
             if (Exists(pgDb)) throw new TsqlException(1801, "Database '" + db + "' already exists. Choose a different database name.");
-            Maintenance("CREATE DATABASE " + Translator.QuoteIdent(pgDb));
+            Maintenance("CREATE DATABASE " + Translator.QuoteIdent(pgDb) + CreateOptions);
             Prepared.TryRemove(pgDb, out _);
             SpellCache.TryRemove(pgDb, out _);
             Open(db).Dispose();
@@ -429,7 +435,7 @@ CREATE OR REPLACE VIEW sys.syscolumns AS
                     throw new TsqlException(3101, "Exclusive access could not be obtained because the database is in use.");
                 Maintenance("DROP DATABASE " + Translator.QuoteIdent(pgDb) + " WITH (FORCE)");
             }
-            Maintenance("CREATE DATABASE " + Translator.QuoteIdent(pgDb));
+            Maintenance("CREATE DATABASE " + Translator.QuoteIdent(pgDb) + CreateOptions);
             Prepared.TryRemove(pgDb, out _);
             SpellCache.TryRemove(pgDb, out _);
             SingleUser.TryRemove(pgDb, out _);

@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -18,7 +19,6 @@ namespace SqlServerStandIn
     {
         readonly TcpClient _client;
         readonly TdsChannel _ch;
-        readonly int _spid;
         NpgsqlConnection _pg;
         string _db;              // database name as the client spelled it
         bool _inTran;
@@ -29,11 +29,16 @@ namespace SqlServerStandIn
         public Session(TcpClient client, int spid)
         {
             _client = client;
-            _ch = new TdsChannel(client.GetStream());
-            _spid = spid;
+            _ch = new TdsChannel(client.GetStream(), spid);
         }
 
-        public void Run()
+        // Requests are read by a reader thread, so that an attention (cancel) arriving while a statement runs
+        // cancels the PostgreSQL command at once; every attention gets exactly one DONE with the ATTN flag.
+        readonly System.Collections.Concurrent.BlockingCollection<TdsMessage> _inbox = new System.Collections.Concurrent.BlockingCollection<TdsMessage>();
+        int _attnPending;
+        volatile NpgsqlCommand _running;
+
+        void ReadLoop()
         {
             try
             {
@@ -41,6 +46,26 @@ namespace SqlServerStandIn
                 {
                     var m = _ch.Read();
                     if (m == null) break;
+                    if (m.Type == PacketType.Attention)
+                    {
+                        Interlocked.Exchange(ref _attnPending, 1);
+                        Log("attention" + (_running != null ? ": cancelling the running statement" : ""));
+                        try { _running?.Cancel(); } catch (Exception e) { Log("cancel: " + e.Message); }
+                    }
+                    _inbox.Add(m);
+                }
+            }
+            catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException) { }
+            finally { _inbox.CompleteAdding(); }
+        }
+
+        public void Run()
+        {
+            new Thread(ReadLoop) { IsBackground = true }.Start();
+            try
+            {
+                foreach (var m in _inbox.GetConsumingEnumerable())
+                {
                     var w = new TokenWriter();
                     switch (m.Type)
                     {
@@ -58,8 +83,17 @@ namespace SqlServerStandIn
                             break;
                         case PacketType.Rpc: ResetIfAsked(m); Rpc(m.Data, w); break;
                         case PacketType.TransMgr: ResetIfAsked(m); TransMgr(m.Data, w); break;
-                        case PacketType.Attention: w.Done(0xFD, TokenWriter.DoneAttn, 0, 0); break;
+                        case PacketType.Attention:
+                            if (Interlocked.Exchange(ref _attnPending, 0) == 0) continue;   // already answered
+                            w.Done(0xFD, TokenWriter.DoneAttn, 0, 0);
+                            break;
                         default: continue;
+                    }
+                    if (m.Type != PacketType.Attention && Interlocked.Exchange(ref _attnPending, 0) == 1)
+                    {
+                        // cancelled while running: the output so far is dropped, the attention is acknowledged
+                        w = new TokenWriter();
+                        w.Done(0xFD, TokenWriter.DoneAttn, 0, 0);
                     }
                     _ch.Write(PacketType.Result, w.ToArray());
                 }
@@ -361,12 +395,22 @@ namespace SqlServerStandIn
                     EnsureConnection();
                     savepoint = _inTran && !IsTranControl(stmt);
                     if (savepoint) Exec("SAVEPOINT tsql_stmt");
-                    bool stop = RunStatement(stmt, binder, w, doneToken);
+                    bool stop;
+                    try { stop = RunStatement(stmt, binder, w, doneToken); }
+                    catch (Exception e) when (!_inTran && Broken(e))
+                    {
+                        // the PostgreSQL session was ended (ALTER DATABASE .. SINGLE_USER, DROP, RESTORE): open a new one
+                        Log("reconnecting: " + e.Message);
+                        OpenDatabase(_db);
+                        stop = RunStatement(stmt, binder, w, doneToken);
+                    }
+                    _running = null;
                     if (savepoint && _inTran) Exec("RELEASE SAVEPOINT tsql_stmt");
                     if (stop) break;
                 }
                 catch (Exception e)
                 {
+                    _running = null;
                     Log("error: " + e.Message);
                     if (savepoint && _inTran) TryExec("ROLLBACK TO SAVEPOINT tsql_stmt");
                     WriteError(w, e);
@@ -375,6 +419,13 @@ namespace SqlServerStandIn
                 }
             }
             return true;
+        }
+
+        bool Broken(Exception e)
+        {
+            if (e is PostgresException pe) return pe.SqlState.StartsWith("57P") || pe.SqlState.StartsWith("08");
+            if (e is NpgsqlException) return _pg == null || _pg.FullState != ConnectionState.Open || e.InnerException is IOException || e.InnerException is SocketException;
+            return false;
         }
 
         static bool IsTranControl(List<Tok> stmt)
@@ -592,10 +643,18 @@ namespace SqlServerStandIn
             using var cmd = new NpgsqlCommand(pgsql, _pg);
             foreach (var v in binder.Ordered) cmd.Parameters.Add(ToPgParam(v));
             var behavior = _fmtOnly ? CommandBehavior.SchemaOnly : CommandBehavior.Default;
+            _running = cmd;
+            if (Volatile.Read(ref _attnPending) == 1) throw new TsqlException(0, "Operation cancelled by user.");
             using var reader = cmd.ExecuteReader(behavior);
             if (reader.FieldCount > 0)
             {
                 var names = isSelect ? Translator.OutputNames(sig) : null;
+                if (names != null && names.Count(n => n == null) == 1 && names.Count <= reader.FieldCount)
+                {
+                    // one '*': it stands for the columns left over
+                    int star = names.IndexOf(null);
+                    names.InsertRange(star, Enumerable.Repeat<string>(null, reader.FieldCount - names.Count));
+                }
                 if (names != null && names.Count != reader.FieldCount) names = null;
                 var wordSpell = new Dictionary<string, string>();
                 foreach (var t in sig) if (t.IsName || t.K == TK.Str) { var k = Translator.LowerAscii(t.V); if (!wordSpell.ContainsKey(k)) wordSpell[k] = t.V; }
@@ -604,10 +663,10 @@ namespace SqlServerStandIn
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
                     string pgName = reader.GetName(i);
-                    string name = names != null ? names[i] : Engine.Spell(_pg, pgName, wordSpell);
+                    string name = names != null && names[i] != null ? names[i] : pgName == "?column?" ? "" : Engine.Spell(_pg, pgName, wordSpell);
                     var ft = reader.GetFieldType(i);
                     var c = new ResultColumn { Name = name, Kind = KindOf(ft) };
-                    if (c.Kind == ColKind.Decimal) c.Scale = (byte)Math.Min(28, schema[i].NumericScale ?? 255);
+                    if (c.Kind == ColKind.Decimal) c.Scale = schema[i].NumericScale is int ns && ns >= 0 && ns < 28 && schema[i].NumericPrecision is int np && np > 0 ? (byte)ns : (byte)255;
                     cols.Add(c);
                 }
                 var rows = new List<object[]>();
@@ -632,7 +691,7 @@ namespace SqlServerStandIn
                     int idx = cols.IndexOf(c);
                     int sc = 0;
                     foreach (var rw in rows) if (rw[idx] is decimal dv) sc = Math.Max(sc, (decimal.GetBits(dv)[3] >> 16) & 0xFF);
-                    c.Scale = (byte)sc;
+                    c.Scale = (byte)Math.Min(sc, 27);
                 }
                 RowWriter.ColMetadata(w, cols);
                 foreach (var rw in rows) RowWriter.Row(w, cols, rw);
@@ -691,6 +750,7 @@ namespace SqlServerStandIn
                     "23505" => 2627,
                     "23502" => 515,
                     "22P02" => 245,
+                    "22001" => 8152,
                     "22003" => 8115,
                     "22012" => 8134,
                     "40001" => 1205,

@@ -29,8 +29,9 @@ namespace SqlServerStandIn
         readonly Stream _s;
         public int PacketSize = 4096;
         byte _packetId;
+        readonly int _spid;
 
-        public TdsChannel(Stream s) { _s = s; }
+        public TdsChannel(Stream s, int spid) { _s = s; _spid = spid; }
 
         void ReadExact(byte[] buf, int off, int count)
         {
@@ -77,6 +78,8 @@ namespace SqlServerStandIn
                 pkt[1] = (byte)(last ? 1 : 0);
                 pkt[2] = (byte)((n + 8) >> 8);
                 pkt[3] = (byte)(n + 8);
+                pkt[4] = (byte)(_spid >> 8);
+                pkt[5] = (byte)_spid;
                 pkt[6] = ++_packetId;
                 Buffer.BlockCopy(data, off, pkt, 8, n);
                 _s.Write(pkt, 0, pkt.Length);
@@ -393,14 +396,14 @@ namespace SqlServerStandIn
                         int max = r.U16();
                         return max == 0xFFFF ? ReadPlp(r) : ReadUs(r);
                     }
-                case 0x63: case 0x23: case 0x22: // NTEXT, TEXT, IMAGE
+                case 0x63: case 0x23: case 0x22: // NTEXT, TEXT, IMAGE (in RPC: max length, collation, then a 4-byte length and the data)
                     {
                         r.I32();
-                        if (t != 0x22) r.Bytes(5);
-                        int tlen = r.U8(); if (tlen == 0) return null; r.Bytes(tlen); r.Bytes(8);
-                        int n = r.I32(); var data = r.Bytes(n);
+                        byte[] coll = t != 0x22 ? r.Bytes(5) : null;
+                        int n = r.I32(); if (n < 0) return null;
+                        var data = r.Bytes(n);
                         if (t == 0x63) return Encoding.Unicode.GetString(data);
-                        if (t == 0x23) return Encoding.GetEncoding(932).GetString(data);
+                        if (t == 0x23) return Encoding.GetEncoding(CodePage(coll)).GetString(data);
                         return data;
                     }
                 default:

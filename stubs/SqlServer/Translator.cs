@@ -130,16 +130,15 @@ namespace SqlServerStandIn
             var result = new List<List<Tok>>();
             var cur = new List<Tok>();
             int depth = 0;
-            string first = null;
+            string first = null, secondWord = null;
             bool sawSet = false, sawSelect = false;
             Tok prev = null;
-            bool caseDepth = false;
             int caseLevel = 0;
             void Flush()
             {
                 if (cur.Any(t => t.Sig)) result.Add(cur);
                 cur = new List<Tok>();
-                first = null; sawSet = false; sawSelect = false; caseLevel = 0;
+                first = null; secondWord = null; sawSet = false; sawSelect = false; caseLevel = 0;
             }
             for (int i = 0; i < toks.Count; i++)
             {
@@ -160,7 +159,7 @@ namespace SqlServerStandIn
                     else switch (w)
                         {
                             case "SET":
-                                starts = !((first == "UPDATE" || first == "ALTER") && !sawSet);
+                                starts = !((first == "UPDATE" || (first == "ALTER" && secondWord == "DATABASE")) && !sawSet);
                                 break;
                             case "SELECT":
                                 starts = !(prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.IsOp("(")))
@@ -177,13 +176,14 @@ namespace SqlServerStandIn
                                 starts = !(prev != null && prev.Is("WITH"));
                                 break;
                             case "ALTER":
-                                starts = true;
+                                starts = first != "ALTER";   // ALTER TABLE .. ALTER COLUMN
                                 break;
                             case "BEGIN":
                                 starts = first != "BEGIN";
                                 break;
                         }
                     if (starts) Flush();
+                    if (first != null && secondWord == null) secondWord = w;
                     if (first == null)
                     {
                         first = w;
@@ -251,7 +251,7 @@ namespace SqlServerStandIn
         static readonly HashSet<string> NotAliasBefore = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "SELECT","DISTINCT","THEN","ELSE","WHEN","AND","OR","NOT","IN","IS","LIKE","CASE","TOP","ALL","BETWEEN",
-            "ESCAPE","PERCENT","ON","WHERE","BY","SET","VALUES","RETURN","FROM","AS","EXISTS","ANY","SOME","NULL_"
+            "ESCAPE","PERCENT","ON","WHERE","BY","SET","VALUES","RETURN","FROM","AS","EXISTS","ANY","SOME"
         };
         static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -267,9 +267,6 @@ namespace SqlServerStandIn
 
         public static string QuoteIdent(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
         public static string QuoteLit(string s) => "'" + s.Replace("'", "''") + "'";
-
-        /// <summary>Name as PostgreSQL stores an unquoted identifier (ASCII letters folded to lower case).</summary>
-        public static string PgName(Tok t) => t.K == TK.QIdent ? LowerAscii(t.V) : LowerAscii(t.V);
 
         public static List<Tok> Sig(List<Tok> toks) => toks.Where(t => t.Sig).ToList();
 
@@ -299,11 +296,12 @@ namespace SqlServerStandIn
                 bool prevEndsExpr = (p.K == TK.Word && !NotAliasBefore.Contains(p.V)) || p.K == TK.QIdent || p.K == TK.Num || p.K == TK.Str || p.IsOp(")");
                 bool nextEnds = nx == null || nx.IsOp(",") || nx.Is("FROM") || nx.IsOp(")") || nx.Is("INTO") || nx.Is("UNION") || nx.Is("ORDER") || nx.Is("WHERE");
                 if (t.K == TK.QIdent && (p.IsOp(".") || (nx != null && nx.IsOp(".")))) continue;
+                if (p.K == TK.Num && i > 1 && sig[i - 2].Is("TOP")) continue;   // SELECT TOP 1 'x'
                 if (prevAs || (prevEndsExpr && nextEnds)) t.Alias = true;
             }
         }
 
-        /// <summary>Result column names of a SELECT as SQL Server names them; null when the list holds '*'.</summary>
+        /// <summary>Result column names of a SELECT as SQL Server names them; a '*' item stands as null.</summary>
         public static List<string> OutputNames(List<Tok> sig)
         {
             int start = -1, depth = 0;
@@ -347,7 +345,7 @@ namespace SqlServerStandIn
             foreach (var it in items)
             {
                 var last = it[it.Count - 1];
-                if (last.IsOp("*")) return null;
+                if (last.IsOp("*")) { names.Add(null); continue; }
                 if (it.Count >= 2 && it[it.Count - 2].Is("AS")) { names.Add(NameOf(last)); continue; }
                 if (it.Count >= 3 && it[1].IsOp("=") && it[0].IsName) { names.Add(it[0].V); continue; }
                 if (it.Count == 1 && last.IsName) { names.Add(last.V); continue; }
@@ -363,7 +361,7 @@ namespace SqlServerStandIn
             return names;
         }
 
-        static string NameOf(Tok t) => t.K == TK.Word ? t.V : t.V;
+        static string NameOf(Tok t) => t.V;
 
         /// <summary>Maps a T-SQL type (tokens from index i) to PostgreSQL; returns the index after the type.</summary>
         public static int MapType(List<Tok> sig, int i, StringBuilder sb, out string tsqlType)
@@ -415,7 +413,7 @@ namespace SqlServerStandIn
             return j;
         }
 
-        /// <summary>Translates one DML/query statement. names: column spellings learned from the statement.</summary>
+        /// <summary>Translates one DML/query statement; @names become positional parameters of the binder.</summary>
         public static string Translate(List<Tok> stmt, ParamBinder binder)
         {
             var sig = Sig(stmt);
@@ -541,7 +539,8 @@ namespace SqlServerStandIn
                         int close = Match(sig, i + 1, to);
                         var inner = new StringBuilder();
                         Emit(sig, i + 2, close, ctx, inner);
-                        sb.Append(w == "COUNT" ? " CAST(count(" + inner + ") AS integer)" : " tsql_sum(sum(" + inner + "))");
+                        if (close + 1 < to && sig[close + 1].Is("OVER")) sb.Append(" " + t.Raw + "(" + inner + ")");
+                        else sb.Append(w == "COUNT" ? " CAST(count(" + inner + ") AS integer)" : " tsql_sum(sum(" + inner + "))");
                         i = close + 1;
                         continue;
                     }

@@ -7,6 +7,9 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
 port=${SQLSERVER_STANDIN_PORT:-1433}
+# one run at a time (several callers may start it together)
+exec 9>/tmp/sqlserver-standin-start.lock
+flock 9
 
 # PostgreSQL 15 (Debian package postgresql)
 if ! pg_isready -q -h 127.0.0.1 -p 5432; then
@@ -25,7 +28,7 @@ mcs -nologo -r:System.Data -out:"$here/loader/bin/LoadSchema.exe" "$here/loader/
 
 up() { (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; }
 if ! up; then
-  nohup dotnet "$here/bin/Release/net10.0/SqlServerStandIn.dll" >>/tmp/sqlserver-standin.log 2>&1 &
+  nohup dotnet "$here/bin/Release/net10.0/SqlServerStandIn.dll" >>/tmp/sqlserver-standin.log 2>&1 9>&- &
   echo $! >/tmp/sqlserver-standin.pid
   for i in $(seq 1 60); do up && break; sleep 0.5; done
   up || { echo "SQL Server stand-in did not start (see /tmp/sqlserver-standin.log)"; exit 1; }

@@ -14,7 +14,8 @@ namespace ExcelMerge
 {
     /// <summary>
     /// 帳票マージツール (001): the form is driven as a user would (folder, ticks, order, options,
-    /// merge button); message boxes and the folder dialog are answered as they come up.
+    /// merge button); message boxes, the folder dialog and the save dialog are answered as they
+    /// come up.
     /// </summary>
     public class ExcelMergeTests : IDisposable
     {
@@ -36,9 +37,9 @@ namespace ExcelMerge
 
                 driver.Tick(2, false);
                 driver.MoveDown(0);
-                driver.Merge();
+                driver.Merge(Path.Combine(strDir, "記録"));
 
-                Assert.Equal(new[] { "実行確認", "終了確認" }, driver.Captions);
+                Assert.Equal(new[] { "実行確認", "保存するファイル名を入力してください", "終了確認" }, driver.Captions);
             }
             List<string[]> lstSheets = ReadBook(Path.Combine(strDir, "記録.xls"));
             Assert.Equal(new[] { "B見出し1", "B見出し2", "A見出し1", "A見出し2" }, lstSheets.Select(s => s[0]));
@@ -48,7 +49,7 @@ namespace ExcelMerge
         [Fact]
         public void SheetNameOptionKeepsSourceNamesAndNumbersRepeatsInXlsx()
         {
-            string strDir = MakeFolder("集計", "A_記録.xls", "B_記録.xlsx");
+            string strDir = MakeFolder("集計");
             // Both files hold a sheet named "共通".
             using (IWorkbook book = new HSSFWorkbook())
             {
@@ -65,7 +66,7 @@ namespace ExcelMerge
                 driver.SelectFolder(strDir);
                 driver.Check("chkSheetNameTypeCell", false);
                 driver.Check("chkExtension", true);
-                driver.Merge();
+                driver.Merge(Path.Combine(strDir, "集計"));
             }
             Assert.False(File.Exists(Path.Combine(strDir, "集計.xls")));
             List<string[]> lstSheets = ReadBook(Path.Combine(strDir, "集計.xlsx"));
@@ -77,20 +78,19 @@ namespace ExcelMerge
         public void MergeOntoTickedFileOfSameNameIsRefused()
         {
             string strDir = MakeFolder("記録", "A_記録.xls", "B_記録.xlsx");
+            string strTicked = Path.Combine(strDir, "A_記録.xls");
+            byte[] aryBefore = File.ReadAllBytes(strTicked);
             using (FormDriver driver = new FormDriver())
             {
                 driver.SelectFolder(strDir);
-                driver.Merge();
-                DateTime dtmWritten = File.GetLastWriteTimeUtc(Path.Combine(strDir, "記録.xls"));
+                driver.SaveName = Path.Combine(strDir, "A_記録");
+                driver.Click("btnMerge");
+                driver.WaitFor("マージ処理事前チェック");
 
-                // 更新: the merged book is now listed and ticked like the others.
-                driver.Click("btnReflesh");
-
-                Assert.Contains("記録.xls", driver.ListedFiles());
-                Assert.Equal("マージ処理事前チェック", driver.Captions.Last());
-                Assert.False(driver.Control<Button>("btnMerge").Enabled);
-                Assert.Equal(dtmWritten, File.GetLastWriteTimeUtc(Path.Combine(strDir, "記録.xls")));
+                Assert.DoesNotContain("終了確認", driver.Captions);
             }
+            Assert.Equal(aryBefore, File.ReadAllBytes(strTicked));
+            Assert.Equal(2, Directory.GetFiles(strDir).Length);
         }
 
         /// <summary>
@@ -154,17 +154,19 @@ namespace ExcelMerge
         {
             private readonly frmExcelMarge m_Form = new frmExcelMarge();
             private readonly Timer m_Timer = new Timer { Interval = 50 };
+            private readonly HashSet<Form> m_Answered = new HashSet<Form>();
 
             internal FormDriver()
             {
                 m_Timer.Tick += (sender, e) =>
                 {
+                    m_Answered.RemoveWhere(frm => !frm.Visible);
                     foreach (Form frmDialog in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (frmDialog != m_Form && frmDialog.Visible)
+                        if (frmDialog != m_Form && frmDialog.Visible && m_Answered.Add(frmDialog))
                         {
                             Captions.Add(frmDialog.Text);
-                            frmDialog.DialogResult = frmDialog.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.OK;
+                            Answer(frmDialog);
                         }
                     }
                 };
@@ -174,6 +176,11 @@ namespace ExcelMerge
             }
 
             internal List<string> Captions { get; } = new List<string>();
+
+            /// <summary>
+            /// The name typed into the save dialog (a full path, without extension).
+            /// </summary>
+            internal string SaveName { get; set; }
 
             internal T Control<T>(string strName)
             {
@@ -225,19 +232,52 @@ namespace ExcelMerge
             }
 
             /// <summary>
-            /// 保存ファイル名は選択フォルダ名とする, then マージ処理; waits for the worker to end.
+            /// マージ処理, saving under the name given; waits for the worker to end.
             /// </summary>
-            internal void Merge()
+            internal void Merge(string strSaveName)
             {
-                Check("chkIsAutoMergeFileName", true);
+                SaveName = strSaveName;
                 Click("btnMerge");
+                WaitFor("終了確認");
+            }
+
+            internal void WaitFor(string strCaption)
+            {
                 DateTime dtmLimit = DateTime.Now.AddSeconds(60);
-                while (!Captions.Contains("終了確認") && DateTime.Now < dtmLimit)
+                while (!Captions.Contains(strCaption) && DateTime.Now < dtmLimit)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
-                Assert.Contains("終了確認", Captions);
+                Assert.Contains(strCaption, Captions);
+            }
+
+            /// <summary>
+            /// Message boxes: Yes (or OK). The save dialog: SaveName typed, Save pressed. Other
+            /// dialogs (the folder dialog): OK.
+            /// </summary>
+            private void Answer(Form frmDialog)
+            {
+                List<Control> lstControls = new List<Control>();
+                for (int i = 0; i < lstControls.Count + 1; i++)
+                {
+                    foreach (Control ctl in (i == 0 ? frmDialog : lstControls[i - 1]).Controls) { lstControls.Add(ctl); }
+                }
+                Button btnSave = lstControls.OfType<Button>().FirstOrDefault(btn => btn.Text == "Save");
+                if (frmDialog.GetType().Name.Contains("MessageBox"))
+                {
+                    frmDialog.DialogResult = DialogResult.Yes;
+                }
+                else if (btnSave != null)
+                {
+                    lstControls.OfType<ComboBox>().First(cmb => cmb.GetType() == typeof(ComboBox) && !cmb.Text.Contains("EXEL")).Text = SaveName;
+                    // Later, not inside the tick: Save may open a message box of its own.
+                    frmDialog.BeginInvoke(new Action(btnSave.PerformClick));
+                }
+                else
+                {
+                    frmDialog.DialogResult = DialogResult.OK;
+                }
             }
 
             public void Dispose()

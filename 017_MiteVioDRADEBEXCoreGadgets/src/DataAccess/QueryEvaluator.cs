@@ -148,7 +148,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess
 	/// <summary>
 	/// 行オブジェクト（SQL_xxxxUnit）を返す評価子の基底クラスです。
 	/// 行オブジェクトの各プロパティには同名の列（大文字小文字の区別なし）の値が入り、
-	/// DB の NULL は int では int.MinValue、decimal では decimal.MinValue、参照型では null になります。
+	/// DB の NULL は int では int.MinValue、decimal では decimal.MinValue、string では空文字列、その他の参照型では null になります。
 	/// </summary>
 	public abstract class QueryEvaluator<TParameters, TUnit> : QueryEvaluator<TParameters>, IEnumerable<TUnit>
 		where TParameters : class, new()
@@ -206,6 +206,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess
 			{
 				if (propertyType == typeof(int)) return int.MinValue;
 				if (propertyType == typeof(decimal)) return decimal.MinValue;
+				// 行は DataChunk にも渡され、その文字列変換は null を受け付けない
+				if (propertyType == typeof(string)) return string.Empty;
 				return propertyType.IsValueType && Nullable.GetUnderlyingType(propertyType) == null ? Activator.CreateInstance(propertyType) : null;
 			}
 			Type type = Nullable.GetUnderlyingType(propertyType) ?? propertyType;

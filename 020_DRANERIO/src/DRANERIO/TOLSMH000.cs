@@ -16,6 +16,16 @@ namespace DRANERIO.DRANERIO
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 即時描画（メッセージループ開始前に呼ばれる）
+        /// Mono ではウィンドウの表示・描画イベントがメッセージループ無しでは処理されないため、先に処理する
+        /// </summary>
+        public override void Refresh()
+        {
+            Application.DoEvents();
+            base.Refresh();
+        }
+
         private void InitializeComponent()
         {
             this.lblTitle = new Label();

@@ -735,7 +735,7 @@ namespace ZaldaNor.UserContorls
       // has its two entries before any value is loaded.
       this.InitializeComponent();
       IniDataToControl(this.Controls);
-      // Here the menu section is used. The bool constructor uses the DB section instead.
+      // Here the menu section is used, as in the other constructors.
       base.SectionName = nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU;
       base.RootNodeName = System.IO.Path.GetFileNameWithoutExtension(nnsConstFile.CS_INI_FILE_NAME_SYVORIA);
     }
@@ -746,8 +746,7 @@ namespace ZaldaNor.UserContorls
     {
       this.InitializeComponent();
       IniDataToControl(this.Controls);
-      // This constructor reads the DB section, not the menu section.
-      base.SectionName = nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_DB;
+      base.SectionName = nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU;
       base.RootNodeName = System.IO.Path.GetFileNameWithoutExtension(nnsConstFile.CS_INI_FILE_NAME_SYVORIA);
       // Local mode changes only the root node file name; the section stays the same.
       if (blnParamIsLocalMode)

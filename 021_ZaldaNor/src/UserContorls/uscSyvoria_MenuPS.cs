@@ -133,6 +133,8 @@ namespace ZaldaNor.UserContorls
                 txtNew.Font = new System.Drawing.Font("MS UI Gothic", 11F);
                 txtNew.ForeColor = System.Drawing.SystemColors.WindowText;
                 txtNew.ImeMode = ImeMode.Disable;
+                // 空のパスワードは「パスワードなし」（017 IndexPage.Authorize）なので未入力は可
+                txtNew.IsEmptyError = false;
                 txtNew.Location = new System.Drawing.Point(300, intTop);
                 txtNew.MaxLength = 32;
                 txtNew.Name = "txt" + strKey + "_New";

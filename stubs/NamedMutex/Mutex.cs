@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace DRANERIO
 {
-    public sealed class Mutex
+    internal sealed class Mutex
     {
         private const int O_RDWR = 2, O_CREAT = 0x40;
         private const int LOCK_EX = 2, LOCK_NB = 4, LOCK_UN = 8;

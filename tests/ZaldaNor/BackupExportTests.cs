@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+using ZaldaNor;
+using ZaldaNor.CutomControl;
+
+namespace ZaldaNorTests
+{
+    /// <summary>
+    /// Backup and restore of the managed machines (Manegement\bak\yyyyMMdd_HHmmss), and the
+    /// export of every machine's settings to Excel workbooks through the template.
+    /// </summary>
+    [Collection(ManagerScreen.COLLECTION)]
+    public class BackupExportTests
+    {
+        private static void Register(ManagerScreen screen, string name)
+        {
+            ManagerScreen.Answering(() => screen.Click("btnNew"), dialog =>
+            {
+                ManagerScreen.Field<cclTextBox>(dialog, "txtMachineName").Text = name;
+                ManagerScreen.Field<Button>(dialog, "btnOK").PerformClick();
+            });
+        }
+
+        private static string Backup(ManagerScreen screen)
+        {
+            string[] before = Directory.GetDirectories(Path.Combine(screen.Manegement, "bak"));
+            ManagerScreen.Answering(() => screen.Invoke("tsmMachineInf_Backup_Click"), ManagerScreen.Press(DialogResult.OK));
+            string[] after = Directory.GetDirectories(Path.Combine(screen.Manegement, "bak"));
+            Assert.Equal(before.Length + 1, after.Length);
+            Array.Sort(after);
+            return after[after.Length - 1];
+        }
+
+        [Fact]
+        public void BackupCopiesEveryMachineAndTheListIntoADatedFolder()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                Register(screen, "PC01");
+                string bak = Backup(screen);
+
+                Assert.Matches(@"^\d{8}_\d{6}$", Path.GetFileName(bak));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(screen.Manegement, "MachineList.csv")), File.ReadAllBytes(Path.Combine(bak, "MachineList.csv")));
+                foreach (string ini in Directory.GetFiles(Path.Combine(screen.Manegement, "PC01")))
+                {
+                    Assert.Equal(File.ReadAllBytes(ini), File.ReadAllBytes(Path.Combine(bak, "PC01", Path.GetFileName(ini))));
+                }
+            }
+        }
+
+        [Fact]
+        public void RestoreBringsBackTheChosenBackupAndBacksUpTheCurrentState()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                Register(screen, "PC01");
+                string bak = Backup(screen);
+                string list = screen.MachineList();
+                byte[] syvoria = File.ReadAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini"));
+
+                // Changes after the backup: a second machine, and another value in PC01's file.
+                Register(screen, "PC02");
+                File.WriteAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini"), ManagerScreen.SJIS.GetBytes("[Menu]\r\nWatch=0\r\n"));
+                Thread.Sleep(1100); // the backup taken by the restore gets its own second
+
+                ManagerScreen.Answering(() => screen.Invoke("tsmMachineInf_Restore_Click"), dialog =>
+                {
+                    screen.Get<FolderBrowserDialog>("fbdRestore").SelectedPath = bak;
+                    dialog.DialogResult = DialogResult.OK;
+                });
+
+                Assert.Equal(list, screen.MachineList());
+                Assert.Equal(syvoria, File.ReadAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini")));
+                Assert.False(Directory.Exists(Path.Combine(screen.Manegement, "PC02")));
+                Assert.Equal(1, screen.Get<DataGridView>("dgvMachineInf").Rows.Count);
+                // The state before the restore is kept as a backup of its own.
+                Assert.Equal(2, Directory.GetDirectories(Path.Combine(screen.Manegement, "bak")).Length);
+            }
+        }
+
+        [Fact]
+        public void ExportAllWritesOneWorkbookPerMachineWithItsSettings()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                string template = Path.Combine("Templates", "Manegement", "NANS設定ファイル.xlsx");
+                Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
+                Register(screen, "PC01");
+
+                // The template is found from the working folder, which the program starts in.
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = screen.Root;
+                try
+                {
+                    // The folder dialog is confirmed as it opens (on Manegement\bak); the progress
+                    // monitor closes by itself.
+                    ManagerScreen.Answering(() => screen.Invoke("tsmOutputExecuteAll_Click"), ManagerScreen.Press(DialogResult.OK), monitor => { });
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                }
+
+                string book = Path.Combine(screen.Manegement, "bak", "PC01", "PC01.xlsx");
+                using (var stream = File.OpenRead(book))
+                {
+                    IWorkbook workbook = new XSSFWorkbook(stream);
+                    ISheet system = workbook.GetSheetAt(0);
+                    Assert.Equal("端末名：PC01", system.GetRow(3).GetCell(1).StringCellValue);
+                    Assert.Equal(4, workbook.NumberOfSheets); // the local sheet is only for Local mode
+                    bool found = false;
+                    foreach (IRow row in system)
+                    {
+                        foreach (ICell cell in row)
+                        {
+                            found |= cell.CellType == CellType.String && cell.StringCellValue == "(local)";
+                        }
+                    }
+                    Assert.True(found, "the DB server of PC01's SYVORIA.ini is on the system sheet");
+                }
+            }
+        }
+    }
+}

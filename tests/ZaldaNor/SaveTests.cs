@@ -1,0 +1,63 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using ZaldaNor;
+using ZaldaNor.CutomControl;
+using ZaldaNor.UserContorls;
+
+namespace ZaldaNorTests
+{
+    /// <summary>
+    /// Saving the settings of this PC (Local mode): the input check runs first, and only the
+    /// values the user changed are written back to the Shift-JIS INI file.
+    /// </summary>
+    [Collection(ManagerScreen.COLLECTION)]
+    public class SaveTests
+    {
+        // Shows the [DBSetting] page of SYVORIA.ini and returns its new server box.
+        private static cclTextBox ServerBox(ManagerScreen screen, out uscBase page)
+        {
+            TreeView tree = screen.Get<TreeView>("trvIniInf");
+            tree.SelectedNode = tree.Nodes["SYVORIA"].Nodes["DBSetting"];
+            Application.DoEvents();
+            page = screen.Get<uscBase>("m_uslSettings_Syvoria_DB");
+            return ManagerScreen.Field<cclTextBox>(page, "txtIPAddr_New");
+        }
+
+        [Fact]
+        public void SaveWithAnEmptyRequiredValueIsRefusedAndMarksTheSection()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Local))
+            {
+                string path = Path.Combine(screen.Settings, "SYVORIA.ini");
+                byte[] before = File.ReadAllBytes(path);
+                uscBase page;
+                ServerBox(screen, out page).Text = "";
+
+                var seen = ManagerScreen.Answering(() => screen.Click("btnSave"), ManagerScreen.Press(DialogResult.OK));
+
+                Assert.Contains(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_SYVORIA), seen[0]);
+                Assert.Equal(1, seen.Count);
+                Assert.Equal(nnsConstFile.CS_RGB_FAILED, page.SectionNode.BackColor);
+                Assert.Equal(before, File.ReadAllBytes(path));
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheChangedValueAndKeepsTheRest()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Local))
+            {
+                string path = Path.Combine(screen.Settings, "SYVORIA.ini");
+                string before = ManagerScreen.SJIS.GetString(File.ReadAllBytes(path));
+                uscBase page;
+                ServerBox(screen, out page).Text = "myserver";
+
+                ManagerScreen.Answering(() => screen.Click("btnSave"), ManagerScreen.Press(DialogResult.Yes), ManagerScreen.Press(DialogResult.OK));
+
+                Assert.Contains("Server=(local)\r\n", before);
+                Assert.Equal(before.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
+            }
+        }
+    }
+}
