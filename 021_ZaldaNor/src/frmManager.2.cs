@@ -699,8 +699,8 @@ namespace ZaldaNor
                             sbRowdata.Append("\t");
                         }
                         // Every cell value, including the lamp image column, is written with
-                        // ToString.
-                        sbRowdata.Append(dgvRow.Cells[dgvCol.Index].Value.ToString());
+                        // ToString; a cell never set (the own-PC mark of other rows) is empty.
+                        sbRowdata.Append(Convert.ToString(dgvRow.Cells[dgvCol.Index].Value));
                     }
                     sbAll.AppendLine(sbRowdata.ToString());
                 }

@@ -21,13 +21,14 @@ if [ -z "$SQLSERVER_STANDIN_PG" ]; then
   su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'postgres'\"" >/dev/null
 fi
 
-# the stand-in (a .NET 10 program) and the loader (Mono)
-dotnet build "$here/SqlServer.csproj" -c Release -v q -nologo >/dev/null
+# the loader (Mono) and the stand-in (a .NET 10 program, built only when it is not running: a build
+# would overwrite the files of the running one)
 mkdir -p "$here/loader/bin"
 mcs -nologo -r:System.Data -out:"$here/loader/bin/LoadSchema.exe" "$here/loader/LoadSchema.cs"
 
 up() { (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; }
 if ! up; then
+  dotnet build "$here/SqlServer.csproj" -c Release -v q -nologo >/dev/null
   nohup dotnet "$here/bin/Release/net10.0/SqlServerStandIn.dll" >>/tmp/sqlserver-standin.log 2>&1 9>&- &
   echo $! >/tmp/sqlserver-standin.pid
   for i in $(seq 1 60); do up && break; sleep 0.5; done

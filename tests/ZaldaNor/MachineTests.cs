@@ -127,5 +127,23 @@ namespace ZaldaNorTests
                 Assert.Equal("PC01,状況監視用,0,,\r\nPC02,状況監視用,0,,", screen.MachineList());
             }
         }
+
+        [Fact]
+        public void CtrlShiftHCopiesTheListAsTabSeparatedLines()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                Register(screen, "PC01", "memo");
+                Register(screen, "PC02", "");
+                var keyDown = typeof(frmManager).GetMethod("dgvMachineInf_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                keyDown.Invoke(screen.Form, new object[] { screen.Form, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H) });
+
+                string[] lines = Clipboard.GetText().Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("\tPC01\t状況監視用\t0\t", lines[1]);
+                Assert.EndsWith("\tmemo", lines[1]);
+                Assert.StartsWith("\tPC02\t", lines[2]);
+            }
+        }
 }
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZaldaNor;
@@ -59,5 +60,38 @@ namespace ZaldaNorTests
                 Assert.Equal(before.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
             }
         }
-    }
+    
+        [Fact]
+        public void SaveAfterOpeningEveryPageWritesOnlyTheChangedFile()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Local))
+            {
+                var before = new System.Collections.Generic.Dictionary<string, byte[]>();
+                foreach (string ini in Directory.GetFiles(screen.Settings))
+                {
+                    before[ini] = File.ReadAllBytes(ini);
+                }
+                // Every file node shows all pages of its file.
+                TreeView tree = screen.Get<TreeView>("trvIniInf");
+                foreach (TreeNode file in tree.Nodes)
+                {
+                    tree.SelectedNode = file;
+                    Application.DoEvents();
+                }
+                uscBase page;
+                ServerBox(screen, out page).Text = "myserver";
+
+                ManagerScreen.Answering(() => screen.Click("btnSave"), ManagerScreen.Press(DialogResult.Yes), ManagerScreen.Press(DialogResult.OK));
+
+                foreach (var file in before)
+                {
+                    if (Path.GetFileName(file.Key) != "SYVORIA.ini")
+                    {
+                        Assert.True(file.Value.SequenceEqual(File.ReadAllBytes(file.Key)), file.Key);
+                    }
+                }
+                Assert.Contains("Server=myserver\r\n", ManagerScreen.SJIS.GetString(File.ReadAllBytes(Path.Combine(screen.Settings, "SYVORIA.ini"))));
+            }
+        }
+}
 }

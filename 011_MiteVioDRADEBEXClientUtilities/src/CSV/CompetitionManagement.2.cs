@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using MiteVio.DRADEBEX.ClientUtilities.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
@@ -80,7 +79,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 				string buffer;
 				if (blD)
 				{
-					LogSender.SendTraceLog(TraceType.Info, "競技 CSV入力処理開始（英字対応フォーマット）");
+					LogSender.SendTraceLog(TraceType.Information, "競技 CSV入力処理開始（英字対応フォーマット）");
 					List<int> listAthleticEventExte = new List<int>();
 					// ＤＢ競技名拡張取得
 					SQL_SEL0265 sql026501 = new SQL_SEL0265(new SQL_SEL0265Parameters());
@@ -326,7 +325,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 				{
 					// Runs the delete keyed only by the meet number before any row is read. The
 					// English-name branch has no such step and works row by row.
-					LogSender.SendTraceLog(TraceType.Info, "競技 CSV入力処理開始（旧フォーマット）");
+					LogSender.SendTraceLog(TraceType.Information, "競技 CSV入力処理開始（旧フォーマット）");
 					// 競技登録
 					SQL_DEL190a sql190a = new SQL_DEL190a(new SQL_DEL190aParameters());
 					sql190a.Parameters.TAIKAINO = ctdExecCompetitionNo;

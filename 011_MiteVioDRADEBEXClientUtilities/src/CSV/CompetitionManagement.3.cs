@@ -10,7 +10,6 @@ using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.LibAccessor.ClientUtilities;
 
 #endregion
 
@@ -73,7 +72,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 
                 if (isEnglish)
                 {
-                    LogSender.SendTraceLog(TraceType.CM, "所属 CSV入力処理開始（英字対応フォーマット）");
+                    LogSender.SendTraceLog(TraceType.Information, "所属 CSV入力処理開始（英字対応フォーマット）");
                     #region 英字対応フォーマットの所属CSVの場合、大会所属の拡張情報を書き込むのでフローが違う
 
                     // These are affiliation numbers that already have extension rows for this
@@ -289,7 +288,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     {
                         stringDoText = "所属 CSV入力処理開始（新フォーマットだがフォーマット不明状態となっているため旧フォーマット扱い）";
                     }
-                    LogSender.SendTraceLog(TraceType.CM, stringDoText);
+                    LogSender.SendTraceLog(TraceType.Information, stringDoText);
                     #region 旧フォーマットの所属CSVの場合の要素を付加する以外のフローは今のコードのフローから特に変更点はない
 
                     //--> 大会所属拡張テーブルをクリアします．

@@ -1,6 +1,6 @@
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
+using static MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using System;
 using System.Collections.Generic;
@@ -177,7 +177,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 								TEAMNO = int.Parse(cellValues["チームNO"]),
 								TAIKAINO = mskTaikaiNo
 							}));
-							if (!IsNumeric(cellValues["所属コード"].ToString(), isMinus: true))
+							if (!IsNumeric(cellValues["所属コード"].ToString(), blnIsEmptyTrue: true))
 							{
 								CSVDataAccess.ReportNotice("{0}： {1}行目の「所属コード」は半角数字を指定してください。", new object[2]
 								{
@@ -209,7 +209,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 							}
 							else
 							{
-								if (!IsNumeric(cellValues["参加競技-競技コード"].ToString(), isMinus: false))
+								if (!IsNumeric(cellValues["参加競技-競技コード"].ToString(), blnIsEmptyTrue: false))
 								{
 									CSVDataAccess.ReportNotice("{0}： {1}行目の「参加競技-競技コード」は半角数字を指定してください。", new object[2]
 									{
@@ -520,7 +520,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 							TEAMNO = int.Parse(cellValues["チームNO"]),
 							TAIKAINO = mskTaikaiNo
 						}));
-						if (!IsNumeric(cellValues["所属コード"].ToString(), isMinus: true))
+						if (!IsNumeric(cellValues["所属コード"].ToString(), blnIsEmptyTrue: true))
 						{
 							CSVDataAccess.ReportNotice("{0}： {1}行目の「所属コード」は半角数字を指定してください。", new object[2]
 							{
@@ -551,7 +551,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 							// comes from the if/else structure.
 							continue;
 						}
-						if (!IsNumeric(cellValues["参加競技-競技コード"].ToString(), isMinus: false))
+						if (!IsNumeric(cellValues["参加競技-競技コード"].ToString(), blnIsEmptyTrue: false))
 						{
 							CSVDataAccess.ReportNotice("{0}： {1}行目の「参加競技-競技コード」は半角数字を指定してください。", new object[2]
 							{

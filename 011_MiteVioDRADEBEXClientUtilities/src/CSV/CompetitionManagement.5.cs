@@ -8,9 +8,7 @@ using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
-using MiteVio.DRADEBEX.CoreGadgets.PrimaryWidgets;
-using MiteVio.DRADEBEX.DataAccessors;
+using static MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
 
 namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 {
@@ -493,7 +491,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
             {
                 if (unit.KYOGISYANO == intParamKyougishaNo)
                 {
-                    resSituation = (1 == unit.KYOGISYAFLG) ? AthleteDataMatchingResult.IsMatched : AthleteDataMatchingResult.IsNotFrozen;
+                    resSituation = (1 == unit.KYOGISYAFLG) ? AthleteDataMatchingResult.DataAsTeam : AthleteDataMatchingResult.DataAsAthlete;
                     break;
                 }
             }

@@ -517,7 +517,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV {
                         string tempValue = ev[intIndex].TEAMMEI_E;
                         if (tempValue.Contains(","))
                         {
-                            ev[intIndex].TEAMMEI_E = Utility.JoinDoubleQuate(ev[intIndex].TEAMMEI_E);
+                            intCountData.Rows[intIndex][CS_CSV_COLNAME_TEAMMEI_E] = Utility.JoinDoubleQuate(ev[intIndex].TEAMMEI_E);
                         }
                     }
 

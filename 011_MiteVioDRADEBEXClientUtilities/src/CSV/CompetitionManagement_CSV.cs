@@ -9,7 +9,7 @@ using Microsoft.VisualBasic;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
+using static MiteVio.DRADEBEX.CoreGadgets.PrimaryGears;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 
 namespace MiteVio.DRADEBEX.ClientUtilities.CSV
@@ -104,11 +104,11 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     {
                         if (pbSbUse) 
                         {
-                            LogSender.SendTraceLog(TraceType.情報, "競技者情報PBSB使用する CSV入力処理開始（英字対応フォーマット）");
+                            LogSender.SendTraceLog(TraceType.Information, "競技者情報PBSB使用する CSV入力処理開始（英字対応フォーマット）");
                         }
                         else
                         {
-                            LogSender.SendTraceLog(TraceType.情報, "競技者情報PBSB使用しない CSV入力処理開始（英字対応フォーマット）");
+                            LogSender.SendTraceLog(TraceType.Information, "競技者情報PBSB使用しない CSV入力処理開始（英字対応フォーマット）");
                         }
 
 
@@ -157,7 +157,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                 // The match is computed a second time against the same snapshot,
                                 // giving the same result as the team check above. Any non-NoMatch
                                 // result marks the file as overwriting existing athletes.
-                                if (MatchAthletes(sqlsel113, Utility.ConvertToInt32(dcyCellValues["競技者NO"])) != AthleteDataMatchingResult.NoMatch)
+                                if (MatchAthletes(sqlsel113, Utility.ConvertToInt32(dcyCellValues["競技者NO"])) != AthleteDataMatchingResult.NotFound)
                                 {
                                     // dataMatched is never reset. One matching row anywhere in the
                                     // file is enough to trigger the single summary notice after
@@ -427,12 +427,12 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                         if (pbSbUse)
                         {
                             logText = string.Format(logText, "PBSB使用する");
-                            LogSender.SendTraceLog(TraceType.情報, logText);
+                            LogSender.SendTraceLog(TraceType.Information, logText);
                         }
                         else
                         {
                             logText = string.Format(logText, "PBSB使用しない");
-                            LogSender.SendTraceLog(TraceType.情報, logText);
+                            LogSender.SendTraceLog(TraceType.Information, logText);
 
                             // Without PB/SB, the old format clears this competition-wide data
                             // before any row is read. This runs inside the transaction, so the
@@ -498,7 +498,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                     continue;
                                 }
                                 
-                                if (MatchAthletes(sqlsel113, Utility.ConvertToInt32(dcyCellValues["競技者NO"])) != AthleteDataMatchingResult.NoMatch)
+                                if (MatchAthletes(sqlsel113, Utility.ConvertToInt32(dcyCellValues["競技者NO"])) != AthleteDataMatchingResult.NotFound)
                                 {
                                     dataMatched = true;
                                 }

@@ -408,7 +408,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     {
                         // From here on, the data lines are parsed with the English definition,
                         // which includes the English name columns.
-                        LogSender.SendTraceLog(TraceType.COMMON, "種目マスタ CSV入力処理開始（英字対応フォーマット）");
+                        LogSender.SendTraceLog(TraceType.Information, "種目マスタ CSV入力処理開始（英字対応フォーマット）");
                         //記録信頼度の削除対象を判定する種目コードリスト
                         List<int> syumokuExte = new List<int>();
                         // The codes are loaded once before the loop. They decide which events get
@@ -637,7 +637,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                         // The old-format path first runs a bulk delete and then writes every line.
                         // Both happen inside this transaction, so nothing is committed unless the
                         // commit below is reached.
-                        LogSender.SendTraceLog(TraceType.COMMON, "種目マスタ CSV入力処理開始（旧フォーマット）");
+                        LogSender.SendTraceLog(TraceType.Information, "種目マスタ CSV入力処理開始（旧フォーマット）");
                         // This runs before any line is read, so an old-format file with no data
                         // lines still leaves the delete in place once the commit runs.
                         var delquery = new SQL_DEL010a();
@@ -1331,7 +1331,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     }
                     if (ydCheck)
                     {
-                        LogSender.SendTraceLog(TraceType.COMMON, "所属地 CSV入力処理開始（英字対応フォーマット）");
+                        LogSender.SendTraceLog(TraceType.Information, "所属地 CSV入力処理開始（英字対応フォーマット）");
                         //記録信頼度判定区分に使用する所属地コードリスト
                         List<int> shozokutiExte = new List<int>();
                         // These region codes are loaded once. They decide which regions lose their
@@ -1500,7 +1500,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     }
                     else
                     {
-                        LogSender.SendTraceLog(TraceType.COMMON, "所属地 CSV入力処理開始（旧フォーマット）");
+                        LogSender.SendTraceLog(TraceType.Information, "所属地 CSV入力処理開始（旧フォーマット）");
                         // As with the event master, the old-format path bulk-deletes first and
                         // then reinserts row by row inside the same transaction.
                         var del = new SQL_DEL010b();

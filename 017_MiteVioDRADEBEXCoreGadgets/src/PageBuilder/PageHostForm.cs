@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 
 namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
     /// <summary>
@@ -72,6 +73,23 @@ namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
             this.statusField.BackButtonEnable = !(ExtendedAttributes.Of(page).PrevioousPage is PseudoPage) && ExtendedAttributes.Of(page).PrevioousPage != null;
 
             page.OnPageChanged(new PageChangedEventArgs(PageHostEvent.PageActivated, previousId));
+            RefreshStatusFields();
+        }
+
+        /// <summary>
+        /// 状況欄に選択中の競技会と、管理モード・ローカル接続・印刷監視・プレス出力の状態を表示します。
+        /// </summary>
+        private void RefreshStatusFields() {
+            Competition competition = CompetitionBundler.Current;
+            this.statusField.HasValidCompetition = competition.IsValid;
+            this.statusField.CompetitionTitle = competition.IsValid ? competition.Title : string.Empty;
+            this.statusField.CompetitionPeriod = competition.IsValid ? competition.FormattedPeriod : string.Empty;
+            this.statusField.CompetitionState = competition.IsValid ? competition.StateText : string.Empty;
+
+            this.commonStatusField.ManagementState = PrimaryGears.KanriMode;
+            this.commonStatusField.LocalConnection = PrimaryGears.LocalMode;
+            this.commonStatusField.PrintingObserverRunning = PrimaryGears.IsUnderObservationForPrinting;
+            this.commonStatusField.NowPressing = PrimaryGears.IsUnderObservationForPressWriting;
         }
 
         /// <summary>

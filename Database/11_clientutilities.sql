@@ -1,0 +1,45 @@
+-- SYVORIA schema (T-SQL): the tables that 011 ClientUtilities' CSV import/export of successive records
+-- (歴代記録, files *_REKIDAI.csv, *_REKIDAI_LAP.csv, *_REKIDAI_KONSEI.csv) needs and 00_*.sql .. 17_*.sql lack.
+-- Columns follow the parameters of SQL_INSf10a / SQL_INSf10b / SQL_INSf119 (017 QueryEvaluators/CsvTransferMasters.cs).
+-- HIDUKE: yyyyMMdd as a string; SOKUTEI: 測定区分 (1 手動, 2 電気).
+
+-- 歴代記録
+CREATE TABLE TBL_REKIDAI (
+    TAIKAINO INT NOT NULL,
+    REKIDAINO INT NOT NULL,
+    KYOGINO INT NULL,
+    SABUNO INT NULL,
+    KIROKU DECIMAL(15, 3) NULL,
+    SENSYUMEI NVARCHAR(64) NULL,
+    SYOZOKUMEI NVARCHAR(64) NULL,
+    HIDUKE VARCHAR(8) NULL,
+    SOKUTEI INT NULL,
+    KOJINSYOZOKUTIMEI NVARCHAR(32) NULL,
+    COMMENTNO INT NULL,
+    PRIMARY KEY (TAIKAINO, REKIDAINO)
+)
+GO
+
+-- 歴代記録のラップ（ID: ラップの順）
+CREATE TABLE TBL_REKIDAI_LAP (
+    TAIKAINO INT NOT NULL,
+    REKIDAINO INT NOT NULL,
+    ID INT NOT NULL,
+    LAPNO INT NULL,
+    KIROKU DECIMAL(15, 3) NULL,
+    SOKUTEI INT NULL,
+    PRIMARY KEY (TAIKAINO, REKIDAINO, ID)
+)
+GO
+
+-- 歴代記録の混成各種目（ID: 種目の順）
+CREATE TABLE TBL_REKIDAI_KONSEI (
+    TAIKAINO INT NOT NULL,
+    REKIDAINO INT NOT NULL,
+    ID INT NOT NULL,
+    SYUMOKUNO INT NULL,
+    KIROKU DECIMAL(15, 3) NULL,
+    SOKUTEI INT NULL,
+    PRIMARY KEY (TAIKAINO, REKIDAINO, ID)
+)
+GO
