@@ -1074,7 +1074,7 @@ namespace MiteVio.DRADEBEX.CM01600
             }
 
             //競技開始時間は集合時間以上であればよい
-            if (this._eventStartPeriod.Value < this._eventStartPeriod.Value)
+            if (this._eventStartPeriod.Value < this._eventEndPeriod.Value)
             {
                 PrimaryGears.ShowWarning("CM01600_MSG00", "開始時間が招集時間よりも前に設定されています");
                 this._eventStartPeriod.Focus();

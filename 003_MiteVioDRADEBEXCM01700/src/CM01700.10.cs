@@ -8,18 +8,9 @@ using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.DataReferences;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.CoreGadgets.WinControlExtensions;
 
-using AreSeijyoKB = MiteVio.DRADEBEX.ClientUtilities.TypeDefinitions.AreSeijyoKB;
-using AssertionException = MiteVio.DRADEBEX.CoreGadgets.Utilities.AssertionException;
-using ColHeaderTable = MiteVio.DRADEBEX.CoreGadgets.DataValidator.ColumnNameCollector.ColHeaderTable;
-using Debug = MiteVio.DRADEBEX.CoreGadgets.Diagnostics.LemonDebug;
-using FrmBuilder = MiteVio.DRADEBEX.CoreGadgets.PageBuilder.FrameBuilder;
-using GrdBuilder = MiteVio.DRADEBEX.CoreGadgets.WinControlExtensions.GridViewBuilder;
-using PBSB_KIROKU_INF = MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema.PBSB_KIROKU_INF;
 
 namespace MiteVio.DRADEBEX.CM01700
 {

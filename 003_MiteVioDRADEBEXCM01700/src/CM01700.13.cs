@@ -8,12 +8,10 @@ namespace MiteVio.DRADEBEX.CM01700
     using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-    using MiteVio.DRADEBEX.CoreGadgets.Entities;
     using MiteVio.DRADEBEX.CoreGadgets.Utilities;
     using MiteVio.DRADEBEX.ClientUtilities;
     using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 
-    using MiteVio.DRADEBEX.DataAccessors;
 
     public partial class CM01700 : UserControl, IPage, IHostFunctionClient
     {

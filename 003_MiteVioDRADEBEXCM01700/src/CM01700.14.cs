@@ -9,54 +9,23 @@ using System.Collections.Generic;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
-using MiteVio.DRADEBEX.CoreGadgets.ExceptionHandling;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-using MiteVio.DRADEBEX.CoreGadgets.PrintParts;
 
 
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 
-using MiteVio.DRADEBEX.DataAccessors;
 
-using SelectHZM0121 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0121;
 using SelectHZM0301 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0301;
 using SelectHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0306;
 using SelectHZM0332 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0332;
 using SelectHZM0333 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0333;
-using SelectHZM2416 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL2416;
-using SelectHZM9999 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL9999;
-using SelectHZM0394 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0394;
-using SelectHZM780 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL780;
-using SelectHZM8181 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL8181;
-using SelectHZM2412 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL2412;
-using SelectHZM0314 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0314;
-using SelectHZM2333 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL2333;
-using SelectHZM2272 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL2272;
 using SelectHZM0331 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0331;
-using SelectHZM2276 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL2276;
-using SelectHZM7777 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL7777;
-using SelectHZM0307 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0307;
-using SelectHZM0344 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0344;
-using SelectHZM0345 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0345;
-using SelectHZM783 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL783;
-using SelectHZMa747 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SELa747;
 using SelectHZMb747 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SELb747;
-using UpdateHZM0304 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0304;
-using UpdateHZM0308 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0308;
-using UpdateHZM2021 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD2021;
-using UpdateHZM2614 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD2614;
 using UpdateHZM0310 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0310;
-using UpdateHZM0309 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0309;
-using UpdateHZM0305 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0305;
 using UpdateHZM0307 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0307;
-using UpdateHZM0307_2 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0307_2;
-using UpdateHZM0812 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0812;
-using UpdateHZM0813 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0813;
-using UpdateHZM0814 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0814;
 
 using InsertHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_INS0306;
-using DeleteHZM0308 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_DEL0308;
 using DeleteHZM0309 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_DEL0309;
 
 namespace MiteVio.DRADEBEX.CM01700

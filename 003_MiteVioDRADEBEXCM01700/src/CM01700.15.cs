@@ -11,11 +11,8 @@ namespace MiteVio.DRADEBEX.CM01700
     using MiteVio.DRADEBEX.CoreGadgets;
     using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
     using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-    using MiteVio.DRADEBEX.CoreGadgets.CustomUtilities;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-    using MiteVio.DRADEBEX.CoreGadgets.Database;
-    using MiteVio.DRADEBEX.CoreGadgets.Messaging;
     using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
     using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 

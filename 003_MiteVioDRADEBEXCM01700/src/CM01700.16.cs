@@ -6,19 +6,13 @@ using System.Collections;
 
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.CoreGadgets.Controls;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
-using MiteVio.DRADEBEX.CoreGadgets.ErrorHandling;
 using MiteVio.DRADEBEX.ClientUtilities;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
-using MiteVio.DRADEBEX.CoreGadgets.MasterInfoLib;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
-using MiteVio.DRADEBEX.CoreGadgets.Checker;
 
-using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema.CommonObject;
-using MiteVio.DRADEBEX.ClientUtilities.DataAccess;
 
 
 using MiteVio.DRADEBEX.CM01700;

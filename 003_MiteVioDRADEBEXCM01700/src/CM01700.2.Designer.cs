@@ -3,15 +3,7 @@ namespace MiteVio.DRADEBEX.CM01700 {
   using System.Windows.Forms;
   using System;
   using System.Drawing;
-  using MiteVio.DRADEBEX.CoreGadgets.MessageManager;
-  using MiteVio.DRADEBEX.CoreGadgets.MessageManager.MessageCommand;
-  using MiteVio.DRADEBEX.CoreGadgets.MessageManager.MessageCommand.Dialog;
-  using MiteVio.DRADEBEX.CoreGadgets.CommonFunctions.Kyogi;
-  using MiteVio.DRADEBEX.CoreGadgets.UtilityClass;
   using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-  using MiteVio.DRADEBEX.CoreUtilityEfml.Util;
-  using MiteVio.DRADEBEX.CoreGadgets.PageCommunication;
-  using MiteVio.DRADEBEX.PreferencesFiles;
 
   public partial class CM01700 {
     private void InitializeComponent() {

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using MiteVio.DRADEBEX.UtilityEfml.Utility;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-using MiteVio.DRADEBEX.CoreGadgets.Aspects;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
-using MiteVio.DRADEBEX.ClientUtilities.Printing;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
@@ -21,7 +19,7 @@ namespace MiteVio.DRADEBEX.CM01700
     /// <summary>
     /// CM01700:組分操作
     /// </summary>
-    [PageDefinition(PageType.Normal, "CM01700")]
+    [PageDefinition(PageType.Dependency, "CM01700")]
     [PageLinkage("CM01300"  // 組分選択
                , "CM01800"  // 振分操作
                , "CM01900"  // 順位操作(組分Ａ)

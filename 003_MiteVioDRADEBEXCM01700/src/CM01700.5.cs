@@ -1,25 +1,14 @@
 namespace MiteVio.DRADEBEX.CM01700
 {
     using MiteVio.DRADEBEX.ClientUtilities;
-    using MiteVio.DRADEBEX.ClientUtilities.ExtendedControl;
     using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
     using MiteVio.DRADEBEX.CoreGadgets;
-    using MiteVio.DRADEBEX.CoreGadgets.AttributeValue;
     using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
-    using MiteVio.DRADEBEX.CoreGadgets.Component;
-    using MiteVio.DRADEBEX.CoreGadgets.ControlBase;
     using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-    using MiteVio.DRADEBEX.CoreGadgets.DataSchema;
-    using MiteVio.DRADEBEX.CoreGadgets.EventMessage;
-    using MiteVio.DRADEBEX.CoreGadgets.LimitterEvaluation;
-    using MiteVio.DRADEBEX.CoreGadgets.MainView;
-    using MiteVio.DRADEBEX.CoreGadgets.MenuComponent;
     using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
     using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-    using MiteVio.DRADEBEX.DataAccessors;
-    using dlgCM01500;
     using System;
     using System.Data;
     using System.Windows.Forms;

@@ -5,18 +5,15 @@ namespace MiteVio.DRADEBEX.CM01700
     using System.Data;
     using System.Windows.Forms;
     using MiteVio.DRADEBEX.ClientUtilities;
-    using MiteVio.DRADEBEX.ClientUtilities.Control;
     using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
     using MiteVio.DRADEBEX.CoreGadgets;
     using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
     using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-    using MiteVio.DRADEBEX.CoreGadgets.DataTransfer;
     using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
     using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage;
     using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-    using MiteVio.DRADEBEX.CoreGadgets.PrintManagement;
     using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 
     public partial class CM01700 : UserControl, IPage, IHostFunctionClient

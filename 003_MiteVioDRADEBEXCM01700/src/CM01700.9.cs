@@ -11,10 +11,6 @@ using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-using MiteVio.DRADEBEX.DataAccessors;
-using MiteVio.DRADEBEX.PracticalGears;
-using MiteVio.DRADEBEX.UtilityGadgets;
-using MiteVio.DRADEBEX.UtilityGadgets.ObjectDumper;
 #endregion
 
 namespace MiteVio.DRADEBEX.CM01700

@@ -7,22 +7,14 @@ using System.Runtime.InteropServices;
 using MiteVio.DRADEBEX;
 using MiteVio.DRADEBEX.ClientUtilities;
 using MiteVio.DRADEBEX.CoreGadgets;
-using MiteVio.DRADEBEX.CoreGadgets.Constants;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-using MiteVio.DRADEBEX.CoreGadgets.EventInterfaces;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-using MiteVio.DRADEBEX.CoreGadgets.Tools;
-using MiteVio.DRADEBEX.ClientUtilities.FileAccessors;
-using MiteVio.DRADEBEX.DataAccessors;
-using MiteVio.DRADEBEX.CoreGadgets.SystemManager;
 
 namespace MiteVio.DRADEBEX.CM01700
 {
 	/// <summary>
 	/// 組分編集
 	/// </summary>
-	[PageDefinition(PageType.UserControl, "CM01700")]
-	[PageLinkage("CM01300", "CM01800", "CM01900", "CM02000", "CM05000")]
 	public partial class CM01700 : System.Windows.Forms.UserControl, IPage, IHostFunctionClient
 	{
 		#region 定数

@@ -1,15 +1,9 @@
-using MS138;
-using MS803;
 using MiteVio.DRADEBEX.ClientUtilities;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-using MiteVio.DRADEBEX.CoreGadgets.Exceptions;
-using MiteVio.DRADEBEX.CoreGadgets.FieldValidation;
-using MiteVio.DRADEBEX.CoreGadgets.MessageManagement;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
-using MiteVio.DRADEBEX.DataAccessors;
 using MiteVio.DRADEBEX.UtilityEfml;
 using MiteVio.DRADEBEX.UtilityEfml.ResultRegistration;
 using System;

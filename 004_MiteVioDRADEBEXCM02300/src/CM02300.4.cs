@@ -3,22 +3,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using MiteVio.DRADEBEX.CoreGadgets.My;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
-using MiteVio.DRADEBEX.CoreGadgets.Controls;
-using MiteVio.DRADEBEX.CM02300.My;
 using MiteVio.DRADEBEX.ClientUtilities;
-using MiteVio.DRADEBEX.DataAccessors;
-using MiteVio.MiteVioUtilityEfml.EllezaUtilityClasses;
 
 namespace MiteVio.DRADEBEX.CM02300
 {
     /// <summary>
     /// 競技記録入力のクラスです。
     /// </summary>
-    [PageDefinition(PageType.UserControl, "CM02300")]
-    [PageLinkage("CM02500", "CM02700", "CM02800", "CM01900", "CM02600", "CM02601", "CM02400", "CM01300")]
     public partial class CM02300 : UserControl, IPage, IHostFunctionClient
     {
         /// <summary>

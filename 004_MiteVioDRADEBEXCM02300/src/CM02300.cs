@@ -6,14 +6,10 @@ namespace MiteVio.DRADEBEX.CM02300
     using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
     using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-    using MiteVio.DRADEBEX.CoreGadgets.Interface;
     using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
     using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
     using MiteVio.DRADEBEX.CoreGadgets.Properties;
-    using MiteVio.DRADEBEX.CoreGadgets.UserAuthentication;
     using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-    using MiteVio.DRADEBEX.MS138;
-    using MiteVio.DRADEBEX.NMS803;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -23,13 +19,13 @@ namespace MiteVio.DRADEBEX.CM02300
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
-    [PageDefinition(PageType.Foreground, "CM02300"), PageLinkage(new string[] { "CM02500", "CM02700", "CM02800", "CM01900", "CM02600", "CM02601", "CM02400", "CM01300" })]
+    [PageDefinition(PageType.Dependency, "CM02300"), PageLinkage(new string[] { "CM02500", "CM02700", "CM02800", "CM01900", "CM02600", "CM02601", "CM02400", "CM01300" })]
     public partial class CM02300 : UserControl, IPage, IHostFunctionClient
     {
         // The ms138 and nms803 fields hold the instances used for the devices and boards handled
         // on this page.
-        private MiteVio.DRADEBEX.MS138.MS138 ms138;
-        private MiteVio.DRADEBEX.NMS803.NMS803 nms803;
+        private object ms138;
+        private object nms803;
         private string SubDenko_Type;
         private string m_relativePageId;
         private MN00900AndSomeData m_Data;

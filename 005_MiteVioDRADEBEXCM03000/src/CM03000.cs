@@ -5,16 +5,13 @@ using System.Text;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.CoreGadgets.Drawing;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.OuterDeviceControl;
-using MiteVio.DRADEBEX.MS138;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using System.Data;
-using MiteVio.DRADEBEX.ClientUtilities.Communication;
 using System.Net.Sockets;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 
@@ -77,7 +74,7 @@ namespace MiteVio.DRADEBEX.CM03000
             {
                 // The exception is logged before the message box appears, so the trace is kept
                 // even if the operator dismisses the dialog without reading it.
-                LogSender.SendTraceLog(TraceType.E, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
 
 
                 // Error 10060 is a connection timeout and 10061 is a refused connection, as
@@ -155,7 +152,7 @@ namespace MiteVio.DRADEBEX.CM03000
                     }
                 }
             }
-            catch (Exception ex) { LogSender.SendTraceLog(TraceType.E, ex); }
+            catch (Exception ex) { LogSender.SendTraceLog(TraceType.Error, ex); }
         }
 
         /// <summary>

@@ -472,7 +472,7 @@ namespace MiteVio.DRADEBEX.CM03300
         {
             switch (e.OccurredEvent)
             {
-                case PageHostEvent.Opened:
+                case PageHostEvent.PageActivated:
                     recordID = Convert.ToInt32(e.SharedData.Volatilly["ID"]);
                     taikaiNo = Convert.ToInt32(e.SharedData.Volatilly["TAIKAI"]);
                     dateTimePickerCondition.Text = e.SharedData.Volatilly["HIDUKE"] as string;
@@ -491,7 +491,7 @@ namespace MiteVio.DRADEBEX.CM03300
                     textBoxReadOnly3.Text = comboBoxTenki.Text;
                     textBoxReadOnly4.Text = comboBoxFuko.Text;
                     // A missing READONLY entry opens the dialog editable.
-                    if (e.SharedData.Volatilly["READONLY"] != null)
+                    if (e.SharedData.Volatilly.HasValidValue("READONLY"))
                     {
                         _IsReadOnly = Convert.ToBoolean(e.SharedData.Volatilly["READONLY"]);
                     }
@@ -526,7 +526,7 @@ namespace MiteVio.DRADEBEX.CM03300
 
                     break;
 
-                case PageHostEvent.Closed:
+                case PageHostEvent.PageDeactivated:
 
                     break;
             }
@@ -604,7 +604,7 @@ namespace MiteVio.DRADEBEX.CM03300
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.Trace, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
         }
 
@@ -622,7 +622,7 @@ namespace MiteVio.DRADEBEX.CM03300
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.Trace, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
 
         }

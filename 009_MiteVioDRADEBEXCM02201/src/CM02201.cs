@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace MiteVio.DRADEBEX.CM02201
 {
-    [PageDefinition(PageType.Secondary, "CM02201")]
+    [PageDefinition(PageType.Dialog, "CM02201")]
     public partial class CM02201 : Form, IPage
     {
         private const int LINE_HEIGHT = 41;
@@ -46,7 +46,7 @@ namespace MiteVio.DRADEBEX.CM02201
 
         public void OnPageChanged(PageChangedEventArgs e)
         {
-            if (e.OccurredEvent == PageHostEvent.Open)
+            if (e.OccurredEvent == PageHostEvent.PageActivated)
             {
                 _relativePageId = e.RelativePageId;
                 _sData = e.SharedData.Volatilly["DATA"] as CM02200AndCM02201Data;
@@ -309,7 +309,7 @@ namespace MiteVio.DRADEBEX.CM02201
                 this.ActiveControl = this.leftDataGridView;
             }
 
-            if (e.OccurredEvent == PageHostEvent.Close)
+            if (e.OccurredEvent == PageHostEvent.PageDeactivated)
             {
                 // Clears this state so the next Open starts fresh. The lists are rebuilt on Open.
                 leftDataGridView.Rows.Clear();
@@ -474,7 +474,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -505,7 +505,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -533,7 +533,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -579,7 +579,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch(Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -597,7 +597,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
 
         }
@@ -616,7 +616,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -642,7 +642,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -656,7 +656,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -689,7 +689,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -707,7 +707,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -724,7 +724,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -743,7 +743,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
   
@@ -760,7 +760,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -772,7 +772,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -799,7 +799,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 
@@ -825,7 +825,7 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             catch (Exception exception)
             {
-                LogSender.SendTraceLog(TraceType.Secondary, exception);
+                LogSender.SendTraceLog(TraceType.Error, exception);
             }
         }
 

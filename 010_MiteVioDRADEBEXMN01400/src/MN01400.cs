@@ -18,7 +18,7 @@ namespace MiteVio.DRADEBEX.MN01400
     /// <summary>
     /// 総合得点集計
     /// </summary>
-    [PageDefinition(PageType.UserControl, "MN01400")]
+    [PageDefinition(PageType.Dependency, "MN01400")]
     [PageLinkage("CM03600", "CM03700", "CM02500", "CM01900")]
     public partial class MN01400 : UserControl, IPage, IHostFunctionClient
     {
@@ -46,7 +46,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
             return false;
         }
@@ -111,7 +111,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
 
         }
@@ -141,7 +141,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -166,7 +166,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -266,7 +266,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -342,7 +342,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -371,7 +371,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -420,7 +420,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -466,7 +466,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -499,7 +499,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -564,7 +564,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
             // If an exception occurs, whatever rtnValue held at that point is returned.
             return rtnValue;
@@ -745,7 +745,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -766,7 +766,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -844,7 +844,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -888,7 +888,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -949,7 +949,7 @@ namespace MiteVio.DRADEBEX.MN01400
             }
             catch (Exception err)
             {
-                LogSender.SendTraceLog(TraceType.ThrownException, err);
+                LogSender.SendTraceLog(TraceType.Error, err);
             }
         }
 
@@ -960,7 +960,7 @@ namespace MiteVio.DRADEBEX.MN01400
         {
             Hashtable hash = new Hashtable();
 
-            PrivateProfileSection sec = PrimaryGears.MissionSettings.GetSection("Taiko");
+            PrivateProfileValueMap sec = PrimaryGears.MissionSettings.GetSection("Taiko");
             int temp;
             // This reads the Taiko settings section. Keys must parse as integers and be unique,
             // because Convert.ToInt32 and Hashtable.Add throw otherwise, and there is no handler

@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.Data.Common;
 
 using MiteVio.DRADEBEX.CoreGadgets;
-using MiteVio.DRADEBEX.CoreGadgets.AccessEvidence;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
-using MiteVio.DRADEBEX.CoreGadgets.DataAccess.CustomSorts;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.IO;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 
@@ -484,7 +481,7 @@ namespace MiteVio.DRADEBEX.MN00200
             }
             catch (Exception ep)
             {
-                LogSender.SendTraceLog(TraceType.onlyDisplay, ep.Message);
+                LogSender.SendTraceLog(TraceType.Error, ep.Message);
             }
         }
 

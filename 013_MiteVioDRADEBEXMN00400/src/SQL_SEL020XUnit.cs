@@ -3,15 +3,6 @@ namespace MiteVio.DRADEBEX.MN00400
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
 	using System.Data.SqlTypes;
-	using MiteVio.DRADEBEX.Global;
-	using MiteVio.DRADEBEX.DataServices;
-	using MiteVio.DRADEBEX.Area;
-	using MiteVio.DRADEBEX.Data;
-	using MiteVio.Data;
-	using MiteVio.DRADEBEX.Data.DataAccessors;
-	using MiteVio.DRADEBEX.Data.MasterSubs;
-	using MiteVio.DRADEBEX.Gadgets;
-	using MiteVio.Utility.Efml;
 
 
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.Utilities;
-using MiteVio.DRADEBEX.CoreGadgets.ExchangeMap;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 
 namespace MiteVio.DRADEBEX.CM01600
@@ -17,7 +16,7 @@ namespace MiteVio.DRADEBEX.CM01600
             try
             {
                 char[] delimit = { ',' };
-                PrivateProfileValueCollection eventPlaceCollection = PrimaryGears.MissionSettings["EventPlace"];
+                PrivateProfileValueMap eventPlaceCollection = PrimaryGears.MissionSettings["EventPlace"];
 
                 foreach (PrivateProfileValue value in eventPlaceCollection.Values)
                 {
@@ -32,7 +31,7 @@ namespace MiteVio.DRADEBEX.CM01600
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.CodeMap, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
             
             // On failure this holds the names gathered before the error, not necessarily an empty
@@ -64,7 +63,7 @@ namespace MiteVio.DRADEBEX.CM01600
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.CodeMap, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
                 return new string[] { };
             }
 

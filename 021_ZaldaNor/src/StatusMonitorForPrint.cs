@@ -112,11 +112,18 @@ namespace ZaldaNor
         public void EndMonitor()
         {
             m_IsEnded = true;
-            if (this.InvokeRequired)
+            // 画面のスレッドで閉じます（まだ開いていなければ、開いた時に閉じます）
+            if (this.IsHandleCreated)
             {
-                this.BeginInvoke(new Action(EndMonitor));
-                return;
+                this.BeginInvoke(new Action(CloseIfShown));
             }
+        }
+
+        /// <summary>
+        /// 表示中なら閉じます。
+        /// </summary>
+        private void CloseIfShown()
+        {
             if (this.Visible)
             {
                 this.Close();
@@ -129,7 +136,7 @@ namespace ZaldaNor
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            Reflect();
+            Apply();
             if (m_IsEnded)
             {
                 this.Close();
@@ -137,19 +144,21 @@ namespace ZaldaNor
         }
 
         /// <summary>
-        /// 保持している内容を画面に反映します（別スレッドからは画面のスレッドへ渡します）。
+        /// 保持している内容を画面に反映します（どのスレッドからでも、画面のスレッドで反映します）。
         /// </summary>
         private void Reflect()
         {
-            if (!this.IsHandleCreated)
+            if (this.IsHandleCreated)
             {
-                return;
+                this.BeginInvoke(new Action(Apply));
             }
-            if (this.InvokeRequired)
-            {
-                this.BeginInvoke(new Action(Reflect));
-                return;
-            }
+        }
+
+        /// <summary>
+        /// 保持している内容を部品に設定します（画面のスレッドで呼びます）。
+        /// </summary>
+        private void Apply()
+        {
             lblMessage.Text = m_Message;
             prgProgress.Maximum = Math.Max(m_Total, 1);
             prgProgress.Value = Math.Max(0, Math.Min(m_Value, prgProgress.Maximum));

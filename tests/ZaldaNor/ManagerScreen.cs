@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ZaldaNor;
 
@@ -30,6 +31,7 @@ namespace ZaldaNorTests
 
         public readonly string Root = Path.Combine(Path.GetTempPath(), "zaldanor_" + Guid.NewGuid().ToString("N"));
         public readonly frmManager Form;
+        private readonly SynchronizationContext m_Context;
 
         public ManagerScreen(nnsConstFile.ProcTargetKB mode)
         {
@@ -40,6 +42,11 @@ namespace ZaldaNorTests
             {
                 File.Copy(ini, Path.Combine(Settings, Path.GetFileName(ini)));
             }
+
+            // As on the program's UI thread, work handed back by background workers goes through
+            // the window's message loop (xunit's own context would wait for this very thread).
+            m_Context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
             Form = new frmManager(mode);
             // frmManager takes these three folders from the working directory when it is built;
@@ -102,7 +109,7 @@ namespace ZaldaNorTests
             var seen = new List<string>();
             var handled = new HashSet<Form>();
             var queue = new Queue<Action<Form>>(answers);
-            var timer = new Timer { Interval = 50 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
@@ -174,6 +181,7 @@ namespace ZaldaNorTests
             Get<DataGridView>("dgvMachineInf").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "dgvMachineInf_SelectionChanged");
             Form.Dispose();
             Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(m_Context);
             Directory.Delete(Root, true);
         }
     }

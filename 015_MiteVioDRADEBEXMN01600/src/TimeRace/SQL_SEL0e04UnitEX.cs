@@ -1,9 +1,7 @@
 using System;
 
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
-using MiteVio.DRADEBEX.CoreGadgets.DataAccess.Sybase;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
-using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.Sybase;
 
 namespace MiteVio.DRADEBEX.MN01600.TimeRace
 {

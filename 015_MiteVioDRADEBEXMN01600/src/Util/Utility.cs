@@ -4,12 +4,7 @@ using System.Linq;
 using System.Text;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
-using MiteVio.DRADEBEX.CoreGadgets.ObjectConversion;
-using MiteVio.DRADEBEX.CoreGadgets.Preheat;
-using MiteVio.DRADEBEX.DataAccessors.Nans;
-using MiteVio.DRADEBEX.DataAccessors.Nikkyo;
 using MiteVio.DRADEBEX.ClientUtilities;
-using Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
 
 namespace MiteVio.DRADEBEX.MN01600.Util

@@ -1,4 +1,3 @@
-using Word = Microsoft.Office.Interop.Word;
 
 namespace MiteVio.DRADEBEX.MN01600.Util
 {

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using MiteVio.DRADEBEX.CM02201;
+using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
+using MiteVio.DRADEBEX.CoreGadgets;
+using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
+using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
+using Xunit;
+
+namespace Tests.PagesCM02201
+{
+    [CollectionDefinition("PagesCM02201", DisableParallelization = true)]
+    public class PagesCM02201Collection
+    {
+    }
+
+    /// <summary>
+    /// Jobs of the 009 CM02201 running-order dialog (relay / road relay), opened by CM02200 with its "DATA", against
+    /// the SQL Server stand-in. Each test works inside TransactionHelper.Scope without a commit, so its rows are
+    /// rolled back. Connection: SYVORIA_DB_SERVER / _NAME / _USER / _PASSWORD.
+    /// </summary>
+    [Collection("PagesCM02201")]
+    public class CM02201Tests
+    {
+        private const int Taikai = 9309;
+        private const int Kyogi = 41;
+        private const int Syumoku = 9901;
+        private const int Team = 9001;
+
+        private sealed class Setup : QueryEvaluator<NoParameters>
+        {
+            private readonly string statement;
+            public Setup(string statement) { this.statement = statement; }
+            protected override string Statement { get { return statement; } }
+            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Setup(s)); }
+        }
+
+        private readonly SharedData shared;
+
+        public CM02201Tests()
+        {
+            string settings = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
+            {
+                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            XmlDocument document = new XmlDocument();
+            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
+            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            DataAccessClient.BreakIn(
+                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            shared = SharedDataPool.GetSharedData("CM02200", "CM02201");
+            shared.Volatilly.Clear();
+        }
+
+        /// <summary>
+        /// A road-relay team of three (9011-9013) with three legs; the runner 9020 is not in the team. The final
+        /// (heat 1 lane 4) has no order yet; the preliminary (heat 2 lane 3) has 9012, 9020, 9011. 9030 has
+        /// number 777.
+        /// </summary>
+        private static void Fixture()
+        {
+            string where = " WHERE TAIKAINO = " + Taikai;
+            Setup.Run("DELETE FROM TBL_KYOGISYA" + where, "DELETE FROM TBL_SYOZOKU" + where, "DELETE FROM TBL_TEAM" + where,
+                "DELETE FROM TBL_LANE" + where, "DELETE FROM TBL_ORDER" + where, "DELETE FROM TBL_LAP WHERE SYUMOKUNO = " + Syumoku,
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI) VALUES (9309, 1, N'東京')",
+                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER2, KYOGISYAMEI, KYOGISYAKANA, SYOZOKUNO1, SEIBETU, GAKUNEN, KYOGISYAFLG) VALUES"
+                + " (9309, 9001, 1, N'東京チーム', N'トウキョウ', 1, 1, NULL, 1), (9309, 9011, 11, N'山田', N'ヤマダ', 1, 1, '3', 0),"
+                + " (9309, 9012, 12, N'田中', N'タナカ', 1, 1, '2', 0), (9309, 9013, 13, N'鈴木', N'スズキ', 1, 1, '1', 0),"
+                + " (9309, 9020, 20, N'佐藤', N'サトウ', 1, 2, '3', 0), (9309, 9030, 777, N'高橋', N'タカハシ', 1, 2, '2', 0)",
+                "INSERT INTO TBL_TEAM (TAIKAINO, TEAMNO, ID, KYOGISYANO) VALUES (9309, 9001, 1, 9011), (9309, 9001, 2, 9012), (9309, 9001, 3, 9013)",
+                "INSERT INTO TBL_LAP (SYUMOKUNO, LAPNO, ID) VALUES (9901, 1, 1), (9901, 2, 2), (9901, 3, 3)",
+                "INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (9309, 41, 0, 1, 2, 3, 9001), (9309, 41, 0, 6, 1, 4, 9001)",
+                "INSERT INTO TBL_ORDER (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, SOUJUN, KYOGISYANO) VALUES"
+                + " (9309, 41, 0, 1, 2, 3, 1, 9012), (9309, 41, 0, 1, 2, 3, 2, 9020), (9309, 41, 0, 1, 2, 3, 3, 9011)");
+        }
+
+        /// <summary>Opens the dialog as CM02200 does: the final's heat of the team in "DATA", then PageActivated.</summary>
+        private CM02201 Open()
+        {
+            shared.Volatilly.SetValue("DATA", new CM02200AndCM02201Data
+            {
+                TAIKAINO = Taikai, KYOGINO = Kyogi, SUBNO = 0, ROUNDNO = GenericCodeMap.GroupOf("RoundCode")["Final"].Code, ROUNDSUU = 2,
+                KUMINO = 1, LANE = 4, TEAMNO = Team, SYUMOKUNO = Syumoku,
+                SYUMOKUKUBUN = ((GenericCodeValue)AthleticEventMap.GetValue("LongRelayRace")).Code
+            });
+            CM02201 dialog = new CM02201();
+            dialog.Show();
+            AsDialog(dialog, () => dialog.OnPageChanged(new PageChangedEventArgs(PageHostEvent.PageActivated, "CM02200")));
+            return dialog;
+        }
+
+        private static T Find<T>(CM02201 dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls.Find(name, true)[0];
+        }
+
+        private static string[] Numbers(CM02201 dialog, string grid)
+        {
+            DataGridView view = Find<DataGridView>(dialog, grid);
+            return view.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[grid == "leftDataGridView" ? 0 : 1].Value).ToArray();
+        }
+
+        private static void Select(CM02201 dialog, string grid, int row)
+        {
+            DataGridView view = Find<DataGridView>(dialog, grid);
+            view.CurrentCell = view[0, row];
+        }
+
+        private static void AsDialog(CM02201 dialog, Action call)
+        {
+            FieldInfo field = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
+            Stack<IPageHost> hosts = (Stack<IPageHost>)field.GetValue(null);
+            bool created = hosts == null;
+            if (created)
+            {
+                hosts = new Stack<IPageHost>();
+                field.SetValue(null, hosts);
+            }
+            hosts.Push(new VirtualPageGuide(dialog));
+            try
+            {
+                call();
+            }
+            finally
+            {
+                hosts.Pop();
+                if (created) field.SetValue(null, null);
+            }
+        }
+
+        /// <summary>Runs the call while a timer answers every message box it opens, keeping their texts.</summary>
+        private static List<string> Answering(DialogResult answer, Action call)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (box.Visible && !(box is CM02201) && answered.Add(box))
+                        {
+                            texts.Add(box.Text);
+                            box.DialogResult = answer;
+                        }
+                    }
+                };
+                timer.Start();
+                call();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Open: the final has no order, so the preliminary's order is loaded; the team is listed first and the
+        /// outside runner after it, in blue on the right; runners already in the order are grey on the left.
+        /// </summary>
+        [Fact]
+        public void Open_LoadsTeamAndThePreviousRoundsOrder()
+        {
+            using (TransactionHelper.Scope)
+            {
+                Fixture();
+                using (CM02201 dialog = Open())
+                {
+                    Assert.Equal(new[] { "12", "20", "11" }, Numbers(dialog, "rightDataGridView"));
+                    Assert.Equal(new object[] { 1, 2, 3 }, Find<DataGridView>(dialog, "rightDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                    Assert.Equal(new[] { "11", "12", "13", "20" }, Numbers(dialog, "leftDataGridView"));
+                    DataGridView left = Find<DataGridView>(dialog, "leftDataGridView");
+                    Assert.Equal("トウキョウ\r\n東京チーム", left.Rows[0].Cells[2].Value);
+                    Assert.Equal(string.Empty, left.Rows[3].Cells[2].Value);
+                    Assert.Equal(SystemColors.GrayText, left.Rows[0].DefaultCellStyle.ForeColor);
+                    Assert.Equal(SystemColors.ControlText, left.Rows[2].DefaultCellStyle.ForeColor);
+                    Assert.Equal(Color.Blue, Find<DataGridView>(dialog, "rightDataGridView").Rows[1].DefaultCellStyle.ForeColor);
+                    dialog.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Number search adds the athlete with that number to the candidates, with the name of the athlete table;
+        /// an unknown number gives a warning and adds nothing.
+        /// </summary>
+        [Fact]
+        public void Search_AddsTheAthleteOfTheNumber()
+        {
+            using (TransactionHelper.Scope)
+            {
+                Fixture();
+                using (CM02201 dialog = Open())
+                {
+                    Find<TextBox>(dialog, "searchText").Text = "777";
+                    Assert.Empty(Answering(DialogResult.OK, () => Find<Button>(dialog, "buttonSearch").PerformClick()));
+                    Assert.Equal(new[] { "11", "12", "13", "20", "777" }, Numbers(dialog, "leftDataGridView"));
+                    Assert.Equal("タカハシ\r\n高橋", Find<DataGridView>(dialog, "leftDataGridView").Rows[4].Cells[1].Value);
+
+                    Find<TextBox>(dialog, "searchText").Text = "778";
+                    Assert.Single(Answering(DialogResult.OK, () => Find<Button>(dialog, "buttonSearch").PerformClick()));
+                    Assert.Equal(5, Find<DataGridView>(dialog, "leftDataGridView").Rows.Count);
+                    dialog.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Editing the order: delete, add, move up renumber the order; a road relay takes no more runners than
+        /// legs; delete all empties it.
+        /// </summary>
+        [Fact]
+        public void EditOrder_DeleteAddMoveAndTheLegLimit()
+        {
+            using (TransactionHelper.Scope)
+            {
+                Fixture();
+                using (CM02201 dialog = Open())
+                {
+                    Select(dialog, "leftDataGridView", 2);
+                    Assert.Single(Answering(DialogResult.OK, () => Find<Button>(dialog, "buttonAdd").PerformClick()));
+                    Assert.Equal(new[] { "12", "20", "11" }, Numbers(dialog, "rightDataGridView"));
+
+                    Select(dialog, "rightDataGridView", 1);
+                    Find<Button>(dialog, "buttonDelete").PerformClick();
+                    Select(dialog, "leftDataGridView", 2);
+                    Find<Button>(dialog, "buttonAdd").PerformClick();
+                    Assert.Equal(new[] { "12", "11", "13" }, Numbers(dialog, "rightDataGridView"));
+                    Select(dialog, "rightDataGridView", 2);
+                    Find<Button>(dialog, "buttonUp").PerformClick();
+                    Assert.Equal(new[] { "12", "13", "11" }, Numbers(dialog, "rightDataGridView"));
+                    Assert.Equal(new object[] { 1, 2, 3 }, Find<DataGridView>(dialog, "rightDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+
+                    Find<Button>(dialog, "buttonDeleteAll").PerformClick();
+                    Assert.Empty(Numbers(dialog, "rightDataGridView"));
+                    dialog.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// OK hands the order back to CM02200 as (SOUJUN, KYOGISYANO); a road-relay order shorter than the legs is
+        /// asked about, and Cancel keeps the dialog open without handing anything back.
+        /// </summary>
+        [Fact]
+        public void OK_HandsTheOrderBackOrAsksWhenShort()
+        {
+            using (TransactionHelper.Scope)
+            {
+                Fixture();
+                using (CM02201 dialog = Open())
+                {
+                    Button ok = Find<Button>(dialog, "buttonOK");
+                    Assert.Empty(Answering(DialogResult.OK, () => AsDialog(dialog, () => ok.PerformClick())));
+                    List<CM02201AndCM02200Data> order = (List<CM02201AndCM02200Data>)shared.Volatilly["DATA"];
+                    Assert.Equal(new[] { "1:9012", "2:9020", "3:9011" }, order.Select(o => o.SOUJUN + ":" + o.KYOGISYANO));
+
+                    dialog.Show();
+                    Select(dialog, "rightDataGridView", 0);
+                    Find<Button>(dialog, "buttonDelete").PerformClick();
+                    Assert.Single(Answering(DialogResult.Cancel, () => AsDialog(dialog, () => ok.PerformClick())));
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    Assert.False(shared.Volatilly.ContainsKey("DATA"));
+                    dialog.Close();
+                }
+            }
+        }
+    }
+}
