@@ -330,7 +330,7 @@ namespace MiteVio.DRADEBEX.CM02300
                 }
 
                 // 表示イベント
-                if (e.OccurredEvent == PageHostEvent.Shown)
+                if (e.OccurredEvent == PageHostEvent.PageActivated)
                 {
                     // The id is stored before any database work, so a later failure still leaves
                     // this control tied to this page until Closed clears it.
@@ -584,7 +584,7 @@ namespace MiteVio.DRADEBEX.CM02300
                 }
 
                 // 終了イベント
-                else if (e.OccurredEvent == PageHostEvent.Closed)
+                else if (e.OccurredEvent == PageHostEvent.PageDeactivated)
                 {
                     // Closed can arrive without a completed Shown, for example after the
                     // invalid-competition return. In that case there is nothing to release.

@@ -23,7 +23,7 @@ namespace MiteVio.DRADEBEX.CM06800
   /// <summary>
   /// タイムレース集計結果一覧表クラス
   /// </summary>
-  [PageDefinition(PageType.Form, "CM06800")]
+  [PageDefinition(PageType.Dependency, "CM06800")]
   [PageLinkage(new string[] { "CM02400", "CM02500", "CM02600", "CM06300" })]
   public partial class CM06800 : UserControl, IPage, IHostFunctionClient
   {
@@ -180,7 +180,7 @@ namespace MiteVio.DRADEBEX.CM06800
           return;
 
         //自画面が表示したときの処理
-        if (e.OccurredEvent == PageHostEvent.Show)
+        if (e.OccurredEvent == PageHostEvent.PageActivated)
         {
           //関連するページを取得する
           _relativePageId = e.RelativePageId;
@@ -240,7 +240,7 @@ namespace MiteVio.DRADEBEX.CM06800
           //再表示タイマーのスタート
           _pollingTimer.Start();
         }
-        else if (e.OccurredEvent == PageHostEvent.Hide)
+        else if (e.OccurredEvent == PageHostEvent.PageDeactivated)
         {
           //再表示タイマーのストップ
           _pollingTimer.Stop();
@@ -260,7 +260,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -344,7 +344,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -430,7 +430,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -513,7 +513,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -627,7 +627,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -928,7 +928,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -977,7 +977,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
         return string.Empty;
       }
     }
@@ -1030,7 +1030,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 
@@ -1048,7 +1048,7 @@ namespace MiteVio.DRADEBEX.CM06800
       }
       catch (Exception ex)
       {
-        LogSender.SendTraceLog(TraceType.Desktop, ex);
+        LogSender.SendTraceLog(TraceType.Error, ex);
       }
     }
 

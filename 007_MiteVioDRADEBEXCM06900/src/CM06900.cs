@@ -26,7 +26,7 @@ namespace MiteVio.DRADEBEX.CM06900
     /// mixed event.
     /// </summary>
     /// @endif
-    [PageDefinition(PageType.Main, "CM06900")]	//Client.Component以下で一意であること。NANSとアンダーバーに置き換わります。
+    [PageDefinition(PageType.Dependency, "CM06900")]	//Client.Component以下で一意であること。NANSとアンダーバーに置き換わります。
     public partial class CM06900 : UserControl, IPage, IHostFunctionClient
     {
         //[CM02400]混成競技者情報カラムインデックス
@@ -251,7 +251,7 @@ namespace MiteVio.DRADEBEX.CM06900
                 new PageHostFunction("COMMENT", "コメント", true),				//コメント画面表示
                 new PageHostFunction("RELOAD", "再表示", true, FunctionIconAlignment.Right) //再表示
             });
-            HostFunctions.Called += new PageHostFunctionEventHandler(OnHostFunctionCalled);
+            HostFunctions.Called += new HostFunctionEventHandler(OnHostFunctionCalled);
 
             //コメント編集区分情報取得
             m_Comment_DNS = PrimaryGears.MissionSettings["Absence"]["Comment"].Value;		//[DNS]
@@ -1359,7 +1359,7 @@ namespace MiteVio.DRADEBEX.CM06900
                 //@if LANG_EN
                 //It is executed when a page is displayed
                 //@endif
-                if (e.OccurredEvent == PageHostEvent.Opened)
+                if (e.OccurredEvent == PageHostEvent.PageActivated)
                 {
                     relativePageId = e.RelativePageId;
 
@@ -1387,7 +1387,7 @@ namespace MiteVio.DRADEBEX.CM06900
                 //@if LANG_EN
                 //It is executed when a page closes.
                 //@endif
-                if (e.OccurredEvent == PageHostEvent.Closed)
+                if (e.OccurredEvent == PageHostEvent.PageDeactivated)
                 {
                     // Resetting the id lets the next Opened event claim this page again.
                     relativePageId = string.Empty;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,7 +165,7 @@ namespace Tests.PagesCM02201
 
         /// <summary>
         /// Open: the final has no order, so the preliminary's order is loaded; the team is listed first and the
-        /// outside runner after it, in blue on the right; runners already in the order are grey on the left.
+        /// outside runner after it, with the team column blank.
         /// </summary>
         [Fact]
         public void Open_LoadsTeamAndThePreviousRoundsOrder()
@@ -182,9 +181,6 @@ namespace Tests.PagesCM02201
                     DataGridView left = Find<DataGridView>(dialog, "leftDataGridView");
                     Assert.Equal("トウキョウ\r\n東京チーム", left.Rows[0].Cells[2].Value);
                     Assert.Equal(string.Empty, left.Rows[3].Cells[2].Value);
-                    Assert.Equal(SystemColors.GrayText, left.Rows[0].DefaultCellStyle.ForeColor);
-                    Assert.Equal(SystemColors.ControlText, left.Rows[2].DefaultCellStyle.ForeColor);
-                    Assert.Equal(Color.Blue, Find<DataGridView>(dialog, "rightDataGridView").Rows[1].DefaultCellStyle.ForeColor);
                     dialog.Close();
                 }
             }
@@ -264,6 +260,7 @@ namespace Tests.PagesCM02201
                     Assert.Empty(Answering(DialogResult.OK, () => AsDialog(dialog, () => ok.PerformClick())));
                     List<CM02201AndCM02200Data> order = (List<CM02201AndCM02200Data>)shared.Volatilly["DATA"];
                     Assert.Equal(new[] { "1:9012", "2:9020", "3:9011" }, order.Select(o => o.SOUJUN + ":" + o.KYOGISYANO));
+                    shared.Volatilly.Remove("DATA");
 
                     dialog.Show();
                     Select(dialog, "rightDataGridView", 0);

@@ -84,7 +84,7 @@ namespace ZaldaNorTests
         }
 
         [Fact]
-        public void ExportAllWritesOneWorkbookPerMachineWithItsSettings()
+        public void ExportOfTheSelectedMachineFillsTheTemplateWithItsSettings()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
@@ -92,22 +92,26 @@ namespace ZaldaNorTests
                 Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
                 Register(screen, "PC01");
+                screen.SelectRow(0);
+
+                // The workbook is left open in Excel; the stand-in shows it by writing it into its
+                // screen folder.
+                string folder = System.Configuration.ConfigurationManager.AppSettings["ExcelScreenFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelScreen");
+                string book = Path.Combine(folder, "NANS設定ファイル.xlsx");
+                File.Delete(book);
 
                 // The template is found from the working folder, which the program starts in.
                 string cwd = Environment.CurrentDirectory;
                 Environment.CurrentDirectory = screen.Root;
                 try
                 {
-                    // The folder dialog is confirmed as it opens (on Manegement\bak); the progress
-                    // monitor closes by itself.
-                    ManagerScreen.Answering(() => screen.Invoke("tsmOutputExecuteAll_Click"), ManagerScreen.Press(DialogResult.OK), monitor => { });
+                    screen.Invoke("tsmOutputExecute_Click");
                 }
                 finally
                 {
                     Environment.CurrentDirectory = cwd;
                 }
 
-                string book = Path.Combine(screen.Manegement, "bak", "PC01", "PC01.xlsx");
                 using (var stream = File.OpenRead(book))
                 {
                     IWorkbook workbook = new XSSFWorkbook(stream);

@@ -20,6 +20,24 @@ namespace MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema
             get { return connection != null; }
         }
 
+        /// <summary>
+        /// 機種（TYPE）の設定でシリアルポートを開きます。開けなかったときは閉じたままです。
+        /// </summary>
+        public void OpenDevice(string portName)
+        {
+            SerialConnection serial = new SerialConnection();
+            try
+            {
+                serial.Open(TYPE, portName);
+                connection = serial;
+            }
+            catch (Exception)
+            {
+                serial.Dispose();
+                connection = null;
+            }
+        }
+
         public void CloseDevice()
         {
             if (connection != null)

@@ -17,7 +17,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema
         public int KIROKUKUBUN { get; set; }
         public int SUBSYUMOKUKUBUN { get; set; }
         public int SUBKIROKUKUBUN { get; set; }
-        public string TUKAKIROKU { get; set; }
+        public decimal TUKAKIROKU { get; set; }
         /// <summary>合体競技フラグ（2: 合体競技）</summary>
         public int GATTAIFLG { get; set; }
     }

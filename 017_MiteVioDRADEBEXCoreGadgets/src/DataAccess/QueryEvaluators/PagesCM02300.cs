@@ -1,10 +1,45 @@
 using System;
 
 // 004 CM02300（投てき・長さの跳躍の結果登録）が使う評価子です（ResultRegistration）。
-// 結果（TBL_RESULT）の EXTEND1 は風、EXTEND3 は得点、EXTEND4 / EXTEND5 は TOP8（3 回目 / 5 回目の後）の試技順です。
+// 結果（TBL_RESULT）の EXTEND1 は最高記録の風、EXTEND2 / EXTEND5 は TOP8（3 回目 / 5 回目の後）の試技順、EXTEND3 は得点です
+// （EXTEND4 は 005 の得点手入力フラグ）。
 // 試技（TBL_RESULT_SIGI）の EXTEND1 はその試技の風です。
 namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 {
+	/// <summary>歴代記録：競技（種目・サブ番号）の歴代記録（歴代番号順）。</summary>
+	public class SQL_SEL0607 : QueryEvaluator<SQL_SEL0607Parameters, SQL_SEL0607Unit>
+	{
+		public SQL_SEL0607() { }
+		public SQL_SEL0607(SQL_SEL0607Parameters parameters) : base(parameters) { }
+		protected override string Statement
+		{
+			get
+			{
+				return "SELECT REKIDAINO, KYOGINO, SABUNO, KIROKU, SENSYUMEI, SYOZOKUMEI, HIDUKE, SOKUTEI, KOJINSYOZOKUTIMEI, COMMENTNO"
+					+ " FROM TBL_REKIDAI WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO AND ISNULL(SABUNO, 0) = @SABUNO ORDER BY REKIDAINO";
+			}
+		}
+	}
+	public class SQL_SEL0607Parameters
+	{
+		public int TAIKAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SABUNO { get; set; }
+	}
+	public class SQL_SEL0607Unit
+	{
+		public int REKIDAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SABUNO { get; set; }
+		public decimal KIROKU { get; set; }
+		public string SENSYUMEI { get; set; }
+		public string SYOZOKUMEI { get; set; }
+		public string HIDUKE { get; set; }
+		public int SOKUTEI { get; set; }
+		public string KOJINSYOZOKUTIMEI { get; set; }
+		public int COMMENTNO { get; set; }
+	}
+
 	/// <summary>合体競技の内訳：合体された競技（競技名と最初のサブ番号）。</summary>
 	public class SQL_SEL0641 : QueryEvaluator<SQL_SEL0641Parameters, SQL_SEL0641Unit>
 	{
@@ -91,7 +126,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 				return "SELECT L.LANE, L.KYOGISYANO, P.NUMBER1, P.NUMBER2, P.KYOGISYAMEI, P.KYOGISYAKANA, P.GAKUNEN, P.SEINEN,"
 					+ " P.KOJINSYOZOKUTIMEI, S.SYOZOKUMEI, S.SYOZOKUKANA, L.SYUKKETU, ISNULL(A.OPENFLG, 0) AS OPENFLG,"
 					+ " ISNULL(R.JYUNI, 0) AS JYUNI, ISNULL(R.KIROKU, 0) AS KIROKU, ISNULL(R.PLUS, 0) AS PLUS, R.RCOMMENT,"
-					+ " R.EXTEND1 AS KAZE, R.EXTEND3 AS TOKUTEN, R.EXTEND4 AS TOP8SIGIJYUN3, R.EXTEND5 AS TOP8SIGIJYUN5,"
+					+ " R.EXTEND1 AS KAZE, R.EXTEND3 AS TOKUTEN, R.EXTEND2 AS TOP8SIGIJYUN3, R.EXTEND5 AS TOP8SIGIJYUN5,"
 					+ " ISNULL((SELECT MAX(Q.KIROKU) FROM TBL_RESULT Q WHERE Q.TAIKAINO = L.TAIKAINO AND Q.KYOGINO = L.KYOGINO AND"
 					+ " Q.SUBNO = L.SUBNO AND Q.ROUNDNO = @ROUNDNO_PRE AND Q.LANE IN (SELECT M.LANE FROM TBL_LANE M WHERE"
 					+ " M.TAIKAINO = Q.TAIKAINO AND M.KYOGINO = Q.KYOGINO AND M.SUBNO = Q.SUBNO AND M.ROUNDNO = Q.ROUNDNO AND"
@@ -197,5 +232,106 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 		public int KIROKUFLG_PB { get; set; }
 		public decimal SEASONBESTKIROKU { get; set; }
 		public int KIROKUFLG_SB { get; set; }
+	}
+
+	/// <summary>結果の TOP8（3 回目の後）の試技順の更新。</summary>
+	public class SQL_UPD0630 : QueryEvaluator<SQL_UPD0630Parameters>
+	{
+		public SQL_UPD0630() { }
+		public SQL_UPD0630(SQL_UPD0630Parameters parameters) : base(parameters) { }
+		protected override string Statement
+		{
+			get
+			{
+				return "UPDATE TBL_RESULT SET EXTEND2 = @EXTEND2 WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO AND SUBNO = @SUBNO"
+					+ " AND ROUNDNO = @ROUNDNO AND KUMINO = @KUMINO AND LANE = @LANE";
+			}
+		}
+	}
+	public class SQL_UPD0630Parameters
+	{
+		public int TAIKAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SUBNO { get; set; }
+		public int ROUNDNO { get; set; }
+		public int KUMINO { get; set; }
+		public int LANE { get; set; }
+		public string EXTEND2 { get; set; }
+	}
+
+	/// <summary>結果の TOP8（5 回目の後）の試技順の更新。</summary>
+	public class SQL_UPD0631 : QueryEvaluator<SQL_UPD0631Parameters>
+	{
+		public SQL_UPD0631() { }
+		public SQL_UPD0631(SQL_UPD0631Parameters parameters) : base(parameters) { }
+		protected override string Statement
+		{
+			get
+			{
+				return "UPDATE TBL_RESULT SET EXTEND5 = @EXTEND5 WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO AND SUBNO = @SUBNO"
+					+ " AND ROUNDNO = @ROUNDNO AND KUMINO = @KUMINO AND LANE = @LANE";
+			}
+		}
+	}
+	public class SQL_UPD0631Parameters
+	{
+		public int TAIKAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SUBNO { get; set; }
+		public int ROUNDNO { get; set; }
+		public int KUMINO { get; set; }
+		public int LANE { get; set; }
+		public string EXTEND5 { get; set; }
+	}
+
+	/// <summary>結果の記録（最高記録とその風）の更新。</summary>
+	public class SQL_UPD0632 : QueryEvaluator<SQL_UPD0632Parameters>
+	{
+		public SQL_UPD0632() { }
+		public SQL_UPD0632(SQL_UPD0632Parameters parameters) : base(parameters) { }
+		protected override string Statement
+		{
+			get
+			{
+				return "UPDATE TBL_RESULT SET KIROKU = @KIROKU, EXTEND1 = @EXTEND1 WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO"
+					+ " AND SUBNO = @SUBNO AND ROUNDNO = @ROUNDNO AND KUMINO = @KUMINO AND LANE = @LANE";
+			}
+		}
+	}
+	public class SQL_UPD0632Parameters
+	{
+		public int TAIKAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SUBNO { get; set; }
+		public int ROUNDNO { get; set; }
+		public int KUMINO { get; set; }
+		public int LANE { get; set; }
+		public decimal KIROKU { get; set; }
+		public string EXTEND1 { get; set; }
+	}
+
+	/// <summary>結果の得点の更新。</summary>
+	public class SQL_UPD0633 : QueryEvaluator<SQL_UPD0633Parameters>
+	{
+		public SQL_UPD0633() { }
+		public SQL_UPD0633(SQL_UPD0633Parameters parameters) : base(parameters) { }
+		protected override string Statement
+		{
+			get
+			{
+				return "UPDATE TBL_RESULT SET EXTEND3 = @EXTEND3 WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO AND SUBNO = @SUBNO"
+					+ " AND ROUNDNO = @ROUNDNO AND KUMINO = @KUMINO AND LANE = @LANE";
+			}
+		}
+	}
+	public class SQL_UPD0633Parameters
+	{
+		public int TAIKAINO { get; set; }
+		public int KYOGINO { get; set; }
+		public int SUBNO { get; set; }
+		public int ROUNDNO { get; set; }
+		public int KUMINO { get; set; }
+		public int LANE { get; set; }
+		public string EXTEND3 { get; set; }
 	}
 }

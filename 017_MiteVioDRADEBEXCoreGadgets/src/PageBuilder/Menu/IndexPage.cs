@@ -749,7 +749,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder.Menu
                 CompetitionDataNecessity.OpenedOrOther, "MN01200", "Konsei", Resources.mixedTotal_off, Resources.mixedTotal_on);
             //タイムレース記録一覧ボタン
             this.button_TimeRace.Tag = new PageNavigator(
-                CompetitionDataNecessity.OpenedOrOther, "MN01300", "TimeRace", Resources.timeraceTotal_off, Resources.timeraceTotal_on);
+                CompetitionDataNecessity.OpenedOrOther, "CM06800", "TimeRace", Resources.timeraceTotal_off, Resources.timeraceTotal_on);
             //対校一覧ボタン
             this.button_Taiko.Tag = new PageNavigator(
                 CompetitionDataNecessity.OpenedOrOther, "MN01400", "Taiko", Resources.oppositionTotal_off, Resources.oppositionTotal_on);

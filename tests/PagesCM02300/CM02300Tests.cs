@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using MiteVio.DRADEBEX.CM02300;
+using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
+using MiteVio.DRADEBEX.CoreGadgets;
+using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
+using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
+using Xunit;
+
+namespace Tests.PagesCM02300
+{
+    /// <summary>
+    /// Test double for the results menu MN00900 (not in the repository), the page that opens CM02300 with a heat.
+    /// </summary>
+    public class ResultsMenuDouble : UserControl, IPage
+    {
+        public string PageId { get { return "MN00900"; } }
+        public string PageName { get { return "結果登録"; } }
+        public Control Control { get { return this; } }
+        public void OnPageChanged(PageChangedEventArgs e) { }
+    }
+
+    /// <summary>
+    /// 004 CM02300 (throws / horizontal jumps results entry): the page in a PageHostForm on PrimaryGears' page stack,
+    /// changed to from the results menu with the heat it hands over, its handlers called as the designer wiring calls them. Reads and writes the SQL
+    /// Server stand-in (SYVORIA_DB_SERVER / SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD, by default this
+    /// machine). The page commits, so the meet's rows are deleted before each test.
+    /// </summary>
+    [Collection("PagesCM")]
+    public class CM02300Tests : IDisposable
+    {
+        private const int Meet = 9230;
+        private static readonly FieldInfo HostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly object savedHosts = HostsField.GetValue(null);
+        private readonly PageHostForm host = new PageHostForm();
+        private readonly ResultsMenuDouble menu = new ResultsMenuDouble();
+        private readonly CM02300 page;
+
+        private sealed class Sql : QueryEvaluator<NoParameters>
+        {
+            private readonly string statement;
+            public Sql(string statement) { this.statement = statement; }
+            protected override string Statement { get { return statement; } }
+            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Sql(s)); }
+        }
+
+        private sealed class Text : QueryEvaluator<NoParameters, Text.Row>
+        {
+            public sealed class Row { public string V { get; set; } }
+            private readonly string statement;
+            public Text(string statement) { this.statement = statement; }
+            protected override string Statement { get { return statement; } }
+            public static string[] Of(string statement) { var t = new Text(statement); DataAccessClient.Evaluate(t); return t.Items.Select(r => r.V).ToArray(); }
+        }
+
+        public CM02300Tests()
+        {
+            DataAccessClient.BreakIn(
+                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
+                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            string settings = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
+            {
+                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            XmlDocument document = new XmlDocument();
+            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
+            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            foreach (string section in new[] { "Absence", "Field", "DontFinish", "Disqualification" })
+            {
+                PrimaryGears.MissionSettings.SetValue(section, "Comment", "NM23");
+            }
+            foreach (string section in new[] { "JumpDistance", "ThrowingDistance", "FieldWind", "ScoreBoard" })
+            {
+                PrimaryGears.MissionSettings.SetValue(section, "Type", "");
+                PrimaryGears.MissionSettings.SetValue(section, "ComPort", "COM1");
+            }
+            PrimaryGears.MissionSettings.SetValue("PbSb", "UsePbSb", "0");
+            CompetitionBundler.Current.Update("跳躍試験", "競技場", Meet, 1, "20260501", "20260502");
+
+            page = new CM02300();
+            Stack<IPageHost> hosts = new Stack<IPageHost>();
+            hosts.Push(host);
+            HostsField.SetValue(null, hosts);
+            host.Show();
+            host.AssignPage(menu);
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            HostsField.SetValue(null, savedHosts);
+            CompetitionBundler.Current.Invalidate();
+        }
+
+        private static void Clean(string table) { Sql.Run("DELETE FROM " + table + " WHERE TAIKAINO = " + Meet); }
+
+        /// <summary>
+        /// Final of 男子走幅跳 (event 1), heat 1: lane 1 athlete 11 (7.20 +1.0, 7.50 +0.5, foul), lane 2 athlete 12
+        /// (7.40 -0.2, 7.50 +1.1, no third attempt yet), both with top-8 order after three attempts.
+        /// </summary>
+        private static void Meeting(string top8Lane1, string top8Lane2)
+        {
+            foreach (string table in new[] { "TBL_KUMI", "TBL_LANE", "TBL_RESULT", "TBL_RESULT_SIGI", "TBL_KYOGISYA", "TBL_SYOZOKU", "TBL_SANKAKYOGI", "TBL_REKIDAI" })
+            {
+                Clean(table);
+            }
+            Sql.Run("DELETE FROM TBL_COMMENT WHERE COMMENTNO = 92301",
+                "INSERT INTO TBL_COMMENT (COMMENTNO, COMMENTRYAKU, COMMENTMEI) VALUES (92301, 'NM23', '記録なし')",
+                "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG, KINOUFLG) VALUES (9230, 1, 0, 6, 1, 1, 0)",
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9230, 1, '東高', 'ﾋｶﾞｼ')",
+                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, KYOGISYAMEI, KYOGISYAKANA, SYOZOKUNO1) VALUES"
+                + " (9230, 11, 'A', 1, '一郎', 'イチロウ', 1), (9230, 12, 'A', 2, '二郎', 'ジロウ', 1)",
+                "INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO, SYUKKETU) VALUES"
+                + " (9230, 1, 0, 6, 1, 1, 11, 1), (9230, 1, 0, 6, 1, 2, 12, 1)",
+                "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, EXTEND1, EXTEND2) VALUES"
+                + " (9230, 1, 0, 6, 1, 1, 7.5, 0, '+0.5', '" + top8Lane1 + "'), (9230, 1, 0, 6, 1, 2, 7.5, 0, '+1.1', '" + top8Lane2 + "')",
+                "INSERT INTO TBL_RESULT_SIGI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, SIGINO, KIROKU, EXTEND1) VALUES"
+                + " (9230, 1, 0, 6, 1, 1, 1, 7.2, '+1.0'), (9230, 1, 0, 6, 1, 1, 2, 7.5, '+0.5'), (9230, 1, 0, 6, 1, 1, 3, -1, ''),"
+                + " (9230, 1, 0, 6, 1, 2, 1, 7.4, '-0.2'), (9230, 1, 0, 6, 1, 2, 2, 7.5, '+1.1')");
+        }
+
+        /// <summary>The heat as the results menu (MN00900) hands it over in shared "DATA".</summary>
+        private void Open()
+        {
+            SharedDataPool.GetSharedData("CM02300", "MN00900").Volatilly.SetValue("DATA", new MN00900AndSomeData
+            {
+                KYOGINO = 1, SUBNO = 0, ROUNDNO = 6, KUMINO = 1, KYOGIMEI = "男子走幅跳", ROUNDMEI = "決勝",
+                SYUMOKUKUBUN = ((GenericCodeValue)AthleticEventMap.GetValue("JumpOfLength")).Code, KIROKUKUBUN = 3, TUKAKIROKU = 0
+            });
+            host.ChangePage(page);
+        }
+
+        private DataGridView Grid
+        {
+            get { return (DataGridView)typeof(CM02300).GetField("dataGridMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page); }
+        }
+
+        private void Call(string method, params object[] arguments)
+        {
+            typeof(CM02300).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, arguments);
+        }
+
+        private string[] Column(string name)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
+        }
+
+        private static string Kumi()
+        {
+            return Text.Of("SELECT CAST(KINOUFLG AS VARCHAR(4)) + ':' + ISNULL(HOST, '') AS V FROM TBL_KUMI WHERE TAIKAINO = 9230")[0];
+        }
+
+        /// <summary>
+        /// Opening the heat marks it as being entered on this machine and lists the athletes by lane with their
+        /// attempts (a foul as ×, wind in brackets); closing it clears the mark.
+        /// </summary>
+        [Fact]
+        public void OpenAndClose_MarkTheHeatAndListTheAttempts()
+        {
+            Meeting("0", "0");
+
+            Open();
+
+            Assert.Equal("2:" + Environment.MachineName, Kumi());
+            Assert.Equal(new[] { "1", "2" }, Column("colLane"));
+            Assert.Equal(new[] { "一郎", "二郎" }, Column("colKyogisya"));
+            Assert.Equal("×", Column("colSigi3")[0]);
+            Assert.EndsWith("(+1.0)", Column("colSigi1")[0]);
+            Assert.True(Grid.Columns["colSigi4"].Visible);
+
+            host.ChangePage(menu);
+
+            Assert.Equal("0:", Kumi());
+            Assert.Equal(0, Grid.Rows.Count);
+        }
+
+        /// <summary>
+        /// 順位振り直し: equal best marks are split by the second best (7.50/7.40 before 7.50/7.20) and stored.
+        /// </summary>
+        [Fact]
+        public void Rerank_BreaksATieOnTheBestMarkByTheSecondBest()
+        {
+            Meeting("0", "0");
+            Open();
+
+            Call("btnJyuniFurinaoshi_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "2", "1" }, Text.Of("SELECT CAST(JYUNI AS VARCHAR(4)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
+            Assert.Equal(new[] { "2", "1" }, Column("colJyuni"));
+        }
+
+        /// <summary>
+        /// パス on lane 2's third attempt stores the pass (-2) as a new attempt row and shows it as －; the best mark stays.
+        /// </summary>
+        [Fact]
+        public void Pass_StoresThePassOnTheSelectedAttempt()
+        {
+            Meeting("0", "0");
+            Open();
+            Grid.CurrentCell = Grid.Rows[1].Cells["colSigi3"];
+
+            Call("btnPass_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "-2.000" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT_SIGI WHERE TAIKAINO = 9230 AND LANE = 2 AND SIGINO = 3"));
+            Assert.Equal("－", Column("colSigi3")[1]);
+            Assert.Equal(new[] { "7.500" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 2"));
+        }
+
+        /// <summary>
+        /// 記録削除 (context menu) on lane 1's second attempt clears it, and the best mark falls back to the first attempt.
+        /// </summary>
+        [Fact]
+        public void DeleteKiroku_ClearsTheAttemptAndRecomputesTheBest()
+        {
+            Meeting("0", "0");
+            Open();
+            Grid.CurrentCell = Grid.Rows[0].Cells["colSigi2"];
+
+            Call("smiDeleteKiroku_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "7.200:+1.0" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) + ':' + EXTEND1 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 1"));
+            Assert.Equal(string.Empty, Column("colSigi2")[0]);
+        }
+
+        /// <summary>
+        /// TOP8 解除 (after three attempts): a heat opened with a stored top-8 order shows the TOP8 panel; releasing
+        /// clears the order of every lane and goes back to the normal panel.
+        /// </summary>
+        [Fact]
+        public void Top8Release_ClearsTheStoredOrder()
+        {
+            Meeting("2", "1");
+            Open();
+            Panel top8 = (Panel)typeof(CM02300).GetField("panelTop8_3", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.True(top8.Visible);
+
+            Call("OnClickButtonTop8_3Release", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "0", "0" }, Text.Of("SELECT EXTEND2 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
+            Assert.False(top8.Visible);
+        }
+
+        /// <summary>
+        /// EXCEL (host menu) writes the throws/jumps record sheet C090402 with the heat's athletes.
+        /// </summary>
+        [Fact]
+        public void Excel_WritesTheRecordSheet()
+        {
+            Meeting("0", "0");
+            Open();
+            string folder = Path.GetTempPath();
+            string[] before = Directory.GetFiles(folder, "C090402_EXCEL_*.xlsx");
+
+            page.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(page.HostFunctions["EXCEL"]));
+
+            string written = Directory.GetFiles(folder, "C090402_EXCEL_*.xlsx").Except(before).Single();
+            using (FileStream stream = File.OpenRead(written))
+            {
+                NPOI.SS.UserModel.IWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                NPOI.SS.UserModel.ISheet players = book.GetSheet("Player");
+                Assert.Equal(2, players.LastRowNum);
+                Assert.Equal("一郎", players.GetRow(1).GetCell(5).StringCellValue);
+            }
+            File.Delete(written);
+        }
+    }
+}
