@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 
@@ -100,7 +101,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 return false;
             }
             //編集対象レーンの競技者情報を取得する為、指定データの入力済み判定を行い、メッセージを表示する
-            SelectHZMb747.Parameters queryParamInpFlgSelect = new SelectHZMb747.Parameters();
+            SQL_SELb747Parameters queryParamInpFlgSelect = new SQL_SELb747Parameters();
 
             // intParamKyougishaNo is -1 when m_List has no row for that heat and lane; the lookup
             // is still made with that value.
@@ -285,7 +286,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     // Without a prior round (PREROUNDNO 0 or below), the record flag and record
                     // come from SEL0332. A result of zero or several rows keeps the values copied
                     // from the edit screen.
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SelectHZM0332.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
 
                     if (queryHZM0332.Items.Length == 1)
                     {
@@ -300,7 +301,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     // With a prior round, rank, EXTEND2 and record are carried over from that
                     // round, again only when exactly one row comes back.
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SelectHZM0333.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                     if (queryHZM0333.Items.Length == 1)
                     {
                         CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
@@ -463,7 +464,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 //予選のみ・・・組合番号、記録（m_Data.PREROUNDNO = 0）
                 if (m_Data.PREROUNDNO <= 0)
                 {
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SelectHZM0332.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
                     if (queryHZM0332.Items.Length == 1)
                     {
                         CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
@@ -473,7 +474,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SelectHZM0333.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                     if (queryHZM0333.Items.Length == 1)
                     {
                         CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
@@ -593,7 +594,7 @@ namespace MiteVio.DRADEBEX.CM01700
             {
                 // Unlike the insert paths, RANKING is not recomputed when PREROUNDNO is 0. It
                 // changes only when a prior-round row is found.
-                SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SelectHZM0332.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
+                SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
                 if (queryHZM0332.Items.Length == 1)
                 {
                     CM01700ParamSource.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
@@ -603,7 +604,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
             else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
             {
-                SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SelectHZM0333.Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                 if (queryHZM0333.Items.Length == 1)
                 {
                     CM01700ParamSource.RANKING = queryHZM0333[0].RANK;
@@ -680,7 +681,7 @@ namespace MiteVio.DRADEBEX.CM01700
             // ExecuteSQL_INS0306 results, and 0 for an empty list.
             for (int i = 0; i < m_AddKumiList.Count; i++)
             {
-                InsertHZM0306.Parameters queryHZM0306InParam = new InsertHZM0306.Parameters();
+                SQL_INS0306Parameters queryHZM0306InParam = new SQL_INS0306Parameters();
                 queryHZM0306InParam.TAIKAINO = m_TaikaiNo;
                 queryHZM0306InParam.KYOGINO = m_Data.KYOGINO;
                 queryHZM0306InParam.SUBNO = m_Data.SUBNO;

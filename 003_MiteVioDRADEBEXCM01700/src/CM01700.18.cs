@@ -209,8 +209,8 @@ namespace MiteVio.DRADEBEX.CM01700
             var data = new ExtraImageData();
             // Only the CSV lines are sent as the body. The marker lines are used for the trace log
             // alone.
-            data.DataType = DataType.ReceiveGotProgramList;
-            data.RequestType = RequestType.NoRequest;
+            data.DataType = DataType.CSV;
+            data.RequestType = RequestType.None;
             data.TargetFilePath = fileName;
             data.OptionalData = body;
 

@@ -224,7 +224,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 }
 
                 //.. OnLoad
-                if (e.OccurredEvent == PageHostEvent.Load)
+                if (e.OccurredEvent == PageHostEvent.PageActivated)
                 {
                     // 共有データ受け取り
                     m_relativePageId = e.RelativePageId;
@@ -647,7 +647,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     GetYcKyogisyaInfo();
 
                 }
-                else if (e.OccurredEvent == PageHostEvent.Unload)
+                else if (e.OccurredEvent == PageHostEvent.PageDeactivated)
                 {
                     // データを受け取っていない場合は処理をスキップ
                     if (m_Data == null)

@@ -365,7 +365,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.Err, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
         }
 
@@ -391,7 +391,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.Err, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
         }
 
@@ -452,7 +452,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
             catch (Exception ex)
             {
-                LogSender.SendTraceLog(TraceType.Err, ex);
+                LogSender.SendTraceLog(TraceType.Error, ex);
             }
         }
         #endregion

@@ -332,7 +332,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 {
                                     // R_TEAM_ORDERにチーム情報を挿入する
                                     int iTeamResist =
-                                        m_TeamOrderInfoList.FindIndex(p => p.KYOGISYANO == CM01700Data_LaneInf[j].KYOGISYANO);
+                                        m_TeamOrderInfoList.FindIndex(p => p.TEAM_KYOGISYANO == CM01700Data_LaneInf[j].KYOGISYANO);
 
                                     // 見つからなかった場合は何もしない
                                     if (0 <= iTeamResist)
@@ -561,7 +561,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 for (int kumino = 1; kumino < this.m_Data.KUMISU + 1; kumino++)
                 {
                     ExtraImageRecorder.RequestToCreateMHtml(
-                        RequestType.SyuturyokuPdf,
+                        RequestType.GroupingList,
                         m_Data.KYOGINO,
                         m_Data.SUBNO,
                         m_Data.ROUNDNO,
@@ -588,7 +588,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         foreach (SQL_SEL0335Unit CMD2360R_SEL0335Ret in cm01700_sel0335res)
                         {
                             ExtraImageRecorder.RequestToCreateMHtml(
-                                RequestType.SyuturyokuPdf,
+                                RequestType.GroupingList,
                                 m_Data.KYOGINO,
                                 m_Data.SUBNO,
                                 m_Data.ROUNDNO,
@@ -601,7 +601,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                 // The index is requested once, after every per-heat and per-team request has been
                 // queued.
-                ExtraImageRecorder.RequestToCreateMHtmlIndex(RequestType.SyuturyokuPdf);
+                ExtraImageRecorder.RequestToCreateMHtmlIndex(RequestType.GroupingList);
 
                 // The screen returns to the previous page only after a full save. Warnings and
                 // exceptions leave the user on this screen.

@@ -789,7 +789,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
 
             // ﾗﾝｹﾝ順に
-            ldo.Sort(bw);
+            ldo.Sort(CompareForSplitAsc);
 
             // tmp is the first of the 4 central seeded lanes, found by the same rule as
             // IsGroupingDispersion.
@@ -957,7 +957,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
 
             // ﾗﾝｹﾝ順に
-            ldo.Sort(br);
+            ldo.Sort(CompareForSplitAsc);
 
             // Grouping2 matches Grouping3 except for its sort and its floor of 2, and inOut picks
             // which side of the block is filled first.
@@ -1115,7 +1115,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
 
             // ﾗﾝｹﾝ順に
-            ldo.Sort(bu);
+            ldo.Sort(CompareForSplitAsc);
 
             // Unlike Grouping2/3 there is no odd-lane round-up here, so with odd spare lanes the
             // block sits one lane lower.

@@ -311,7 +311,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         m_DeleteList.Clear();
                     }
 
-                    MissionAssistant.ExtraImage.ExtraImageRecorder.RequestToCreateMHtmlIndex(MissionAssistant.ExtraImage.RequestType.Typical);
+                    MissionAssistant.ExtraImage.ExtraImageRecorder.RequestToCreateMHtmlIndex(MissionAssistant.ExtraImage.RequestType.GroupingList);
                 }
 
                 SetKumiwakeDataGridViewFor1940();

@@ -254,13 +254,13 @@ namespace MiteVio.DRADEBEX.CoreGadgets
 		public static bool MSExcelExists
 		{
 			// GetTypeFromProgID returns null when the ProgID is not registered. The registry is
-			// checked on every access.
-			get { return Type.GetTypeFromProgID("Excel.Application") != null; }
+			// checked on every access. Mono has no COM registry and throws instead: no Excel there.
+			get { try { return Type.GetTypeFromProgID("Excel.Application") != null; } catch (NotImplementedException) { return false; } }
 		}
 
 		public static bool MSWordExists
 		{
-			get { return Type.GetTypeFromProgID("Word.Application") != null; }
+			get { try { return Type.GetTypeFromProgID("Word.Application") != null; } catch (NotImplementedException) { return false; } }
 		}
 		#endregion
 
