@@ -1,7 +1,7 @@
 // Stand-in for the Windows named kernel mutex that Program.Main uses to allow one copy of DRANERIO.
 // Mono's System.Threading.Mutex does not share a named mutex between processes, so on Unix this
 // class takes an flock(2) lock on a file in the temp folder named after the mutex; the kernel drops
-// the lock when the process ends. On Windows it hands on to System.Threading.Mutex.
+// the lock when the process ends.
 // It stands in namespace DRANERIO, so Program's `new Mutex(...)` binds to it. Only the members
 // Program calls are here.
 using System;
@@ -23,33 +23,19 @@ namespace DRANERIO
         [DllImport("libc")]
         private static extern int close(int fd);
 
-        private readonly System.Threading.Mutex windowsMutex;
         private int fd = -1;
 
         public Mutex(bool initiallyOwned, string name)
         {
-            if (Environment.OSVersion.Platform != PlatformID.Unix)
-            {
-                windowsMutex = new System.Threading.Mutex(initiallyOwned, name);
-                return;
-            }
             fd = open(Path.Combine(Path.GetTempPath(), name + ".mutex"), O_RDWR | O_CREAT, Convert.ToInt32("666", 8));
             if (fd < 0)
             {
                 throw new IOException("mutex file " + name + ": errno " + Marshal.GetLastWin32Error());
             }
-            if (initiallyOwned)
-            {
-                WaitOne(Timeout.Infinite, false);
-            }
         }
 
         public bool WaitOne(int millisecondsTimeout, bool exitContext)
         {
-            if (windowsMutex != null)
-            {
-                return windowsMutex.WaitOne(millisecondsTimeout, exitContext);
-            }
             DateTime until = DateTime.UtcNow.AddMilliseconds(millisecondsTimeout);
             while (flock(fd, LOCK_EX | LOCK_NB) != 0)
             {
@@ -64,21 +50,11 @@ namespace DRANERIO
 
         public void ReleaseMutex()
         {
-            if (windowsMutex != null)
-            {
-                windowsMutex.ReleaseMutex();
-                return;
-            }
             flock(fd, LOCK_UN);
         }
 
         public void Close()
         {
-            if (windowsMutex != null)
-            {
-                windowsMutex.Close();
-                return;
-            }
             if (fd >= 0)
             {
                 close(fd);

@@ -64,7 +64,6 @@ CREATE TABLE IF NOT EXISTS public.tsql_names (lname text PRIMARY KEY, name text 
 CREATE TABLE IF NOT EXISTS public.tsql_procedures (lname text PRIMARY KEY, name text NOT NULL, params text NOT NULL, body text NOT NULL);
 CREATE OR REPLACE FUNCTION public.tsql_concat(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT $1 || $2 $$;
 CREATE OR REPLACE FUNCTION public.len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT length(rtrim($1)) $$;
-CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS $$ SELECT localtimestamp(3) $$;
 CREATE OR REPLACE FUNCTION public.tsql_num(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT CASE WHEN btrim($1) = '' THEN 0 ELSE btrim($1)::numeric END $$;
 CREATE OR REPLACE FUNCTION public.tsql_num_in(text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT CASE WHEN btrim($1) = '' THEN '0' ELSE btrim($1) END $$;
 CREATE OR REPLACE FUNCTION public.tsql_num_in(numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
@@ -132,20 +131,12 @@ CREATE OR REPLACE FUNCTION public.object_id(text) RETURNS integer LANGUAGE sql S
   WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v')
     AND c.relname = lower(regexp_replace(replace(replace($1, '[', ''), ']', ''), '^.*\.', '')) $$;
 CREATE OR REPLACE FUNCTION public.object_id(text, text) RETURNS integer LANGUAGE sql STABLE AS $$ SELECT public.object_id($1) $$;
-CREATE OR REPLACE FUNCTION public.db_id(text) RETURNS integer LANGUAGE sql STABLE AS $$
-  SELECT oid::integer FROM pg_database WHERE datname = CASE WHEN lower($1) = 'master' THEN 'postgres' ELSE lower($1) END $$;
-CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE sql VOLATILE AS $$ SELECT lastval()::numeric $$;
-CREATE OR REPLACE FUNCTION public.db_name() RETURNS text LANGUAGE sql STABLE AS $$ SELECT current_database() $$;
 CREATE OR REPLACE VIEW sys.sysobjects AS
   SELECT c.oid::integer AS id, coalesce(n.name, c.relname)::varchar(128) AS name,
          (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'S' END)::varchar(2) AS xtype,
          (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'S' END)::varchar(2) AS type, 0 AS uid
   FROM pg_class c LEFT JOIN public.tsql_names n ON n.lname = c.relname
   WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v') AND c.relname NOT LIKE 'tsql\_%';
-CREATE OR REPLACE VIEW sys.objects AS
-  SELECT id AS object_id, name, type, 1 AS schema_id FROM sys.sysobjects;
-CREATE OR REPLACE VIEW sys.tables AS
-  SELECT id AS object_id, name, 1 AS schema_id FROM sys.sysobjects WHERE xtype = 'U';
 CREATE OR REPLACE VIEW sys.columns AS
   SELECT a.attrelid::integer AS object_id, coalesce(n.name, a.attname)::varchar(128) AS name, a.attnum::integer AS column_id,
          (CASE WHEN a.atttypid IN ('varchar'::regtype, 'bpchar'::regtype) AND a.atttypmod > 4 THEN a.atttypmod - 4
@@ -158,8 +149,6 @@ CREATE OR REPLACE VIEW sys.columns AS
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid JOIN pg_type t ON t.oid = a.atttypid
   LEFT JOIN public.tsql_names n ON n.lname = a.attname
   WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v') AND a.attnum > 0 AND NOT a.attisdropped;
-CREATE OR REPLACE VIEW sys.syscolumns AS
-  SELECT object_id AS id, name, column_id AS colid, max_length AS length FROM sys.columns;
 ";
 
         static void Prelude(NpgsqlConnection c)

@@ -145,7 +145,7 @@ namespace SqlServerStandIn
             string Field(int at) { int o = BitConverter.ToUInt16(d, at), n = BitConverter.ToUInt16(d, at + 2); return Encoding.Unicode.GetString(d, o, n * 2); }
             string user = Field(40);
             string db = Field(68);
-            if (string.IsNullOrEmpty(db)) db = "SYVORIA";
+            if (string.IsNullOrEmpty(db)) db = "master";
             if (!string.Equals(user, "sa", StringComparison.OrdinalIgnoreCase))
             {
                 w.Error(18456, 1, 14, "Login failed for user '" + user + "'.", Settings.ServerName, "", 1);
@@ -241,12 +241,6 @@ namespace SqlServerStandIn
                                 int iso = r.U8(); r.BVarChar();
                                 BeginTran(w, IsoNames.TryGetValue(iso, out var n) ? n : null);
                             }
-                            break;
-                        }
-                    case 9: // SAVE
-                        {
-                            string name = r.BVarChar();
-                            Exec("SAVEPOINT " + Translator.QuoteIdent(name));
                             break;
                         }
                     default:

@@ -320,7 +320,6 @@ namespace SqlServerStandIn
                 if (k < sig.Count && sig[k].IsOp("(")) { int d = 0; do { if (sig[k].IsOp("(")) d++; else if (sig[k].IsOp(")")) d--; k++; } while (k < sig.Count && d > 0); }
                 else k++;
                 if (k < sig.Count && sig[k].Is("PERCENT")) k++;
-                if (k + 1 < sig.Count && sig[k].Is("WITH") && sig[k + 1].Is("TIES")) k += 2;
             }
             var items = new List<List<Tok>>();
             var cur = new List<Tok>();
@@ -393,8 +392,7 @@ namespace SqlServerStandIn
                 case "nchar": case "char":
                     sb.Append(len != null ? "char(" + len + ")" : "char(1)"); break;
                 case "ntext": case "text": sb.Append("text"); break;
-                case "datetime": case "smalldatetime": sb.Append("timestamp(3)"); break;
-                case "datetime2": sb.Append("timestamp"); break;
+                case "datetime": sb.Append("timestamp(3)"); break;
                 case "date": sb.Append("date"); break;
                 case "time": sb.Append("time"); break;
                 case "money": case "smallmoney": sb.Append("numeric(19,4)"); break;
@@ -403,7 +401,6 @@ namespace SqlServerStandIn
                 case "float": sb.Append("float8"); break;
                 case "real": sb.Append("float4"); break;
                 case "image": case "varbinary": case "binary": sb.Append("bytea"); break;
-                case "uniqueidentifier": sb.Append("uuid"); break;
                 case "int": case "integer": sb.Append("integer"); break;
                 case "bigint": case "smallint": sb.Append(w); break;
                 case "decimal": case "numeric": sb.Append(len != null ? "numeric(" + len + ")" : "numeric(18,0)"); break;
@@ -476,17 +473,12 @@ namespace SqlServerStandIn
                         if (sig[j].IsOp("(")) { int c = Match(sig, j, to); Emit(sig, j + 1, c, ctx, lim); j = c + 1; }
                         else { lim.Append(sig[j].K == TK.Var ? binder.Bind(sig[j].V) : sig[j].Raw); j++; }
                         if (j < to && sig[j].Is("PERCENT")) j++;
-                        if (j + 1 < to && sig[j].Is("WITH") && sig[j + 1].Is("TIES")) j += 2;
                         pendingLimit = lim.ToString();
                         i = j;
                         continue;
                     }
                     if (w == "ISNULL" && nx != null && nx.IsOp("(")) { sb.Append(" coalesce"); i++; continue; }
-                    if (w == "WITH" && nx != null && nx.IsOp("(") && i + 2 < to && (sig[i + 2].Is("NOLOCK") || sig[i + 2].Is("ROWLOCK") || sig[i + 2].Is("UPDLOCK") || sig[i + 2].Is("HOLDLOCK") || sig[i + 2].Is("READPAST")))
-                    {
-                        i = Match(sig, i + 1, to) + 1; continue;
-                    }
-                    if ((w == "CAST" || w == "TRY_CAST") && nx != null && nx.IsOp("("))
+                    if (w == "CAST" && nx != null && nx.IsOp("("))
                     {
                         int close = Match(sig, i + 1, to);
                         int asPos = -1, d = 0;
@@ -515,24 +507,6 @@ namespace SqlServerStandIn
                             continue;
                         }
                     }
-                    if (w == "CONVERT" && nx != null && nx.IsOp("("))
-                    {
-                        int close = Match(sig, i + 1, to);
-                        var tsb = new StringBuilder();
-                        int after = MapType(sig, i + 2, tsb, out _);
-                        int end = close;
-                        int d = 0;
-                        for (int j = after + 1; j < close; j++)
-                        {
-                            if (sig[j].IsOp("(")) d++; else if (sig[j].IsOp(")")) d--;
-                            else if (d == 0 && sig[j].IsOp(",")) { end = j; break; }
-                        }
-                        var inner = new StringBuilder();
-                        Emit(sig, after + 1, end, ctx, inner);
-                        sb.Append(" CAST(" + inner + " AS " + tsb + ")");
-                        i = close + 1;
-                        continue;
-                    }
                     if ((w == "COUNT" || w == "SUM") && nx != null && nx.IsOp("("))
                     {
                         // SQL Server gives int where PostgreSQL gives bigint
@@ -545,7 +519,6 @@ namespace SqlServerStandIn
                         continue;
                     }
                     if (w == "CURRENT_TIMESTAMP") { sb.Append(" localtimestamp(3)"); i++; continue; }
-                    if (w == "GETDATE" && nx != null && nx.IsOp("(")) { sb.Append(" getdate"); i++; continue; }
                     sb.Append(' ').Append(t.Raw);
                     i++;
                     continue;
@@ -561,12 +534,7 @@ namespace SqlServerStandIn
                     case TK.Var:
                         if (t.V.StartsWith("@@"))
                         {
-                            string v = t.V.ToUpperInvariant();
-                            if (v == "@@IDENTITY") sb.Append(" lastval()");
-                            else if (v == "@@ROWCOUNT") sb.Append(" 0");
-                            else if (v == "@@VERSION") sb.Append(" 'Microsoft SQL Server (stand-in on ' || version() || ')'");
-                            else if (v == "@@SPID") sb.Append(" pg_backend_pid()");
-                            else throw new TsqlException(137, "Must declare the scalar variable \"" + t.V + "\".");
+                            throw new TsqlException(137, "Must declare the scalar variable \"" + t.V + "\".");
                         }
                         else sb.Append(' ').Append(binder.Bind(t.V));
                         break;

@@ -13,9 +13,6 @@ namespace MiteVio.DRADEBEX.UtilityEfml
     /// <summary>帳票を Excel に出力します。</summary>
     public class MakeExcelIFClass
     {
-        /// <summary>最後に書き出したブックのパス</summary>
-        public string OutputPath { get; private set; }
-
         public void Output(ReportData data)
         {
             if (data.prflg == BaseInfo.prFlgItem.prFlgNon)
@@ -69,8 +66,8 @@ namespace MiteVio.DRADEBEX.UtilityEfml
                 folder = Path.GetTempPath();
             }
             Directory.CreateDirectory(folder);
-            this.OutputPath = Path.Combine(folder, string.Format("{0}_{1}_{2:yyyyMMddHHmmssfff}.xlsx", data.ReportId, data.prflg, DateTime.Now));
-            using (FileStream stream = new FileStream(this.OutputPath, FileMode.Create, FileAccess.Write))
+            string outputPath = Path.Combine(folder, string.Format("{0}_{1}_{2:yyyyMMddHHmmssfff}.xlsx", data.ReportId, data.prflg, DateTime.Now));
+            using (FileStream stream = new FileStream(outputPath, FileMode.Create, FileAccess.Write))
             {
                 book.Write(stream);
             }

@@ -296,8 +296,8 @@ static void sb_entry(sb_t *b, const char *key, const char *value)
 
 /*
  * Sets key=value in the section, adding the key at the end of the section or the section at the
- * end of the file when absent (the file is created if missing). A NULL value deletes the key, a
- * NULL key deletes the whole section. All other lines are kept as they are.
+ * end of the file when absent (the file is created if missing). A NULL value deletes the key.
+ * All other lines are kept as they are.
  */
 int WritePrivateProfileString(const char *app, const char *key, const char *value, const char *file)
 {
@@ -315,7 +315,7 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
 
     for (const char *p = text; next_line(p, &l); p = l.next) {
         if (section_header(&l, &ns, &ne)) {
-            if (in_section && !done && key && value) {
+            if (in_section && !done && value) {
                 /* The key was not in the section: it goes after the section's last entry. */
                 char *rest = strdup(out.s + insert_at);
                 out.len = insert_at;
@@ -325,13 +325,8 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
                 done = 1;
             }
             in_section = same_name(ns, ne, app);
-            if (in_section) {
+            if (in_section)
                 found_section = 1;
-                if (key == NULL) {
-                    done = 1;
-                    continue; /* the section header is dropped with its lines */
-                }
-            }
             sb_add(&out, l.start, l.next - l.start);
             if (l.next == l.end)
                 sb_str(&out, "\r\n"); /* last line without a line break */
@@ -340,8 +335,6 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
             continue;
         }
         if (in_section) {
-            if (key == NULL)
-                continue;
             const char *s = l.start, *e = l.end;
             trim(&s, &e);
             const char *eq = (s < e && *s != ';') ? memchr(s, '=', e - s) : NULL;
@@ -374,7 +367,7 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
         sb_add(&out, l.start, l.next - l.start);
     }
 
-    if (key && value && !done) {
+    if (value && !done) {
         if (in_section) {
             char *rest = strdup(out.s ? out.s + insert_at : "");
             out.len = insert_at;

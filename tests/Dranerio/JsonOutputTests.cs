@@ -22,13 +22,15 @@ namespace Tests.Dranerio
     {
         private const int No = 9020;
 
-        private static void Run(string sql)
+        private static void Run(string sql, int kyogi = 0)
         {
             using (var c = new SqlConnection(ComFunc.GetConnectionString()))
             {
                 c.Open();
                 var cmd = new SqlCommand(sql, c);
                 cmd.Parameters.AddWithValue("@NO", No);
+                cmd.Parameters.AddWithValue("@KYOGI", kyogi);
+                cmd.Parameters.AddWithValue("@KAISI", (900 + kyogi * 100).ToString());
                 cmd.ExecuteNonQuery();
             }
         }
@@ -53,8 +55,8 @@ namespace Tests.Dranerio
             Run("INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (@NO, 3, 9207, N'女子砲丸投')");
             foreach (int kyogi in new[] { 1, 2, 3 })
             {
-                Run("INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, HIDUKE) VALUES (@NO, " + kyogi + ", 0, 1, '20260801')");
-                Run("INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KAISI) VALUES (@NO, " + kyogi + ", 0, 1, 2, '" + (900 + kyogi * 100) + "')");
+                Run("INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, HIDUKE) VALUES (@NO, @KYOGI, 0, 1, '20260801')", kyogi);
+                Run("INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KAISI) VALUES (@NO, @KYOGI, 0, 1, 2, @KAISI)", kyogi);
             }
             Run("INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, SEINEN, GAKUNEN, SEIBETU) VALUES (@NO, 101, 1, N'山田太郎', N'ヤマダタロウ', '20080412', '3', 1)");
             Run("INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, SEINEN, GAKUNEN, SEIBETU) VALUES (@NO, 102, 1, N'佐藤次郎', N'サトウジロウ', '20090105', '2', 1)");

@@ -45,23 +45,6 @@ namespace ZaldaNorTests
         }
 
         [Fact]
-        public void SaveWritesTheChangedValueAndKeepsTheRest()
-        {
-            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Local))
-            {
-                string path = Path.Combine(screen.Settings, "SYVORIA.ini");
-                string before = ManagerScreen.SJIS.GetString(File.ReadAllBytes(path));
-                uscBase page;
-                ServerBox(screen, out page).Text = "myserver";
-
-                ManagerScreen.Answering(() => screen.Click("btnSave"), ManagerScreen.Press(DialogResult.Yes), ManagerScreen.Press(DialogResult.OK));
-
-                Assert.Contains("Server=(local)\r\n", before);
-                Assert.Equal(before.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
-            }
-        }
-    
-        [Fact]
         public void SaveAfterOpeningEveryPageWritesOnlyTheChangedFile()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Local))
@@ -90,7 +73,11 @@ namespace ZaldaNorTests
                         Assert.True(file.Value.SequenceEqual(File.ReadAllBytes(file.Key)), file.Key);
                     }
                 }
-                Assert.Contains("Server=myserver\r\n", ManagerScreen.SJIS.GetString(File.ReadAllBytes(Path.Combine(screen.Settings, "SYVORIA.ini"))));
+                // SYVORIA.ini changes in that one value and nowhere else
+                string path = Path.Combine(screen.Settings, "SYVORIA.ini");
+                string old = ManagerScreen.SJIS.GetString(before[path]);
+                Assert.Contains("Server=(local)\r\n", old);
+                Assert.Equal(old.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
             }
         }
 }

@@ -49,17 +49,6 @@ namespace ZaldaNor.UserContorls
         private Dictionary<Button, cclTextBox> m_dicDirButton = new Dictionary<Button, cclTextBox>();
         #endregion
 
-        #region プロパティ
-        /// <summary>
-        /// 説明の幅取得&設定
-        /// </summary>
-        public int COMMENT_WIDTH
-        {
-            get { return this.pnlDescription.Width; }
-            set { this.pnlDescription.Width = value; }
-        }
-        #endregion
-
         #region コンストラクタ
         /// <summary>
         /// コンストラクタ

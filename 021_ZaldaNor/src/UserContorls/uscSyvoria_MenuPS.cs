@@ -48,17 +48,6 @@ namespace ZaldaNor.UserContorls
         private Dictionary<string, ZaldaNor.CutomControl.cclTextBox> m_dicNew = new Dictionary<string, ZaldaNor.CutomControl.cclTextBox>();
         #endregion
 
-        #region プロパティ
-        /// <summary>
-        /// 説明の幅取得&設定
-        /// </summary>
-        public int COMMENT_WIDTH
-        {
-            get { return this.pnlDescription.Width; }
-            set { this.pnlDescription.Width = value; }
-        }
-        #endregion
-
         #region コンストラクタ
         /// <summary>
         /// コンストラクタ
