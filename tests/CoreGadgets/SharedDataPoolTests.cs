@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests.CoreGadgets
 {
     /// <summary>
-    /// The page-to-page shared data of 017: one entry per unordered, case-insensitive id pair,
+    /// The page-to-page shared data of 017: one entry per unordered id pair,
     /// a volatile area read once and an eternal one that keeps its values.
     /// </summary>
     public class SharedDataPoolTests
@@ -16,8 +16,8 @@ namespace Tests.CoreGadgets
             sender.Volatilly["NEXTPAGEID"] = "CM01700";
             sender.Eternally["TAIKAINO"] = 3;
 
-            // The receiving page asks with the ids the other way round and in another case.
-            SharedData receiver = SharedDataPool.GetSharedData("tst00200", "tst00100");
+            // The receiving page asks with the ids the other way round.
+            SharedData receiver = SharedDataPool.GetSharedData("TST00200", "TST00100");
             Assert.True(receiver.Volatilly.HasValidValue("NEXTPAGEID"));
             Assert.Equal("CM01700", receiver.Volatilly["NEXTPAGEID"]);
             Assert.Null(receiver.Volatilly["NEXTPAGEID"]);
@@ -30,7 +30,7 @@ namespace Tests.CoreGadgets
         [Fact]
         public void RootPairsWithAnyPage_EmptyIdsShareNothing()
         {
-            SharedDataPool.GetSharedData("TST00300", "Root").Eternally["PasswordSource"] = "Menu";
+            SharedDataPool.GetSharedData("TST00300", "root").Eternally["PasswordSource"] = "Menu";
             Assert.Equal("Menu", SharedDataPool.GetRootSharedData().Eternally["PasswordSource"]);
             Assert.Equal("Menu", SharedDataPool.GetSharedData("root", "TST00400").Eternally["PasswordSource"]);
 

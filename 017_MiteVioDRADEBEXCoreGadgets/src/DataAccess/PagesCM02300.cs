@@ -16,6 +16,5 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess
 		public static int ExecuteSQL_UPD0630(SQL_UPD0630Parameters parameters) { return DataAccessClient.Evaluate(new SQL_UPD0630(parameters)); }
 		public static int ExecuteSQL_UPD0631(SQL_UPD0631Parameters parameters) { return DataAccessClient.Evaluate(new SQL_UPD0631(parameters)); }
 		public static int ExecuteSQL_UPD0632(SQL_UPD0632Parameters parameters) { return DataAccessClient.Evaluate(new SQL_UPD0632(parameters)); }
-		public static int ExecuteSQL_UPD0633(SQL_UPD0633Parameters parameters) { return DataAccessClient.Evaluate(new SQL_UPD0633(parameters)); }
 	}
 }

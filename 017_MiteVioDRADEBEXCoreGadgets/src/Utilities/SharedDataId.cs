@@ -26,9 +26,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities {
 
         public override int GetHashCode() {
             // Sorting the characters gives the same hash in whichever order the two ids come: "ab"
-            // with "c" and "c" with "ab" both hash "ABC". Upper-casing keeps it equal for ids that
-            // Equals matches without regard to case.
-            char[] chr = (primaryId + secondaryId).ToUpperInvariant().ToCharArray();
+            // with "c" and "c" with "ab" both hash "abc".
+            char[] chr = (primaryId + secondaryId).ToCharArray();
             Array.Sort(chr);
             return new string(chr).GetHashCode();
         }

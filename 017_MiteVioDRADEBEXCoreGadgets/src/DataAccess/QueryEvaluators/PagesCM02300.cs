@@ -309,29 +309,4 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 		public decimal KIROKU { get; set; }
 		public string EXTEND1 { get; set; }
 	}
-
-	/// <summary>結果の得点の更新。</summary>
-	public class SQL_UPD0633 : QueryEvaluator<SQL_UPD0633Parameters>
-	{
-		public SQL_UPD0633() { }
-		public SQL_UPD0633(SQL_UPD0633Parameters parameters) : base(parameters) { }
-		protected override string Statement
-		{
-			get
-			{
-				return "UPDATE TBL_RESULT SET EXTEND3 = @EXTEND3 WHERE TAIKAINO = @TAIKAINO AND KYOGINO = @KYOGINO AND SUBNO = @SUBNO"
-					+ " AND ROUNDNO = @ROUNDNO AND KUMINO = @KUMINO AND LANE = @LANE";
-			}
-		}
-	}
-	public class SQL_UPD0633Parameters
-	{
-		public int TAIKAINO { get; set; }
-		public int KYOGINO { get; set; }
-		public int SUBNO { get; set; }
-		public int ROUNDNO { get; set; }
-		public int KUMINO { get; set; }
-		public int LANE { get; set; }
-		public string EXTEND3 { get; set; }
-	}
 }
