@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Xml;
 using MiteVio.DRADEBEX.ClientUtilities.CSV;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
@@ -70,21 +69,10 @@ namespace Tests.ClientUtilities
 
         public CsvTransferTests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            TestDatabase.Connect();
 
             // the code tables the program reads at start (Settings/FixedConfiguration.xml)
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            TestDatabase.ImportCodeMaps();
 
             Directory.CreateDirectory(folder);
             Clean();

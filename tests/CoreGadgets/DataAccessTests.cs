@@ -21,15 +21,6 @@ namespace Tests.CoreGadgets
         private const int Opened = 1;
         private const int Closed = 2;
 
-        /// <summary>One SQL statement for setting up rows, run through the client like the program's own queries.</summary>
-        private sealed class Setup : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Setup(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static int Run(string statement) { return DataAccessClient.Evaluate(new Setup(statement)); }
-        }
-
         private sealed class Count : QueryEvaluator<NoParameters, Count.Row>
         {
             public sealed class Row { public int N { get; set; } }
@@ -41,11 +32,7 @@ namespace Tests.CoreGadgets
 
         public DataAccessTests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            TestDatabase.Connect();
 
             XmlDocument codes = new XmlDocument();
             codes.LoadXml(
@@ -63,7 +50,7 @@ namespace Tests.CoreGadgets
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run("DELETE FROM TBL_PROPERTIES WHERE NAME = 'DATAACCESS_TEST'");
+                TestDatabase.Run("DELETE FROM TBL_PROPERTIES WHERE NAME = 'DATAACCESS_TEST'");
                 Assert.Equal(string.Empty, PrimaryGears.GetGlobalProperty("DATAACCESS_TEST"));
 
                 PrimaryGears.UpdateGlobalProperty("DATAACCESS_TEST", "3000");
@@ -79,7 +66,7 @@ namespace Tests.CoreGadgets
         [Fact]
         public void TransactionScope_KeepsOnlyCommittedWork()
         {
-            Setup.Run("DELETE FROM TBL_PROPERTIES WHERE NAME IN ('DATAACCESS_ROLLBACK', 'DATAACCESS_COMMIT')");
+            TestDatabase.Run("DELETE FROM TBL_PROPERTIES WHERE NAME IN ('DATAACCESS_ROLLBACK', 'DATAACCESS_COMMIT')");
             try
             {
                 using (TransactionHelper.Scope)
@@ -98,7 +85,7 @@ namespace Tests.CoreGadgets
             }
             finally
             {
-                Setup.Run("DELETE FROM TBL_PROPERTIES WHERE NAME IN ('DATAACCESS_ROLLBACK', 'DATAACCESS_COMMIT')");
+                TestDatabase.Run("DELETE FROM TBL_PROPERTIES WHERE NAME IN ('DATAACCESS_ROLLBACK', 'DATAACCESS_COMMIT')");
             }
         }
 
@@ -107,9 +94,9 @@ namespace Tests.CoreGadgets
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = " + Closed + " WHERE TAIKAIFLG = " + Opened);
-                Setup.Run("DELETE FROM TBL_TAIKAI WHERE TAIKAINO = 9901");
-                Setup.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
+                TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = " + Closed + " WHERE TAIKAIFLG = " + Opened);
+                TestDatabase.Run("DELETE FROM TBL_TAIKAI WHERE TAIKAINO = 9901");
+                TestDatabase.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
                     + " VALUES (9901, N'第1回記録会', N'県営陸上競技場', '20260501', '20260503', " + Opened + ")");
 
                 CompetitionBundler.UpdateUnderHoldingCompetition();
@@ -122,13 +109,13 @@ namespace Tests.CoreGadgets
                 Assert.Equal(new DateTime(2026, 5, 3), meet.EndPeriod);
 
                 // With a second meet opened the data is refused and the meet found before stays.
-                Setup.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
+                TestDatabase.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
                     + " VALUES (9902, N'第2回記録会', N'県営陸上競技場', '20260601', '20260601', " + Opened + ")");
                 CompetitionBundler.UpdateUnderHoldingCompetition();
                 Assert.Equal(9901, CompetitionBundler.UnderHolding.Number);
 
                 // With none opened the meet under way is cleared.
-                Setup.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = " + Closed + " WHERE TAIKAINO IN (9901, 9902)");
+                TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = " + Closed + " WHERE TAIKAINO IN (9901, 9902)");
                 CompetitionBundler.UpdateUnderHoldingCompetition();
                 Assert.False(CompetitionBundler.UnderHolding.IsValid);
             }
@@ -137,7 +124,7 @@ namespace Tests.CoreGadgets
         [Fact]
         public void ExtraImage_RequestRegisteredIsPickedUpByTheObserver()
         {
-            Setup.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9903");
+            TestDatabase.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9903");
             PrimaryGears.PrintSettings.SetValue("Printer", "Reload", "1");
             try
             {
@@ -178,7 +165,7 @@ namespace Tests.CoreGadgets
             }
             finally
             {
-                Setup.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9903");
+                TestDatabase.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9903");
             }
         }
 
@@ -188,15 +175,15 @@ namespace Tests.CoreGadgets
             PrimaryGears.MissionSettings.SetValue("Konsei", "Keisan", "Predefinition");
             using (TransactionHelper.Scope)
             {
-                Setup.Run("DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9904, 9905)");
-                Setup.Run("INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKUBUN, KIROKUKUBUN) VALUES (9904, N'走幅跳', 1, 3)");
-                Setup.Run("INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKUBUN, KIROKUKUBUN) VALUES (9905, N'100m', 1, 1)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TEISU (SYUMOKUNO, SEIBETUNO, TEISUA, TEISUB, TEISUC, HOSEI) VALUES (9904, 1, 0.14354, 220, 1.4, 0)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TEISU (SYUMOKUNO, SEIBETUNO, TEISUA, TEISUB, TEISUC, HOSEI) VALUES (9905, 1, 25.4347, 18, 1.81, 0.24)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9904, 1, 7.00, 814)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9904, 1, 7.10, 838)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9905, 1, 11.00, 861)");
-                Setup.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9905, 1, 11.10, 838)");
+                TestDatabase.Run("DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9904, 9905)");
+                TestDatabase.Run("INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKUBUN, KIROKUKUBUN) VALUES (9904, N'走幅跳', 1, 3)");
+                TestDatabase.Run("INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKUBUN, KIROKUKUBUN) VALUES (9905, N'100m', 1, 1)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TEISU (SYUMOKUNO, SEIBETUNO, TEISUA, TEISUB, TEISUC, HOSEI) VALUES (9904, 1, 0.14354, 220, 1.4, 0)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TEISU (SYUMOKUNO, SEIBETUNO, TEISUA, TEISUB, TEISUC, HOSEI) VALUES (9905, 1, 25.4347, 18, 1.81, 0.24)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9904, 1, 7.00, 814)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9904, 1, 7.10, 838)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9905, 1, 11.00, 861)");
+                TestDatabase.Run("INSERT INTO TBL_KONSEI_TOKUTEN (SYUMOKUNO, SEIBETUNO, KIROKU, TOKUTEN) VALUES (9905, 1, 11.10, 838)");
 
                 // Distance: the longest row not beyond the mark; time: the fastest row not faster than the mark.
                 Assert.Equal(814, MixedEventScore.GetScore(9904, 1, 0, 7.05m));

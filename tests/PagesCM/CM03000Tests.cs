@@ -35,32 +35,11 @@ namespace Tests.PagesCM
         private const int Taikai = 9301;
         private const int Kyogi = 31;
 
-        private sealed class Setup : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Setup(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Setup(s)); }
-        }
-
-        private sealed class Text : QueryEvaluator<NoParameters, Text.Row>
-        {
-            public sealed class Row { public string V { get; set; } }
-            private readonly string statement;
-            public Text(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static string[] Of(string statement) { var t = new Text(statement); DataAccessClient.Evaluate(t); return t.Items.Select(r => r.V).ToArray(); }
-        }
-
         private readonly CM03000 page;
 
         public CM03000Tests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            TestDatabase.Connect();
             page = new CM03000();
             Set("m_Taikaino", Taikai);
             Set("m_Data", new MN00900AndSomeData { KYOGINO = Kyogi, SUBNO = 0, ROUNDNO = 1, KUMINO = 1 });
@@ -99,7 +78,7 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_LANE"), Heat("TBL_RESULT"), Heat("TBL_RESULT_SIGI"), "DELETE FROM TBL_COMMENT WHERE COMMENTNO IN (9301, 9302)",
+                TestDatabase.Run(Heat("TBL_LANE"), Heat("TBL_RESULT"), Heat("TBL_RESULT_SIGI"), "DELETE FROM TBL_COMMENT WHERE COMMENTNO IN (9301, 9302)",
                     "INSERT INTO TBL_COMMENT (COMMENTNO, COMMENTRYAKU) VALUES (9301, 'q'), (9302, 'r')",
                     "INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO, SYUKKETU) VALUES (9301, 31, 0, 1, 1, 1, 501, 1), (9301, 31, 0, 1, 1, 2, 502, 1)",
                     "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, RCOMMENT) VALUES (9301, 31, 0, 1, 1, 2, 1.85, 1, '9302,x,9301')",
@@ -128,7 +107,7 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_RESULT_SIGI"));
+                TestDatabase.Run(Heat("TBL_RESULT_SIGI"));
                 Call("InsertResultSigi", 1, 7, 1.70m, string.Empty);
                 Call("InsertResultSigi", 2, 7, 1.70m, string.Empty);
 
@@ -153,16 +132,16 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_RESULT"));
+                TestDatabase.Run(Heat("TBL_RESULT"));
                 Assert.False((bool)Call("IsExistResult", 3));
 
                 Call("InsertResult", 3, new Dictionary<string, object> { { "JYUNI", 2 }, { "KIROKU", 1.80m }, { "TOKUTEN", 850 }, { "TOKUTEN_KIROKU", 1.80m } });
                 Call("InsertResult", 4, new Dictionary<string, object> { { "JYUNI", 0 }, { "TOKUTEN", 0 }, { "TOKUTEN_KIROKU", 0m } });
 
                 Assert.True((bool)Call("IsExistResult", 3));
-                Assert.Equal(new[] { "850|1", "|" }, Text.Of("SELECT ISNULL(EXTEND3, '') + '|' + ISNULL(EXTEND4, '') AS V FROM TBL_RESULT WHERE TAIKAINO = 9301 ORDER BY LANE"));
+                Assert.Equal(new[] { "850|1", "|" }, TestDatabase.Texts("SELECT ISNULL(EXTEND3, '') + '|' + ISNULL(EXTEND4, '') AS V FROM TBL_RESULT WHERE TAIKAINO = 9301 ORDER BY LANE"));
                 Assert.Equal(1, Call("UpdateResultJyuni", 4, 5));
-                Assert.Equal(new[] { "2", "5" }, Text.Of("SELECT CAST(JYUNI AS VARCHAR(8)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9301 ORDER BY LANE"));
+                Assert.Equal(new[] { "2", "5" }, TestDatabase.Texts("SELECT CAST(JYUNI AS VARCHAR(8)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9301 ORDER BY LANE"));
             }
         }
 
@@ -174,7 +153,7 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_SANKAKYOGI_EXTE"), Heat("TBL_GATTAI"),
+                TestDatabase.Run(Heat("TBL_SANKAKYOGI_EXTE"), Heat("TBL_GATTAI"),
                     "INSERT INTO TBL_GATTAI (TAIKAINO, GATTAINO, KYOGINO) VALUES (9301, 31, 32), (9301, 31, 33)",
                     "INSERT INTO TBL_SANKAKYOGI_EXTE (TAIKAINO, KYOGINO, KYOGISYANO) VALUES (9301, 31, 501), (9301, 32, 501), (9301, 33, 501), (9301, 34, 501)");
                 Get<MN00900AndSomeData>("m_Data").GATTAIFLG = 2;
@@ -182,7 +161,7 @@ namespace Tests.PagesCM
                 Assert.Equal(3, Call("UpdatePersonalBest", 501, 1.90m, 1));
 
                 Assert.Equal(new[] { "31:1.900", "32:1.900", "33:1.900", "34:" },
-                    Text.Of("SELECT CAST(KYOGINO AS VARCHAR(8)) + ':' + ISNULL(CAST(PERSONALBESTKIROKU AS VARCHAR(16)), '') AS V FROM TBL_SANKAKYOGI_EXTE WHERE TAIKAINO = 9301 ORDER BY KYOGINO"));
+                    TestDatabase.Texts("SELECT CAST(KYOGINO AS VARCHAR(8)) + ':' + ISNULL(CAST(PERSONALBESTKIROKU AS VARCHAR(16)), '') AS V FROM TBL_SANKAKYOGI_EXTE WHERE TAIKAINO = 9301 ORDER BY KYOGINO"));
             }
         }
 
@@ -194,7 +173,7 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_KYOGISYA_EXTE"));
+                TestDatabase.Run(Heat("TBL_KYOGISYA_EXTE"));
                 Assert.Equal(1, Call("InsertKyogisyaExte_extend8", 501, "Y"));
                 Assert.Equal(1, Call("UpdateKyogisyaExte_extend8", 501, "YY"));
 
@@ -203,7 +182,7 @@ namespace Tests.PagesCM
                 YC_KyogisyaInfo info = Assert.Single(Get<List<YC_KyogisyaInfo>>("m_YC_KyogisyaInfoList"));
                 Assert.Equal(501, info.KYOGISYANO);
                 Assert.Equal("YY", info.EXTEND8);
-                Assert.Equal(new[] { "JPN" }, Text.Of("SELECT COUNTRY AS V FROM TBL_KYOGISYA_EXTE WHERE TAIKAINO = 9301"));
+                Assert.Equal(new[] { "JPN" }, TestDatabase.Texts("SELECT COUNTRY AS V FROM TBL_KYOGISYA_EXTE WHERE TAIKAINO = 9301"));
             }
         }
 
@@ -215,7 +194,7 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                Setup.Run(Heat("TBL_KYOGI"), "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO = 9301",
+                TestDatabase.Run(Heat("TBL_KYOGI"), "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO = 9301",
                     "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, BIKOU) VALUES (9301, N'走高跳', '10;5')",
                     "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9301, 31, 9301, N'男子走高跳')");
 

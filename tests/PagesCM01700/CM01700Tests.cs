@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Xml;
 using MiteVio.DRADEBEX.ClientUtilities;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
@@ -24,14 +22,7 @@ namespace Tests.PagesCM01700
 
         public CM01700Tests()
         {
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            TestDatabase.ImportCodeMaps();
             PrimaryGears.MissionSettings.SetValue("Absence", "Comment", "DNS");
             PrimaryGears.MissionSettings.SetValue("Field", "Comment", "NM");
             PrimaryGears.MissionSettings.SetValue("Program", "Start", "1");
@@ -156,14 +147,6 @@ namespace Tests.PagesCM01700
         }
     
 
-        private sealed class Sql : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Sql(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Sql(s)); }
-        }
-
         /// <summary>
         /// Opening a first round that is not grouped yet loads the event's entrants (SQL_SEL0301 on the SQL Server stand-in:
         /// SYVORIA_DB_SERVER / SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD) with their club and entry record,
@@ -172,17 +155,13 @@ namespace Tests.PagesCM01700
         [Fact]
         public void OpeningAFirstRound_LoadsTheEntrantsRankedByEntryRecord()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            TestDatabase.Connect();
             const int meet = 9170;
             List<CM01700DataUnit> list = Entrants(0, AthleticEventMap.GetValue("TrackInWindy").Code, 0, 1, 1);
             Set("m_TaikaiNo", meet);
             using (TransactionHelper.Scope)
             {
-                Sql.Run(
+                TestDatabase.Run(
                     "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9170, 1, 0, N'東陸上部', N'ヒガシ')",
                     "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 11, '101', 0, 1, N'走者一', N'ソウシャイチ', 0)",
                     "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 12, '102', 0, 1, N'走者二', N'ソウシャニ', 0)",

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CM02201;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
@@ -34,31 +32,12 @@ namespace Tests.PagesCM02201
         private const int Syumoku = 9901;
         private const int Team = 9001;
 
-        private sealed class Setup : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Setup(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Setup(s)); }
-        }
-
         private readonly SharedData shared;
 
         public CM02201Tests()
         {
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
+            TestDatabase.ImportCodeMaps();
+            TestDatabase.Connect();
             shared = SharedDataPool.GetSharedData("CM02200", "CM02201");
             shared.Volatilly.Clear();
         }
@@ -71,7 +50,7 @@ namespace Tests.PagesCM02201
         private static void Fixture()
         {
             string where = " WHERE TAIKAINO = " + Taikai;
-            Setup.Run("DELETE FROM TBL_KYOGISYA" + where, "DELETE FROM TBL_SYOZOKU" + where, "DELETE FROM TBL_TEAM" + where,
+            TestDatabase.Run("DELETE FROM TBL_KYOGISYA" + where, "DELETE FROM TBL_SYOZOKU" + where, "DELETE FROM TBL_TEAM" + where,
                 "DELETE FROM TBL_LANE" + where, "DELETE FROM TBL_ORDER" + where, "DELETE FROM TBL_LAP WHERE SYUMOKUNO = " + Syumoku,
                 "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI) VALUES (9309, 1, N'東京')",
                 "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER2, KYOGISYAMEI, KYOGISYAKANA, SYOZOKUNO1, SEIBETU, GAKUNEN, KYOGISYAFLG) VALUES"

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CM02300;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
@@ -44,38 +43,10 @@ namespace Tests.PagesCM02300
         private readonly ResultsMenuDouble menu = new ResultsMenuDouble();
         private readonly CM02300 page;
 
-        private sealed class Sql : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Sql(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Sql(s)); }
-        }
-
-        private sealed class Text : QueryEvaluator<NoParameters, Text.Row>
-        {
-            public sealed class Row { public string V { get; set; } }
-            private readonly string statement;
-            public Text(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static string[] Of(string statement) { var t = new Text(statement); DataAccessClient.Evaluate(t); return t.Items.Select(r => r.V).ToArray(); }
-        }
-
         public CM02300Tests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            TestDatabase.Connect();
+            TestDatabase.ImportCodeMaps();
             foreach (string section in new[] { "Absence", "Field", "DontFinish", "Disqualification" })
             {
                 PrimaryGears.MissionSettings.SetValue(section, "Comment", "NM23");
@@ -103,7 +74,7 @@ namespace Tests.PagesCM02300
             CompetitionBundler.Current.Invalidate();
         }
 
-        private static void Clean(string table) { Sql.Run("DELETE FROM " + table + " WHERE TAIKAINO = " + Meet); }
+        private static void Clean(string table) { TestDatabase.Run("DELETE FROM " + table + " WHERE TAIKAINO = " + Meet); }
 
         /// <summary>
         /// Final of 男子走幅跳 (event 1), heat 1: lane 1 athlete 11 (7.20 +1.0, 7.50 +0.5, foul), lane 2 athlete 12
@@ -115,7 +86,7 @@ namespace Tests.PagesCM02300
             {
                 Clean(table);
             }
-            Sql.Run("DELETE FROM TBL_COMMENT WHERE COMMENTNO = 92301",
+            TestDatabase.Run("DELETE FROM TBL_COMMENT WHERE COMMENTNO = 92301",
                 "INSERT INTO TBL_COMMENT (COMMENTNO, COMMENTRYAKU, COMMENTMEI) VALUES (92301, 'NM23', '記録なし')",
                 "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG, KINOUFLG) VALUES (9230, 1, 0, 6, 1, 1, 0)",
                 "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9230, 1, '東高', 'ﾋｶﾞｼ')",
@@ -158,7 +129,7 @@ namespace Tests.PagesCM02300
 
         private static string Kumi()
         {
-            return Text.Of("SELECT CAST(KINOUFLG AS VARCHAR(4)) + ':' + ISNULL(HOST, '') AS V FROM TBL_KUMI WHERE TAIKAINO = 9230")[0];
+            return TestDatabase.Texts("SELECT CAST(KINOUFLG AS VARCHAR(4)) + ':' + ISNULL(HOST, '') AS V FROM TBL_KUMI WHERE TAIKAINO = 9230")[0];
         }
 
         /// <summary>
@@ -196,7 +167,7 @@ namespace Tests.PagesCM02300
 
             Call("btnJyuniFurinaoshi_Click", null, EventArgs.Empty);
 
-            Assert.Equal(new[] { "2", "1" }, Text.Of("SELECT CAST(JYUNI AS VARCHAR(4)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
+            Assert.Equal(new[] { "2", "1" }, TestDatabase.Texts("SELECT CAST(JYUNI AS VARCHAR(4)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
             Assert.Equal(new[] { "2", "1" }, Column("colJyuni"));
         }
 
@@ -212,9 +183,9 @@ namespace Tests.PagesCM02300
 
             Call("btnPass_Click", null, EventArgs.Empty);
 
-            Assert.Equal(new[] { "-2.000" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT_SIGI WHERE TAIKAINO = 9230 AND LANE = 2 AND SIGINO = 3"));
+            Assert.Equal(new[] { "-2.000" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT_SIGI WHERE TAIKAINO = 9230 AND LANE = 2 AND SIGINO = 3"));
             Assert.Equal("－", Column("colSigi3")[1]);
-            Assert.Equal(new[] { "7.500" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 2"));
+            Assert.Equal(new[] { "7.500" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 2"));
         }
 
         /// <summary>
@@ -229,7 +200,7 @@ namespace Tests.PagesCM02300
 
             Call("smiDeleteKiroku_Click", null, EventArgs.Empty);
 
-            Assert.Equal(new[] { "7.200:+1.0" }, Text.Of("SELECT CAST(KIROKU AS VARCHAR(16)) + ':' + EXTEND1 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 1"));
+            Assert.Equal(new[] { "7.200:+1.0" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) + ':' + EXTEND1 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 1"));
             Assert.Equal(string.Empty, Column("colSigi2")[0]);
         }
 
@@ -247,7 +218,7 @@ namespace Tests.PagesCM02300
 
             Call("OnClickButtonTop8_3Release", null, EventArgs.Empty);
 
-            Assert.Equal(new[] { "0", "0" }, Text.Of("SELECT EXTEND2 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
+            Assert.Equal(new[] { "0", "0" }, TestDatabase.Texts("SELECT EXTEND2 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
             Assert.False(top8.Visible);
         }
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CM06800;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
@@ -29,29 +27,10 @@ namespace Tests.PagesCM06800
         private readonly Stack<IPageHost> savedHosts;
         private CM06800 page;
 
-        private sealed class Setup : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Setup(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Setup(s)); }
-        }
-
         public CM06800Tests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            TestDatabase.Connect();
+            TestDatabase.ImportCodeMaps();
             PrimaryGears.MissionSettings.SetValue("Absence", "Comment", "DNS");
             PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
             PrimaryGears.MainSettings.SetValue("Authority", "admin", "1");
@@ -85,7 +64,7 @@ namespace Tests.PagesCM06800
         /// </summary>
         private static void Meeting()
         {
-            Setup.Run(Clean("TBL_KYOGI"), Clean("TBL_ROUND"), Clean("TBL_KUMI"), Clean("TBL_LANE"), Clean("TBL_RESULT"), Clean("TBL_KYOGISYA"),
+            TestDatabase.Run(Clean("TBL_KYOGI"), Clean("TBL_ROUND"), Clean("TBL_KUMI"), Clean("TBL_LANE"), Clean("TBL_RESULT"), Clean("TBL_KYOGISYA"),
                 Clean("TBL_SYOZOKU"), Clean("TBL_SANKAKYOGI"), Clean("TBL_TIMERACE"), Clean("TBL_ORDER"),
                 "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (96801, 96802, 96803)",
                 "DELETE FROM TBL_COMMENT WHERE COMMENTNO = 96801",
@@ -199,7 +178,7 @@ namespace Tests.PagesCM06800
             {
                 Meeting();
                 Open();
-                Setup.Run("UPDATE TBL_KUMI SET KYOGIFLG = 3 WHERE TAIKAINO = 9680 AND KYOGINO = 3",
+                TestDatabase.Run("UPDATE TBL_KUMI SET KYOGIFLG = 3 WHERE TAIKAINO = 9680 AND KYOGINO = 3",
                     "INSERT INTO TBL_TIMERACE (TAIKAINO, KYOGINO, KUMI, LANE, SENSYUNO, JYUNI) VALUES (9680, 3, 1, 1, 11, 1)");
 
                 typeof(CM06800).GetMethod("OnHostFunctionCalled", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CM06900;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
@@ -31,38 +29,10 @@ namespace Tests.PagesCM06900
         private readonly Stack<IPageHost> savedHosts;
         private CM06900 page;
 
-        private sealed class Setup : QueryEvaluator<NoParameters>
-        {
-            private readonly string statement;
-            public Setup(string statement) { this.statement = statement; }
-            protected override string Statement { get { return statement; } }
-            public static void Run(params string[] statements) { foreach (string s in statements) DataAccessClient.Evaluate(new Setup(s)); }
-        }
-
         public CM06900Tests()
         {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            XmlNode codes = document.SelectSingleNode("/FixedConfiguration/CodeDefinitions");
-            if (codes.SelectSingleNode("SyukeiFLG") == null)
-            {
-                // the totals state group the page reads (asked of the lead for Settings/FixedConfiguration.xml)
-                XmlDocument group = new XmlDocument();
-                group.LoadXml("<SyukeiFLG DefinitionType=\"Generic\" Title=\"集計状態\"><Value Id=\"Incomplete\" Code=\"0\" Title=\"未集計\" />"
-                    + "<Value Id=\"NowModifing\" Code=\"1\" Title=\"未確定\" /><Value Id=\"AllCompleted\" Code=\"2\" Title=\"集計済\" /></SyukeiFLG>");
-                codes.AppendChild(document.ImportNode(group.DocumentElement, true));
-            }
-            GenericCodeMap.Import(codes);
+            TestDatabase.Connect();
+            TestDatabase.ImportCodeMaps();
             PrimaryGears.MissionSettings.SetValue("Absence", "Comment", "DNS");
             PrimaryGears.MissionSettings.SetValue("Field", "Comment", "NM");
             PrimaryGears.MissionSettings.SetValue("DontFinish", "Comment", "DNF");
@@ -96,7 +66,7 @@ namespace Tests.PagesCM06900
         /// </summary>
         private static void Seed()
         {
-            Setup.Run(Clean("TBL_KYOGI"), Clean("TBL_KUMI"), Clean("TBL_LANE"), Clean("TBL_KYOGISYA"), Clean("TBL_SANKAKYOGI"),
+            TestDatabase.Run(Clean("TBL_KYOGI"), Clean("TBL_KUMI"), Clean("TBL_LANE"), Clean("TBL_KYOGISYA"), Clean("TBL_SANKAKYOGI"),
                 Clean("TBL_KONSEI_SYUKEI"), Clean("TBL_KONSEI_KOBETU"),
                 "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (96900, 96901, 96902)",
                 "DELETE FROM TBL_KONSEI_MASTER WHERE SYUMOKUNO = 96900",
@@ -173,7 +143,7 @@ namespace Tests.PagesCM06900
             using (TransactionHelper.Scope)
             {
                 Seed();
-                Setup.Run(Clean("TBL_REKIDAI"), Clean("TBL_REKIDAI_KONSEI"),
+                TestDatabase.Run(Clean("TBL_REKIDAI"), Clean("TBL_REKIDAI_KONSEI"),
                     "INSERT INTO TBL_REKIDAI (TAIKAINO, REKIDAINO, KYOGINO, SABUNO, KIROKU, SENSYUMEI) VALUES (9690, 1, 1, 0, 1800, '大会記録'),"
                     + " (9690, 2, 2, 0, 10.5, '別競技')",
                     "INSERT INTO TBL_REKIDAI_KONSEI (TAIKAINO, REKIDAINO, ID, SYUMOKUNO, KIROKU) VALUES (9690, 1, 2, 96902, 7.2), (9690, 1, 1, 96901, 10.9)");

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
@@ -47,15 +45,8 @@ namespace Tests.PagesMN
 
         public MN00200Tests()
         {
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
-            Sql.Connect();
+            TestDatabase.ImportCodeMaps();
+            TestDatabase.Connect();
 
             PageObjectProvider provider = new PageObjectProvider();
             ((List<PageTypeData>)typeof(PageObjectProvider).GetField("pageTypes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(provider))

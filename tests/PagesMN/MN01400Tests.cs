@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
@@ -36,14 +34,7 @@ namespace Tests.PagesMN
 
         public MN01400Tests()
         {
-            string settings = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(settings, "Settings", "FixedConfiguration.xml")))
-            {
-                settings = Path.GetDirectoryName(settings.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(Path.Combine(settings, "Settings", "FixedConfiguration.xml"));
-            GenericCodeMap.Import(document.SelectSingleNode("/FixedConfiguration/CodeDefinitions"));
+            TestDatabase.ImportCodeMaps();
 
             form.Controls.Add(page);
             form.Show();
@@ -120,7 +111,7 @@ namespace Tests.PagesMN
         [Fact]
         public void Aggregate_ByTeam_AddsTheTeamsScoresTheCheckedEventAndRanks()
         {
-            Sql.Connect();
+            TestDatabase.Connect();
             PrimaryGears.MissionSettings.SetValue("Taiko", "1", "8");
             PrimaryGears.MissionSettings.SetValue("Taiko", "2", "7");
             PrimaryGears.MissionSettings.SetValue("Taiko", "3", "6");
@@ -190,15 +181,6 @@ namespace Tests.PagesMN
         private Sql(string statement) { this.statement = statement; }
         protected override string Statement { get { return statement; } }
         protected override bool YieldsRows { get { return statement.StartsWith("SELECT"); } }
-
-        public static void Connect()
-        {
-            DataAccessClient.BreakIn(
-                Environment.GetEnvironmentVariable("SYVORIA_DB_SERVER") ?? "(local)",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_NAME") ?? "SYVORIA",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_USER") ?? "sa",
-                Environment.GetEnvironmentVariable("SYVORIA_DB_PASSWORD") ?? "sa");
-        }
 
         public static void Run(string statement)
         {
