@@ -17,6 +17,8 @@ namespace MiteVio.DRADEBEX.Client
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// ページのイベント処理から漏れた例外は表示して続行します（.NET の既定のダイアログと同じ扱い）。
+			Application.ThreadException += (sender, e) => PrimaryGears.ShowError("System", e.Exception.Message);
 
 			InitialParameters parameters = new InitialParameters();
 			parameters.CommandLine = args;
