@@ -126,6 +126,7 @@ namespace Tests.Client
             Assert.Same(page, host.CurrentPage);
             Assert.Same(page, host.Controls.Find("pagePanel", false)[0].Controls[0]);
             Button button = (Button)host.Controls.Find("_Hozon_保存", true)[0];
+            // PerformClick does nothing on a host not shown; showing the master host runs its Load (menu page, DB upgrade).
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
             Assert.Same(save, called);
 

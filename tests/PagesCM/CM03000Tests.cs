@@ -10,7 +10,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CM03000;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
+using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using Xunit;
 
 namespace Tests.PagesCM
@@ -24,25 +28,49 @@ namespace Tests.PagesCM
     }
 
     /// <summary>
-    /// Jobs of 005 CM03000 (high jump / pole vault results) against the SQL Server stand-in, through the page's own
-    /// methods (they have no callers in the first commit, so they are reached by reflection). The connection comes
-    /// from SYVORIA_DB_SERVER / SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD; every test works inside
-    /// TransactionHelper.Scope without a commit, so its rows are rolled back.
+    /// Jobs of 005 CM03000 (high jump / pole vault results) against the SQL Server stand-in. The page reads its meet,
+    /// event master, YC marks and heat when its host activates it (OnPageChanged); its writing methods have no
+    /// callers in the first commit, so they are reached by reflection. The connection comes from SYVORIA_DB_SERVER /
+    /// SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD; every test works inside TransactionHelper.Scope
+    /// without a commit, so its rows are rolled back.
     /// </summary>
     [Collection("PagesCM")]
-    public class CM03000Tests
+    public class CM03000Tests : IDisposable
     {
         private const int Taikai = 9301;
-        private const int Kyogi = 31;
 
-        private readonly CM03000 page;
+        private readonly CM03000 page = new CM03000();
+        private readonly MN00900AndSomeData heat = new MN00900AndSomeData { KYOGINO = 31, SUBNO = 0, ROUNDNO = 1, KUMINO = 1 };
 
         public CM03000Tests()
         {
             TestDatabase.Connect();
-            page = new CM03000();
-            Set("m_Taikaino", Taikai);
-            Set("m_Data", new MN00900AndSomeData { KYOGINO = Kyogi, SUBNO = 0, ROUNDNO = 1, KUMINO = 1 });
+            CompetitionBundler.Current.Update("跳躍試験", "競技場", Taikai, 1, "20260501", "20260502");
+            Activate();
+        }
+
+        public void Dispose()
+        {
+            CompetitionBundler.Current.Invalidate();
+        }
+
+        /// <summary>
+        /// Activates the page as its host does, with the heat its owner (MN00900) hands over as shared data "DATA".
+        /// </summary>
+        private void Activate()
+        {
+            SharedDataPool.GetSharedData("MN00900", "CM03000").Volatilly.SetValue("DATA", heat);
+            FieldInfo hosts = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = hosts.GetValue(null);
+            hosts.SetValue(null, new Stack<IPageHost>(new IPageHost[] { new VirtualPageGuide(page) }));
+            try
+            {
+                page.OnPageChanged(new PageChangedEventArgs(PageHostEvent.PageActivated, "MN00900"));
+            }
+            finally
+            {
+                hosts.SetValue(null, saved);
+            }
         }
 
         private void Set(string field, object value)
@@ -84,7 +112,7 @@ namespace Tests.PagesCM
                     "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, RCOMMENT) VALUES (9301, 31, 0, 1, 1, 2, 1.85, 1, '9302,x,9301')",
                     "INSERT INTO TBL_RESULT_SIGI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, SIGINO, KIROKU, EXTEND1) VALUES (9301, 31, 0, 1, 1, 2, 1, 1.80, '1'), (9301, 31, 0, 1, 1, 2, 2, 1.85, '2,1')");
 
-                Call("GetMainData");
+                Activate();
 
                 List<CM03000DataUnit> list = Get<List<CM03000DataUnit>>("m_List");
                 Assert.Equal(new[] { 501, 502 }, list.Select(d => d.KYOGISYANO));
@@ -156,7 +184,7 @@ namespace Tests.PagesCM
                 TestDatabase.Run(Heat("TBL_SANKAKYOGI_EXTE"), Heat("TBL_GATTAI"),
                     "INSERT INTO TBL_GATTAI (TAIKAINO, GATTAINO, KYOGINO) VALUES (9301, 31, 32), (9301, 31, 33)",
                     "INSERT INTO TBL_SANKAKYOGI_EXTE (TAIKAINO, KYOGINO, KYOGISYANO) VALUES (9301, 31, 501), (9301, 32, 501), (9301, 33, 501), (9301, 34, 501)");
-                Get<MN00900AndSomeData>("m_Data").GATTAIFLG = 2;
+                heat.GATTAIFLG = 2;
 
                 Assert.Equal(3, Call("UpdatePersonalBest", 501, 1.90m, 1));
 
@@ -177,7 +205,7 @@ namespace Tests.PagesCM
                 Assert.Equal(1, Call("InsertKyogisyaExte_extend8", 501, "Y"));
                 Assert.Equal(1, Call("UpdateKyogisyaExte_extend8", 501, "YY"));
 
-                Call("GetYCKyougishaInf");
+                Activate();
 
                 YC_KyogisyaInfo info = Assert.Single(Get<List<YC_KyogisyaInfo>>("m_YC_KyogisyaInfoList"));
                 Assert.Equal(501, info.KYOGISYANO);
@@ -198,7 +226,7 @@ namespace Tests.PagesCM
                     "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, BIKOU) VALUES (9301, N'走高跳', '10;5')",
                     "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9301, 31, 9301, N'男子走高跳')");
 
-                Call("GetShumokuMasterInf");
+                Activate();
 
                 Assert.Equal("10 点", Get<Label>("lblKagenchi").Text);
                 Assert.Equal("5 点", Get<Label>("lblSankaten").Text);

@@ -35,7 +35,8 @@ namespace Tests.PagesCM06800
             PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
             PrimaryGears.MainSettings.SetValue("Authority", "admin", "1");
             CompetitionBundler.Current.Update("タイムレース試験", "競技場", Meet, 1, "20260501", "20260502");
-            // the page is shown in a page host, as PrimaryGears.ShowPage shows it
+            // the page is shown in a page host, as PrimaryGears.ShowPage shows it; ShowPage itself can't run here, as
+            // it takes the page from what CreateMasterHost loads from the page folders, once per process
             savedHosts = (Stack<IPageHost>)hostsField.GetValue(null);
             Stack<IPageHost> hosts = new Stack<IPageHost>();
             hosts.Push(host);
@@ -181,8 +182,7 @@ namespace Tests.PagesCM06800
                 TestDatabase.Run("UPDATE TBL_KUMI SET KYOGIFLG = 3 WHERE TAIKAINO = 9680 AND KYOGINO = 3",
                     "INSERT INTO TBL_TIMERACE (TAIKAINO, KYOGINO, KUMI, LANE, SENSYUNO, JYUNI) VALUES (9680, 3, 1, 1, 11, 1)");
 
-                typeof(CM06800).GetMethod("OnHostFunctionCalled", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(page, new object[] { new HostFunctionEventArgs(page.HostFunctions["RELOAD"]) });
+                ((Button)host.Controls.Find("_RELOAD_再表示", true)[0]).PerformClick();
 
                 Assert.Equal(new[] { "集計済", "集計済", "集計済" }, Column(Field<DataGridView>("kDGV"), "status"));
             }

@@ -29,7 +29,7 @@ namespace ZaldaNorTests
         private static string Backup(ManagerScreen screen)
         {
             string[] before = Directory.GetDirectories(Path.Combine(screen.Manegement, "bak"));
-            ManagerScreen.Answering(() => screen.Invoke("tsmMachineInf_Backup_Click"), ManagerScreen.Press(DialogResult.OK));
+            ManagerScreen.Answering(() => screen.Menu("tsmMachineInf_Backup"), ManagerScreen.Press(DialogResult.OK));
             string[] after = Directory.GetDirectories(Path.Combine(screen.Manegement, "bak"));
             Assert.Equal(before.Length + 1, after.Length);
             Array.Sort(after);
@@ -68,7 +68,8 @@ namespace ZaldaNorTests
                 File.WriteAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini"), ManagerScreen.SJIS.GetBytes("[Menu]\r\nWatch=0\r\n"));
                 Thread.Sleep(1100); // the backup taken by the restore gets its own second
 
-                ManagerScreen.Answering(() => screen.Invoke("tsmMachineInf_Restore_Click"), dialog =>
+                // The restore item is hidden in the designer, so no user reaches it; Mono's PerformClick still clicks it.
+                ManagerScreen.Answering(() => screen.Menu("tsmMachineInf_Restore"), dialog =>
                 {
                     screen.Get<FolderBrowserDialog>("fbdRestore").SelectedPath = bak;
                     dialog.DialogResult = DialogResult.OK;
@@ -105,7 +106,7 @@ namespace ZaldaNorTests
                 Environment.CurrentDirectory = screen.Root;
                 try
                 {
-                    screen.Invoke("tsmOutputExecute_Click");
+                    screen.Menu("tsmOutputExecute");
                 }
                 finally
                 {

@@ -135,8 +135,10 @@ namespace ZaldaNorTests
             {
                 Register(screen, "PC01", "memo");
                 Register(screen, "PC02", "");
-                var keyDown = typeof(frmManager).GetMethod("dgvMachineInf_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                keyDown.Invoke(screen.Form, new object[] { screen.Form, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H) });
+                // The key goes to the grid through the framework's Control.OnKeyDown (Mono's SendKeys and X key
+                // events do not reach a window under Xvfb).
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(screen.Get<DataGridView>("dgvMachineInf"), new object[] { new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H) });
 
                 string[] lines = Clipboard.GetText().Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
                 Assert.Equal(3, lines.Length);

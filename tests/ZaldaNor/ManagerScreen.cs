@@ -20,7 +20,7 @@ namespace ZaldaNorTests
 
     /// <summary>
     /// The settings manager's main window over a working folder of its own (Settings, Templates,
-    /// Manegement), driven through its buttons and menu handlers as a user would; modal dialogs
+    /// Manegement), driven through its buttons and menu items as a user would; modal dialogs
     /// that open on the way are answered by the handlers given to Answering.
     /// </summary>
     internal sealed class ManagerScreen : IDisposable
@@ -85,10 +85,10 @@ namespace ZaldaNorTests
             Application.DoEvents();
         }
 
-        /// <summary>Runs a menu or grid handler of the window (by its method name).</summary>
-        public void Invoke(string handler)
+        /// <summary>Clicks one of the window's menu items (by its field name).</summary>
+        public void Menu(string item)
         {
-            typeof(frmManager).GetMethod(handler, ANY).Invoke(Form, new object[] { Form, EventArgs.Empty });
+            Get<ToolStripMenuItem>(item).PerformClick();
             Application.DoEvents();
         }
 
