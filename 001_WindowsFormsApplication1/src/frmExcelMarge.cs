@@ -1157,8 +1157,7 @@ namespace WindowsFormsApplication1
                 dtrInsertRow.ItemArray = dtrRow.ItemArray;
             }
 
-            // SEQ is 1-based in table order. IsMerge turns it back into a grid row index with SEQ
-            // - 1.
+            // SEQ is 1-based in table order.
             foreach (DataRow dataRow in this.m_dstTarget.Tables[CS_TABLE_NAME_MERGE].Rows)
             {
                 dataRow.BeginEdit();
@@ -1228,9 +1227,9 @@ namespace WindowsFormsApplication1
             {
                 for (int intCount = 0; intCount < dtrSelectXLS.Length; intCount++)
                 {
-                    // Converts SEQ back to a zero-based grid row index. This depends on the
-                    // numbering made in RefleshSeq.
-                    int intRowIndex = Convert.ToInt32(dtrSelectXLS[intCount][CS_TABLE_NAME_MERGE_COLUMN_2]) - 1;
+                    // The row's own index: table and grid keep the same order, while SEQ moves
+                    // with the row on ▲/▼/移動/入替.
+                    int intRowIndex = dtrSelectXLS[intCount].Table.Rows.IndexOf(dtrSelectXLS[intCount]);
 
                     // A matching row that is not ticked is reset to black. Only a ticked match
                     // blocks the merge.
@@ -1258,7 +1257,7 @@ namespace WindowsFormsApplication1
 
                 for (int intCount = 0; intCount < dtrSelectXLSX.Length; intCount++)
                 {
-                    int intRowIndex = Convert.ToInt32(dtrSelectXLSX[intCount][CS_TABLE_NAME_MERGE_COLUMN_2]) - 1;
+                    int intRowIndex = dtrSelectXLSX[intCount].Table.Rows.IndexOf(dtrSelectXLSX[intCount]);
 
                     this.dgvTargetData.Rows[intRowIndex].DefaultCellStyle.ForeColor = Color.Black;
 
@@ -1349,7 +1348,8 @@ namespace WindowsFormsApplication1
 
                         // 対象ディレクトリと保存ファイルが同一なら、対象ファイルと保存先のファイルが同一になって
                         // しまうので排他する。
-                        if (!this.IsMerge(true)) { return; }
+                        // 拒否した保存名は残さない（残すと以降のチェックや更新でも拒否され続ける）。
+                        if (!this.IsMerge(true)) { this.m_strFileName = string.Empty; return; }
                     }
 
                     // Option states are copied into fields here because the worker thread reads

@@ -14,12 +14,11 @@ namespace 記録公認申請用CSVデータ作成ソフト
     {
         internal static int Main(string[] args)
         {
-            if (args.Length < 2)
+            if (args.Length < 2 || !int.TryParse(args[0], out int taikaiNo))
             {
                 Console.Error.WriteLine("使い方: 記録公認申請用CSVデータ作成ソフト.exe 大会No 出力フォルダ [サーバー [ユーザー [パスワード [DB名]]]]");
                 return 2;
             }
-            int taikaiNo = int.Parse(args[0]);
             string outDir = args[1];
             Func<int, string, string> arg = (i, def) => args.Length > i ? args[i] : def;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 
 namespace SYVORIADataBase復元バックアップツール
 {
@@ -31,10 +32,14 @@ namespace SYVORIADataBase復元バックアップツール
                         new DataBaseManager().BackUp(DataUnit.NANS_DB + ".ndb");
                         break;
                     case "restore":
-                        new DataBaseManager().AlterDatabase();
+                        // 削除の後はシングルユーザにするDBがない(5011)：Restoreだけで作り直す
+                        try { new DataBaseManager().AlterDatabase(); }
+                        catch (SqlException ex) when (ex.Number == 5011) { }
                         new DataBaseManager().Restore();
                         break;
                     case "delete":
+                        // 接続中のクライアントを切ってから削除する
+                        new DataBaseManager().AlterDatabase();
                         new DataBaseManager().Delete();
                         break;
                     case "printing-run":

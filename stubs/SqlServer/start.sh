@@ -13,7 +13,7 @@ flock 9
 
 # PostgreSQL 15 (Debian package postgresql)
 if ! pg_isready -q -h 127.0.0.1 -p 5432; then
-  pg_ctlcluster 15 main start 2>/dev/null || service postgresql start
+  pg_ctlcluster 15 main start 2>/dev/null 9>&- || service postgresql start 9>&-
   for i in $(seq 1 30); do pg_isready -q -h 127.0.0.1 -p 5432 && break; sleep 1; done
 fi
 if [ -z "$SQLSERVER_STANDIN_PG" ]; then

@@ -51,6 +51,23 @@ namespace Tests.Backup
         }
 
         [Fact]
+        public void DeleteWithAClientConnectedThenRestoreGivesBackTheRows()
+        {
+            Exec("DELETE FROM TBL_PROPERTIES WHERE NO = 9502");
+            Exec("INSERT INTO TBL_PROPERTIES (NO, NAME, VALUE) VALUES (9502, N'csvdelete', N'バックアップ前')");
+            Assert.Equal(0, Tool("backup"));
+            using (var client = new SqlConnection(Conn + "SYVORIA"))
+            {
+                client.Open();
+                Assert.Equal(0, Tool("delete"));
+            }
+
+            Assert.Equal(0, Tool("restore"));
+
+            Assert.Equal("バックアップ前", Exec("SELECT VALUE FROM TBL_PROPERTIES WHERE NO = 9502"));
+        }
+
+        [Fact]
         public void PrintingRunFlagIsWrittenWithThisMachinesName()
         {
             Assert.Equal(0, Tool("printing-run"));

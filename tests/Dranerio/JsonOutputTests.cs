@@ -64,12 +64,13 @@ namespace Tests.Dranerio
             Run("INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, SEINEN, GAKUNEN, SEIBETU) VALUES (@NO, 301, 3, N'田中三郎', N'タナカサブロウ', '19990303', '', 1)");
             Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (@NO, 1, 0, 1, 2, 4, 101)");
             Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (@NO, 2, 0, 1, 2, 1, 101)");
-            Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (@NO, 1, 0, 1, 2, 5, 102)");
+            // 102 は決勝（ラウンド2）の2組4レーン：101 のタイムレース順位（2組4レーン）は付かない
+            Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (@NO, 1, 0, 2, 2, 4, 102)");
             Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (@NO, 3, 0, 1, 2, 1, 201)");
             Run("INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, EXTEND1) VALUES (@NO, 1, 0, 1, 2, 4, 10.85, 2, N'+1.2')");
             Run("INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, EXTEND1) VALUES (@NO, 2, 0, 1, 2, 1, 7.01, 1, N'-0.3')");
             Run("INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, RCOMMENT) VALUES (@NO, 3, 0, 1, 2, 1, 12.50, 1, N'大会新')");
-            Run("INSERT INTO TBL_TIMERACE (TAIKAINO, KYOGINO, KUMI, LANE, JYUNI) VALUES (@NO, 1, 2, 4, 3)");
+            Run("INSERT INTO TBL_TIMERACE (TAIKAINO, KYOGINO, KUMI, LANE, SENSYUNO, JYUNI) VALUES (@NO, 1, 2, 4, 101, 3)");
         }
 
         [Fact]
@@ -111,6 +112,7 @@ namespace Tests.Dranerio
                 var a = (JArray)list[0]["KYOGISYA"];
                 Assert.Equal(new[] { "101", "101", "102" }, a.Select(r => (string)r["KYOGISYANO"]));
                 Assert.Equal(new[] { "2", "0", "1" }, a.Select(r => (string)r["ROWSPAN"]));
+                Assert.Equal(new[] { "(3)", "", "" }, a.Select(r => (string)r["TIMERACE_JYUNI"]));
                 Assert.Equal("ヤマダタロウ</br>山田太郎（08）", (string)a[0]["KYOGISYAMEI"]);
                 Assert.Equal(new[] { "男子100m", "10.850", "2", "(3)", "+1.2" }, new[] { "KYOGIMEI", "KIROKU", "JYUNI", "TIMERACE_JYUNI", "KAZE" }.Select(c => (string)a[0][c]));
                 Assert.Equal("./result/track/20260801_9020-1-0-1-2-1-1_ResultTrackA.html#kumi_2", (string)a[0]["LINK"]);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,20 +78,26 @@ namespace ExcelMerge
         [Fact]
         public void MergeOntoTickedFileOfSameNameIsRefused()
         {
-            string strDir = MakeFolder("記録", "A_記録.xls", "B_記録.xlsx");
+            string strDir = MakeFolder("記録", "A_記録.xls", "B_記録.xlsx", "C_記録.xls");
             string strTicked = Path.Combine(strDir, "A_記録.xls");
             byte[] aryBefore = File.ReadAllBytes(strTicked);
             using (FormDriver driver = new FormDriver())
             {
                 driver.SelectFolder(strDir);
+                driver.MoveDown(0);
                 driver.SaveName = Path.Combine(strDir, "A_記録");
                 driver.Click("btnMerge");
                 driver.WaitFor("マージ処理事前チェック");
 
                 Assert.DoesNotContain("終了確認", driver.Captions);
+                // After the reorder (B, A, C) the red row is A's; unticking it lets the merge run.
+                Assert.Equal(new[] { false, true, false },
+                    driver.Control<DataGridView>("dgvTargetData").Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor == Color.Red));
+                driver.Tick(1, false);
+                driver.Merge(Path.Combine(strDir, "記録"));
             }
             Assert.Equal(aryBefore, File.ReadAllBytes(strTicked));
-            Assert.Equal(2, Directory.GetFiles(strDir).Length);
+            Assert.Equal(new[] { "B見出し1", "B見出し2", "C見出し1", "C見出し2" }, ReadBook(Path.Combine(strDir, "記録.xls")).Select(s => s[0]));
         }
 
         /// <summary>

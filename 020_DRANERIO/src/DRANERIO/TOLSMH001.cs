@@ -114,7 +114,12 @@ namespace DRANERIO.DRANERIO
         {
             try
             {
-                PTaikaiInfo.GetTaikai();
+                // 開催中の大会がなければ出力しない
+                if (!PTaikaiInfo.GetTaikai())
+                {
+                    btnOutput.Enabled = false;
+                    SetLblOutputFile("開催中の大会がありません");
+                }
             }
             catch (Exception ex)
             {
