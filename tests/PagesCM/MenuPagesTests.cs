@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MiteVio.DRADEBEX.CoreGadgets;
+using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder.Menu;
+using Xunit;
+
+namespace Tests.PagesCM
+{
+    /// <summary>
+    /// The menu's own pages, the password dialog CM00100 and the meet selector CM00200, reached as a menu button reaches
+    /// them: IndexPage.MoveToNextPage with the button's navigator. The menu is in a PageHostForm on top of PrimaryGears'
+    /// page stack, the pages come from a Pages folder loaded by PageObjectProvider as the client loads them, and the
+    /// database is the SQL Server stand-in. Modal dialogs are answered by a timer.
+    /// </summary>
+    [Collection("PagesCM")]
+    public class MenuPagesTests : IDisposable
+    {
+        private static readonly FieldInfo HostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.Static | BindingFlags.NonPublic);
+        private static readonly FieldInfo ProviderField = typeof(PrimaryGears).GetField("pageObjectProvider", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly object savedHosts = HostsField.GetValue(null);
+        private readonly object savedProvider = ProviderField.GetValue(null);
+        private readonly string pages = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menu-pages-" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly PageHostForm host = new PageHostForm();
+        private readonly IPage menu;
+
+        public MenuPagesTests()
+        {
+            TestDatabase.Connect();
+            TestDatabase.ImportCodeMaps();
+            PrimaryGears.MainSettings.SetValue("Menu", "Master", "1");
+            PrimaryGears.MainSettings.SetValue("Menu", "TimeRace", "1");
+            PrimaryGears.MainSettings.SetValue("Password", "TimeRace", "");
+            PrimaryGears.MainSettings.SetValue("Authority", "admin", "1");
+            PrimaryGears.MissionSettings.SetValue("Absence", "Comment", "DNS");
+            PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
+
+            foreach (string id in new[] { "CM00100", "CM00200", "MN00200", "CM06800" })
+            {
+                string dll = "MiteVio.DRADEBEX." + id + ".dll";
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dll), Path.Combine(pages, dll));
+            }
+            PageObjectProvider provider = new PageObjectProvider();
+            provider.EnableCache = true;
+            provider.LoadAssemblies(pages);
+            ProviderField.SetValue(null, provider);
+            Stack<IPageHost> hosts = new Stack<IPageHost>();
+            hosts.Push(host);
+            HostsField.SetValue(null, hosts);
+
+            // as CreateMasterHost's host does on Load; the menu's OnLoad may ask twice before it upgrades the database
+            host.Show();
+            menu = provider.ProvidePage("MN00100");
+            Answering(new List<string>(), () => host.AssignPage(menu));
+            ExtendedAttributes.Of(menu).Owner = host;
+        }
+
+        public void Dispose()
+        {
+            PrimaryGears.MainSettings.SetValue("Password", "Master", "");
+            CompetitionBundler.Current.Invalidate();
+            host.Dispose();
+            HostsField.SetValue(null, savedHosts);
+            ProviderField.SetValue(null, savedProvider);
+        }
+
+        private void MoveToNextPage(string button)
+        {
+            object navigator = menu.Control.Controls.Find(button, true)[0].Tag;
+            typeof(IndexPage).GetMethod("MoveToNextPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new[] { navigator });
+        }
+
+        /// <summary>
+        /// Runs the call while a timer answers the modal dialogs: a message box with OK (its caption is kept), the
+        /// password dialog CM00100 with the next of the passwords (null: cancel).
+        /// </summary>
+        private static void Answering(List<string> captions, Action call, params string[] passwords)
+        {
+            Queue<string> answers = new Queue<string>(passwords);
+            bool typing = false;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    List<Form> dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is PageHostForm)).ToList();
+                    Form box = dialogs.FirstOrDefault(f => f.Name != "CM00100" && f.DialogResult == DialogResult.None);
+                    if (box != null)
+                    {
+                        captions.Add(box.Text);
+                        box.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    Form password = dialogs.FirstOrDefault(f => f.Name == "CM00100");
+                    if (password == null || typing || answers.Count == 0) return;
+                    string answer = answers.Dequeue();
+                    typing = true;
+                    // queued behind the dialog's own activation, which its Load posts
+                    password.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        password.Controls.Find("textBoxPassword", false)[0].Text = answer;
+                        ((Button)password.Controls.Find(answer == null ? "buttonCancel" : "buttonOK", false)[0]).PerformClick();
+                        typing = false;
+                    }));
+                };
+                timer.Start();
+                call();
+            }
+        }
+
+        /// <summary>
+        /// With a password under [Password], the Master button opens CM00100: a wrong password is refused with a
+        /// warning and may be typed again, the right one leads on to MN00200; cancel stays on the menu.
+        /// </summary>
+        [Fact]
+        public void PasswordDialog_LetsTheMasterButtonOnOnlyWithItsPassword()
+        {
+            PrimaryGears.MainSettings.SetValue("Password", "Master", "abc");
+            List<string> captions = new List<string>();
+
+            Answering(captions, () => MoveToNextPage("button_Master"), "xyz", "abc");
+
+            Assert.Equal(new[] { "WARNING" }, captions);
+            Assert.Equal("MN00200", PrimaryGears.CurrentPageHost.CurrentPage.PageId);
+
+            PrimaryGears.BackToPrevious();
+            Answering(captions, () => MoveToNextPage("button_Master"), new string[] { null });
+            Assert.Same(menu, PrimaryGears.CurrentPageHost.CurrentPage);
+        }
+
+        /// <summary>
+        /// With no meet under way, the TimeRace button opens CM00200 on the meets of TBL_TAIKAI; the meet picked there
+        /// becomes CompetitionBundler.Current and CM06800 is shown; going back twice returns to the menu.
+        /// </summary>
+        [Fact]
+        public void CompetitionSelector_MakesThePickedMeetCurrentAndShowsTheNextPage()
+        {
+            using (TransactionHelper.Scope)
+            {
+                TestDatabase.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
+                    + " VALUES (9201, '春季記録会', '市営競技場', '20260501', '20260502', 2), (9202, '秋季大会', '県営競技場', '20261010', '20261011', 0)");
+
+                MoveToNextPage("button_TimeRace");
+
+                IPage selector = PrimaryGears.CurrentPageHost.CurrentPage;
+                Assert.Equal("CM00200", selector.PageId);
+                DataGridView grid = (DataGridView)selector.Control.Controls.Find("competitionGrid", true)[0];
+                DataGridViewRow autumn = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["taikaino"].Value) == 9202);
+                Assert.Equal("秋季大会", autumn.Cells["taikaimei"].Value);
+                grid.CurrentCell = autumn.Cells[0];
+                ((Button)selector.Control.Controls.Find("buttonSelect", true)[0]).PerformClick();
+
+                Assert.Equal("CM06800", PrimaryGears.CurrentPageHost.CurrentPage.PageId);
+                Assert.Equal(9202, CompetitionBundler.Current.Number);
+                Assert.Equal("県営競技場", CompetitionBundler.Current.StadiumName);
+
+                PrimaryGears.BackToPrevious();
+                Assert.Same(selector, PrimaryGears.CurrentPageHost.CurrentPage);
+                PrimaryGears.BackToPrevious();
+                Assert.Same(menu, PrimaryGears.CurrentPageHost.CurrentPage);
+            }
+        }
+    }
+}
