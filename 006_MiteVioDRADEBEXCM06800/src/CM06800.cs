@@ -488,7 +488,7 @@ namespace MiteVio.DRADEBEX.CM06800
         var assembly = Assembly.GetEntryAssembly();
         var path = assembly.Location;
         // The capture is written next to the entry assembly and is overwritten on every print.
-        mPrintScreenFilePath = Path.GetDirectoryName(path) + "\\NansPrintScreen.png";
+        mPrintScreenFilePath = Path.Combine(Path.GetDirectoryName(path), "NansPrintScreen.png");
 
         //印刷前にキャプチャした画面を保存
         Rectangle rect = Screen.PrimaryScreen.Bounds;
