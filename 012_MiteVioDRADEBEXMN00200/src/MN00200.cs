@@ -31,7 +31,7 @@ namespace MiteVio.DRADEBEX.MN00200
         private void ClickNewButton()
         {
             // Any exception from the dialogs, the number lookups or the inserts ends up here and
-            // is only shown as a trace message, so it is never rethrown to the caller.
+            // is shown to the user in a message box (not logged), and is never rethrown.
             try
             {
                 // Stays -1 only when the selected tab matches none of the branches; in that case
@@ -481,7 +481,7 @@ namespace MiteVio.DRADEBEX.MN00200
             }
             catch (Exception ep)
             {
-                LogSender.SendTraceLog(TraceType.Error, ep.Message);
+                LogSender.SendTraceLog(TraceType.onlyDisplay, ep.Message);
             }
         }
 

@@ -79,10 +79,12 @@ namespace Tests.ClientUtilities
             Sql.Run(
                 "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKANA, KONSEIFLG, KONSEISYUMOKUSUU, KIROKUKUBUN, SYUMOKUKUBUN, PRINTNO, BIKOU) VALUES (9901, N'100m', N'ヒャクメートル', 0, 0, 1, 1, 1, N'')",
                 "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKANA, KONSEIFLG, KONSEISYUMOKUSUU, KIROKUKUBUN, SYUMOKUKUBUN, PRINTNO, BIKOU) VALUES (9902, N'4x100mR', N'ヨンケイ', 0, 0, 1, 5, 2, N'')",
+                "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKANA, KONSEIFLG, KONSEISYUMOKUSUU, KIROKUKUBUN, SYUMOKUKUBUN, PRINTNO, BIKOU) VALUES (9903, N'走幅跳', N'ハシリハバトビ', 0, 0, 3, 10, 3, N'')",
                 "INSERT INTO TBL_SYUBETU (SYUBETUNO, SYUBETUMEI, SYUBETUKANA, PRINTNO) VALUES (9911, N'一般', N'イッパン', 1)",
                 "INSERT INTO TBL_SYOZOKUTI (SYOZOKUTINO, SYOZOKUTIMEI, SYOZOKUTIKANA, PRINTNO) VALUES (9951, N'東京', N'トウキョウ', 1)",
                 "INSERT INTO TBL_SYOZOKUTI (SYOZOKUTINO, SYOZOKUTIMEI, SYOZOKUTIKANA, PRINTNO) VALUES (9952, N'大阪', N'オオサカ', 2)",
-                "INSERT INTO TBL_SYOZOKUTI_EXTE (SYOZOKUTINO, SYOZOKUTIMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9951, 'Tokyo', 0, 0, 0, 0, 0, 0, '', '', '')");
+                "INSERT INTO TBL_SYOZOKUTI_EXTE (SYOZOKUTINO, SYOZOKUTIMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9951, 'Tokyo', 0, 0, 0, 0, 0, 0, '', '', '')",
+                "INSERT INTO TBL_COMMENT (COMMENTNO, COMMENTRYAKU, BUNRUI, UTIWAKE, COMMENTMEI, PRINTNO) VALUES (9961, 'DNS', '0', 0, N'欠場', 1), (9962, 'DNF', '1', 0, N'途中棄権', 2), (9963, 'NM', '2', 1, N'記録なし', 3)");
             foreach (int meet in new[] { Source, Target, Refusal })
             {
                 Sql.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, TAIKAIFLG) VALUES (" + meet + ", N'CSV試験', 0)");
@@ -90,6 +92,7 @@ namespace Tests.ClientUtilities
             Sql.Run(
                 "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9801, 1, 9901, 9911, 1, N'一般男子100m', N'イッパンダンシ', N'一般男子100m', 10.5, NULL, 2, 0, 0)",
                 "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9801, 2, 9902, 9911, 1, N'一般男子4x100mR', N'ヨンケイ', N'一般男子4x100mR', NULL, NULL, 2, 0, 0)",
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9801, 3, 9903, 9911, 1, N'一般男子走幅跳', N'ハシリハバトビ', N'一般男子走幅跳', 750, NULL, 2, 0, 0)",
                 "INSERT INTO TBL_KYOGI_EXTE (TAIKAINO, KYOGINO, KYOGIMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9801, 1, 'Men 100m', 0, 0, 0, 0, 0, 0, '', '', '')",
                 "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA, SYOZOKURYAKU, SYOZOKUSEISIKI) VALUES (9801, 1, 9951, N'東京陸協', N'トウキョウリッキョウ', N'東京', N'東京陸上競技協会')",
                 "INSERT INTO TBL_SYOZOKU_EXTE (TAIKAINO, SYOZOKUNO, SYOZOKUMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9801, 1, 'Tokyo AA', 0, 0, 0, 0, 0, 0, '', '', '')",
@@ -99,6 +102,7 @@ namespace Tests.ClientUtilities
                 "INSERT INTO TBL_KYOGISYA_EXTE (TAIKAINO, KYOGISYANO, KYOGISYAMEI_E, COUNTRY, KOJINSYOZOKUTIMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9801, 102, 'Jiro SUZUKI', 'USA', '', 0, 0, 0, 0, 0, 0, '', '', '')",
                 "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9801, 101, 1, 10.5, 0, 2)",
                 "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9801, 102, 1, 12.34, 1, 1)",
+                "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9801, 101, 3, 730, 0, 2)",
                 "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, SYOZOKUNO2, KYOGISYAMEI, KYOGISYAKANA, KYOGISYARYAKU, KYOGISYASEISIKI, RIKUREN, KOJINSYOZOKUTIMEI, GAKUNEN, SEINEN, GAPPI, SEIBETU, KYOGISYAFLG) VALUES (9801, 201, N'', NULL, 1, NULL, N'東京A', N'トウキョウエー', N'東京A', N'東京陸協A', N'', N'東京', N'', N'', N'', NULL, 1)",
                 "INSERT INTO TBL_KYOGISYA_EXTE (TAIKAINO, KYOGISYANO, KYOGISYAMEI_E, COUNTRY, KOJINSYOZOKUTIMEI_E, EXTEND1, EXTEND2, EXTEND3, EXTEND4, EXTEND5, EXTEND6, EXTEND7, EXTEND8, EXTEND9) VALUES (9801, 201, 'Tokyo, A', 'JPN', '', 0, 0, 0, 0, 0, 0, '', '', '')",
                 "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9801, 201, 2, 45.12, 0, 2)",
@@ -119,7 +123,8 @@ namespace Tests.ClientUtilities
                 Sql.Run("DELETE FROM " + table + " WHERE TAIKAINO IN (" + Source + ", " + Target + ", " + Refusal + ")");
             }
             Sql.Run(
-                "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9901, 9902)",
+                "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9901, 9902, 9903)",
+                "DELETE FROM TBL_COMMENT WHERE COMMENTNO IN (9961, 9962, 9963)",
                 "DELETE FROM TBL_SYUBETU WHERE SYUBETUNO = 9911",
                 "DELETE FROM TBL_SYOZOKUTI WHERE SYOZOKUTINO IN (9951, 9952)",
                 "DELETE FROM TBL_SYOZOKUTI_EXTE WHERE SYOZOKUTINO IN (9951, 9952)");
@@ -144,14 +149,15 @@ namespace Tests.ClientUtilities
             Assert.Equal(new[] {
                 "競技コード,種目コード,種別コード,性別コード,競技名,競技名カナ,競技名正式名称,標準記録A,標準記録B,記録FLGA,記録FLGB,競技名英字",
                 "1,9901,9911,1,一般男子100m,イッパンダンシ,一般男子100m,10.500,,2,0,Men 100m",
-                "2,9902,9911,1,一般男子4x100mR,ヨンケイ,一般男子4x100mR,,,2,0," }, events);
+                "2,9902,9911,1,一般男子4x100mR,ヨンケイ,一般男子4x100mR,,,2,0,",
+                "3,9903,9911,1,一般男子走幅跳,ハシリハバトビ,一般男子走幅跳,7m50,,2,0," }, events);
             Assert.Equal(new[] {
                 "所属コード,所属地コード,所属名,所属名カナ,所属名略称,所属名正式名称,所属名英字",
                 "1,9951,東京陸協,トウキョウリッキョウ,東京,東京陸上競技協会,Tokyo AA" }, belongings);
-            // the entered events follow the athlete's own columns, one group of four per entry
+            // the entered events follow the athlete's own columns, one group of four per entry; a field mark as "7m30"
             Assert.Equal(3, athletes.Length);
             Assert.StartsWith("競技者NO,ナンバー,ナンバー2,所属コード1,所属コード2,競技者名,競技者名カナ,競技者名略称,性別,学年,生年,月日,個人所属地名,陸連コード,競技者名英字,国籍,参加競技-競技コード1,参加競技-自己記録1,", athletes[0]);
-            Assert.Equal("101,101,0,1,,山田太郎,ヤマダタロウ,山田,1,3,2005,0415,東京,R101,Taro YAMADA,JPN,1,10.500,0,2", athletes[1]);
+            Assert.Equal("101,101,0,1,,山田太郎,ヤマダタロウ,山田,1,3,2005,0415,東京,R101,Taro YAMADA,JPN,1,10.500,0,2,3,7m30,0,2", athletes[1]);
             Assert.Equal("102,102,0,1,,鈴木次郎,スズキジロウ,鈴木,1,2,2006,1201,東京,R102,Jiro SUZUKI,USA,1,12.340,1,1", athletes[2]);
             // one line per member; the English team name holds a comma and is quoted
             Assert.Equal(new[] {
@@ -188,18 +194,26 @@ namespace Tests.ClientUtilities
         }
 
         [Fact]
-        public void Import_OfAMaster_RecreatesItsRows()
+        public void Import_OfMasters_RecreatesTheirRows()
         {
             string grounds = Export(DataKind.BelongingGround_English, 0, "grounds.csv");
+            string comments = Export(DataKind.Comment, 0, "comments.csv");
+            const string commentSelect = "SELECT COMMENTNO, COMMENTRYAKU, BUNRUI, UTIWAKE, COMMENTMEI, PRINTNO FROM TBL_COMMENT WHERE COMMENTNO IN (9961, 9962, 9963) ORDER BY 1";
+            List<string> expectedComments = Sql.Rows(commentSelect);
+            Sql.Run("DELETE FROM TBL_COMMENT WHERE COMMENTNO IN (9961, 9962, 9963)");
             const string select = "SELECT T.SYOZOKUTINO, T.SYOZOKUTIMEI, T.SYOZOKUTIKANA, T.PRINTNO, E.SYOZOKUTIMEI_E FROM TBL_SYOZOKUTI T"
                 + " LEFT JOIN TBL_SYOZOKUTI_EXTE E ON E.SYOZOKUTINO = T.SYOZOKUTINO WHERE T.SYOZOKUTINO IN (9951, 9952) ORDER BY 1";
             List<string> expected = Sql.Rows(select);
             Sql.Run("DELETE FROM TBL_SYOZOKUTI WHERE SYOZOKUTINO IN (9951, 9952)", "DELETE FROM TBL_SYOZOKUTI_EXTE WHERE SYOZOKUTINO IN (9951, 9952)");
 
             Assert.Empty(CSVDataAccess.Input(new ContextData(DataKind.BelongingGround, 0, grounds)));
+            // 分類 0 to 2 are all codes of the comment classification
+            Assert.Empty(CSVDataAccess.Input(new ContextData(DataKind.Comment, 0, comments)));
 
             Assert.Equal(new[] { "9951|東京|トウキョウ|1|Tokyo", "9952|大阪|オオサカ|2|NULL" }, expected);
             Assert.Equal(expected, Sql.Rows(select));
+            Assert.Equal(new[] { "9961|DNS|0|0|欠場|1", "9962|DNF|1|0|途中棄権|2", "9963|NM|2|1|記録なし|3" }, expectedComments);
+            Assert.Equal(expectedComments, Sql.Rows(commentSelect));
         }
 
         [Fact]

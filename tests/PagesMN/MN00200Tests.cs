@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets;
@@ -79,17 +80,7 @@ namespace Tests.PagesMN
             int syumokuno = Convert.ToInt32(max["SYUMOKUNO"]) + 1;
             int printno = Convert.ToInt32(max["PRINTNO"]) + 1;
 
-            SharedDataUnit entered = SharedDataPool.GetSharedData("MN00200", "CM00300").Volatilly;
-            entered["SYUMOKUNAME"] = "3000m試験";
-            entered["SYUMOKUKANA"] = "サンゼン";
-            entered["SYUMOKUENG"] = "3000m";
-            entered["SYUMOKUENGRYAKU"] = "3000";
-            entered["KIROKUKUBUN"] = 2;
-            entered["SYUMOKUKUBUN"] = AthleticEventMap.GetValue("TrackWithLap").Code;
-            entered["BIKOU"] = "";
-            entered["KONSEIFLG"] = 0;
-            entered["HIMODUKI_COUNT"] = 2;
-            entered["HIMODUKILIST"] = new List<object[]> { new object[] { 7, 1 }, new object[] { 8, 2 } };
+            EnterEvent("3000m試験");
             try
             {
                 page.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(page.HostFunctions["NEW"]));
@@ -107,6 +98,49 @@ namespace Tests.PagesMN
                 Sql.Run("DELETE FROM TBL_SYUMOKU_MASTER_EXTE WHERE SYUMOKUNO = " + syumokuno);
                 Sql.Run("DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO = " + syumokuno);
             }
+        }
+
+        [Fact]
+        public void NewEvent_ThatTheDatabaseRefuses_ShowsItsMessageToTheUser_AndInsertsNothing()
+        {
+            MN01400Tests.Field<TabControl>(page, "masterTab").SelectedIndex = 3;
+            EnterEvent(new string('長', 40));   // SYUMOKUMEI holds 32 characters
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                // the message box the page opens: its caption and text are kept, then it is closed as OK would
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm" && form.Visible).ToList())
+                    {
+                        shown.Add(box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+
+                page.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(page.HostFunctions["NEW"]));
+            }
+
+            // one error box with the database's message
+            Assert.StartsWith("ERROR|value too long for type character varying(32)", Assert.Single(shown));
+            Assert.Equal("0", Row("SELECT COUNT(*) FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUKANA = 'サンゼン'"));
+        }
+
+        /// <summary>The values the event dialog CM00300 hands back.</summary>
+        private static void EnterEvent(string name)
+        {
+            SharedDataUnit entered = SharedDataPool.GetSharedData("MN00200", "CM00300").Volatilly;
+            entered["SYUMOKUNAME"] = name;
+            entered["SYUMOKUKANA"] = "サンゼン";
+            entered["SYUMOKUENG"] = "3000m";
+            entered["SYUMOKUENGRYAKU"] = "3000";
+            entered["KIROKUKUBUN"] = 2;
+            entered["SYUMOKUKUBUN"] = AthleticEventMap.GetValue("TrackWithLap").Code;
+            entered["BIKOU"] = "";
+            entered["KONSEIFLG"] = 0;
+            entered["HIMODUKI_COUNT"] = 2;
+            entered["HIMODUKILIST"] = new List<object[]> { new object[] { 7, 1 }, new object[] { 8, 2 } };
         }
 
         private static string[] Rows(string statement)

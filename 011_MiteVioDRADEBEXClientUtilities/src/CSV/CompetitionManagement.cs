@@ -126,6 +126,10 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV {
                     // order must keep the standard marks there. A result with fewer than nine
                     // columns throws IndexOutOfRangeException.
                     var columns = Utility.ExtractColumnDataOfRow(row, row.Table.Columns);
+                    // 標準記録は種目の記録区分で記録の文字列にする（取込みは RecordAdapter.ConvertToDecimal で読む）
+                    var syumokuNo = Convert.ToInt32(row["SYUMOKUNO"]);
+                    columns[CS_KYOUGI_CSV_HYOUJYUN_KIROKU_KB_A] = RecordAdapter.ConvertToString(row.IsNull("KIROKUA") ? decimal.MinValue : Convert.ToDecimal(row["KIROKUA"]), CodeCategory.AthleticEventCode, syumokuNo);
+                    columns[CS_KYOUGI_CSV_HYOUJYUN_KIROKU_KB_B] = RecordAdapter.ConvertToString(row.IsNull("KIROKUB") ? decimal.MinValue : Convert.ToDecimal(row["KIROKUB"]), CodeCategory.AthleticEventCode, syumokuNo);
 
                     // 記録の記号を「.」に変換する
                     if (!string.IsNullOrEmpty(columns[CS_KYOUGI_CSV_HYOUJYUN_KIROKU_KB_A])) {

@@ -23,7 +23,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 
     /// <summary>
     /// CSV の記録の文字列と DB の記録値の変換です。記録区分（種目マスタの KIROKUKUBUN）を引いて
-    /// 017 の <see cref="RecordConverter"/> に渡します。CSV では記録の区切り「:」を「.」で書きます。
+    /// 017 の <see cref="RecordConverter"/> に渡します。CSV では記録の区切り「:」を「.」で書きます（距離は「7m30」のまま）。
     /// </summary>
     internal static class RecordAdapter
     {
@@ -90,7 +90,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
         /// <summary>
         /// CSV の記録の文字列を DB の記録値にします。空のときは null です。
         /// </summary>
-        /// <param name="value">記録（「.」または「:」区切り）</param>
+        /// <param name="value">記録（「.」「:」または「m」区切り）</param>
         /// <param name="category">code の種類</param>
         /// <param name="code">番号</param>
         /// <param name="measurement">測定区分（1 手動、2 電気。省略または空は区別なし）</param>
@@ -110,7 +110,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
             {
                 method = (int)EventRecordMethod.Forward;
             }
-            return RecordConverter.ConvertToDecimal(RecordUnitOf(category, number), method, value.Trim().Split('.', ':'));
+            return RecordConverter.ConvertToDecimal(RecordUnitOf(category, number), method, value.Trim().Split('.', ':', 'm'));
         }
 
         private static int RecordUnitOf(CodeCategory category, int code)

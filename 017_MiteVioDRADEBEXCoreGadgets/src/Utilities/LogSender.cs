@@ -34,8 +34,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities
 
         /// <summary>
         /// Every TraceType passed to a public SendTraceLog overload must be a key here, or the
-        /// indexer throws KeyNotFoundException. Critical has its own category, and all other levels
-        /// share the standard one.
+        /// indexer throws KeyNotFoundException. Critical has its own category, onlyDisplay has none
+        /// (it is shown to the user, not logged), and all other levels share the standard one.
         /// </summary>
         private static Dictionary<TraceType, string[]> appLogCategoriesMap = new Dictionary<TraceType, string[]>();    // アプリケーションログ用
         private static string[] systemLogCategories = { SystemLogCategoryName };    // システムログ用
@@ -49,6 +49,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities
             appLogCategoriesMap.Add(TraceType.Warning,     new string[] { StandardLogCategoryName });
             appLogCategoriesMap.Add(TraceType.Information, new string[] { StandardLogCategoryName });
             appLogCategoriesMap.Add(TraceType.Debug,       new string[] { StandardLogCategoryName });
+            appLogCategoriesMap.Add(TraceType.onlyDisplay, new string[0]);
 
             // Convert returns 0 or false for a missing key without throwing, so only a malformed
             // value reaches the catch. A missing headline length gives 0, and then every
@@ -160,6 +161,13 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities
         {
             if (!string.IsNullOrEmpty(message))
             {
+                // 表示のみの情報は、エラーダイアログで利用者に示すだけでログには出力しません。
+                if (type == TraceType.onlyDisplay)
+                {
+                    PrimaryGears.ShowError(string.Empty, message);
+                    return;
+                }
+
                 LogEntry logEntry    = new LogEntry();
                 logEntry.TimeStamp   = DateTime.Now;
                 logEntry.Categories  = categories;

@@ -23,5 +23,9 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities {
         /// デバッグ情報を表す値です。
         /// </summary>
         Debug = 16,
+        /// <summary>
+        /// 利用者への表示のみを表す値です（ログには出力しません）。
+        /// </summary>
+        onlyDisplay = 32,
     }
 }
