@@ -25,6 +25,7 @@ namespace MiteVio.DRADEBEX.MN01400
         {
             this.kDGV = new System.Windows.Forms.DataGridView();
             this.TaikosenNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SyukeiMei = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HouHou = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Sentaku = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kCLB = new System.Windows.Forms.DataGridView();
@@ -50,6 +51,7 @@ namespace MiteVio.DRADEBEX.MN01400
             this.kDGV.AllowUserToDeleteRows = false;
             this.kDGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.TaikosenNo,
+            this.SyukeiMei,
             this.HouHou,
             this.Sentaku});
             this.kDGV.Location = new System.Drawing.Point(8, 8);
@@ -60,9 +62,12 @@ namespace MiteVio.DRADEBEX.MN01400
             this.kDGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.kDGV.Size = new System.Drawing.Size(360, 160);
             this.kDGV.TabIndex = 0;
+            this.kDGV.CurrentCellChanged += new System.EventHandler(this.kDGV_CurrentCellChanged);
             this.TaikosenNo.HeaderText = "No";
             this.TaikosenNo.Name = "TaikosenNo";
             this.TaikosenNo.Visible = false;
+            this.SyukeiMei.HeaderText = "対抗戦";
+            this.SyukeiMei.Name = "SyukeiMei";
             this.HouHou.HeaderText = "集計方法";
             this.HouHou.Name = "HouHou";
             this.Sentaku.HeaderText = "順位決定方法";
@@ -81,10 +86,11 @@ namespace MiteVio.DRADEBEX.MN01400
             this.kCLB.Size = new System.Drawing.Size(360, 240);
             this.kCLB.TabIndex = 1;
             this.kCLB.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.kCLB_CellValueChanged);
-            this.VALUE.FalseValue = "0";
+            this.kCLB.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.kCLB_CellEndEdit);
+            this.VALUE.FalseValue = false;
             this.VALUE.HeaderText = "";
             this.VALUE.Name = "VALUE";
-            this.VALUE.TrueValue = "1";
+            this.VALUE.TrueValue = true;
             this.VALUE.Width = 32;
             this.NAME.HeaderText = "競技名";
             this.NAME.Name = "NAME";
@@ -165,6 +171,7 @@ namespace MiteVio.DRADEBEX.MN01400
 
         private System.Windows.Forms.DataGridView kDGV;
         private System.Windows.Forms.DataGridViewTextBoxColumn TaikosenNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SyukeiMei;
         private System.Windows.Forms.DataGridViewTextBoxColumn HouHou;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sentaku;
         private System.Windows.Forms.DataGridView kCLB;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
@@ -7,6 +8,7 @@ using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 
 namespace MiteVio.DRADEBEX.MN01400
 {
@@ -100,13 +102,134 @@ namespace MiteVio.DRADEBEX.MN01400
         }
 
         /// <summary>
-        /// ページが表示されたとき、開催中の大会Noを取得します。
+        /// ページが表示されたとき、開催中の大会Noを取得し、その大会の対抗戦一覧を表示します。
         /// </summary>
         public void OnPageChanged(PageChangedEventArgs e)
         {
             if (e.OccurredEvent == PageHostEvent.PageActivated && CompetitionBundler.Current.IsValid)
             {
                 _taikaino = CompetitionBundler.Current.Number;
+                TaikosenListDisp();
+            }
+        }
+        #endregion
+
+        #region ----- 一覧の表示 -----------------------------------------------
+        /// <summary>
+        /// 対抗戦一覧（kDGV）の表示
+        /// </summary>
+        void TaikosenListDisp()
+        {
+            try
+            {
+                kDGV.Rows.Clear();
+
+                SQL_SEL1001Parameters param = new SQL_SEL1001Parameters();
+
+                param.TAIKAINO = _taikaino;
+
+                SQL_SEL1001 SQL_SEL1001 = OppositionTotal.ExecuteSQL_SEL1001(param);
+                foreach (SQL_SEL1001Unit sql_SEL1001 in SQL_SEL1001)
+                {
+                    kDGV.Rows.Add(sql_SEL1001.TAIKOSENNO, sql_SEL1001.SYUKEIMEI, sql_SEL1001.HOUHOU, sql_SEL1001.SENTAKU);
+                }
+
+                //先頭の対抗戦を選択し、その競技一覧・総合得点表を表示
+                //（行の追加中に値の入る前の行で選択変更が起きることがあるため、追加後に改めて表示）
+                if (kDGV.Rows.Count > 0)
+                {
+                    kDGV.CurrentCell = kDGV.Rows[0].Cells[SyukeiMei.Index];
+                }
+                kDGV_CurrentCellChanged(kDGV, EventArgs.Empty);
+            }
+            catch (Exception err)
+            {
+                LogSender.SendTraceLog(TraceType.Error, err);
+            }
+        }
+
+        /// <summary>
+        /// 対抗戦一覧の選択変更時処理：選択された対抗戦の競技一覧（kCLB・mKyogiHash）、
+        /// 総合得点表（rDGV）の競技ごとの列と集計単位の行を表示します。
+        /// </summary>
+        private void kDGV_CurrentCellChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                kCLB.Rows.Clear();
+                mKyogiHash.Clear();
+                rDGV.Rows.Clear();
+                //競技ごとの列（順位の列より後ろ）を削除
+                for (int colIdx = rDGV.Columns.Count - 1; colIdx > jyuni.Index; colIdx--)
+                {
+                    rDGV.Columns.RemoveAt(colIdx);
+                }
+
+                if (kDGV.CurrentRow == null) return;
+
+                SQL_SEL100aParameters param = new SQL_SEL100aParameters();
+
+                param.TAIKAINO = _taikaino;
+                param.TAIKOSENNO = To_Int(kDGV.CurrentRow.Cells[TaikosenNo.Index].Value);
+
+                int iKakutei = GenericCodeMap.GroupOf("EventState").GetValue("Completed").Code;
+                int iZenKakutei = GenericCodeMap.GroupOf("EventState").GetValue("CompletedAll").Code;
+
+                SQL_SEL100a SQL_SEL100a = OppositionTotal.ExecuteSQL_SEL100a(param);
+                foreach (SQL_SEL100aUnit sql_SEL100a in SQL_SEL100a)
+                {
+                    KyogiItem kyogiItem = new KyogiItem();
+                    kyogiItem.KyogiNo = sql_SEL100a.KYOGINO;
+                    //競技の得点の列
+                    kyogiItem.ColIdx = rDGV.Columns.Add("Kyogi" + sql_SEL100a.KYOGINO, sql_SEL100a.KYOGIMEI);
+                    //集計済み（この画面で集計するまでは未集計）
+                    kyogiItem.SyukeiFLG = false;
+
+                    int rowIdx = kCLB.Rows.Add(VALUE.FalseValue, sql_SEL100a.KYOGIMEI);
+                    //最終ラウンドが確定していない競技は選択不可（灰色表示）
+                    if (sql_SEL100a.KYOGIFLG != iKakutei && sql_SEL100a.KYOGIFLG != iZenKakutei)
+                    {
+                        kCLB.Rows[rowIdx].ReadOnly = true;
+                        kCLB.Rows[rowIdx].Cells[NAME.Index].Style.ForeColor = SystemColors.GrayText;
+                    }
+                    mKyogiHash[rowIdx] = kyogiItem;
+                }
+
+                //集計方法ごとの集計単位（所属・所属地・個人所属地）の行
+                int intSyukeiHouhou = To_Int(kDGV.CurrentRow.Cells["HouHou"].Value);
+                if (intSyukeiHouhou == GenericCodeMap.GroupOf("SyukeiHouhou").GetValue("Syozoku").Code)
+                {
+                    TaikosenSyozokuListRe();
+                }
+                else if (intSyukeiHouhou == GenericCodeMap.GroupOf("SyukeiHouhou").GetValue("Syozokuti").Code)
+                {
+                    TaikosenSyozokutiListRe();
+                }
+                else if (intSyukeiHouhou == GenericCodeMap.GroupOf("SyukeiHouhou").GetValue("Kojinsyozokuti").Code)
+                {
+                    TaikosenKojinSyozokutiListRe();
+                }
+            }
+            catch (Exception err)
+            {
+                LogSender.SendTraceLog(TraceType.Error, err);
+            }
+        }
+
+        /// <summary>
+        /// 競技一覧のチェック確定時処理：チェック欄の値を TrueValue／FalseValue のオブジェクトそのものにします。
+        /// （チェック欄の値は TrueValue と参照で比べます。Mono の DataGridView は確定した値を TrueValue ではなく新しい bool で入れます）
+        /// </summary>
+        private void kCLB_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxCell chkCell = kCLB.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
+            if (chkCell != null && chkCell.Value is bool)
+            {
+                object value = (bool)chkCell.Value ? chkCell.TrueValue : chkCell.FalseValue;
+                if (chkCell.Value != value)
+                {
+                    chkCell.Value = value;
+                }
             }
         }
         #endregion

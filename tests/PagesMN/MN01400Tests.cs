@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets;
-using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.MN01400;
 using Xunit;
 
@@ -21,28 +22,39 @@ namespace Tests.PagesMN
     }
 
     /// <summary>
-    /// 010 MN01400 (team-total points): the page on a form under Xvfb, its private handlers called as the designer
-    /// wiring calls them. The aggregation reads the SQL Server stand-in (connection from SYVORIA_DB_SERVER /
-    /// SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD, by default this machine).
+    /// 010 MN01400 (team-total points): the page opened in a page host as PrimaryGears.ShowPage opens it, on the meet
+    /// under way, reading the SQL Server stand-in (SYVORIA_DB_SERVER / SYVORIA_DB_NAME / SYVORIA_DB_USER /
+    /// SYVORIA_DB_PASSWORD, by default this machine). Every test works inside TransactionHelper.Scope without a commit,
+    /// so its rows are rolled back.
     /// </summary>
     [Collection("Pages MN")]
     public class MN01400Tests : IDisposable
     {
         private const int Meet = 9841;
-        private readonly Form form = new Form();
+        private readonly PageHostForm host = new PageHostForm();
         private readonly MN01400 page = new MN01400();
+        private readonly FieldInfo hostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly Stack<IPageHost> savedHosts;
 
         public MN01400Tests()
         {
+            TestDatabase.Connect();
             TestDatabase.ImportCodeMaps();
-
-            form.Controls.Add(page);
-            form.Show();
+            // points per place as Settings/KYOUGIKAI.ini [Taiko]: 8 for 1st down to 1 for 8th
+            for (int place = 1; place <= 8; place++) PrimaryGears.MissionSettings.SetValue("Taiko", place.ToString(), (9 - place).ToString());
+            CompetitionBundler.Current.Update("対抗戦試験", "競技場", Meet, 1, "20260510", "20260511");
+            // the page is shown in a page host, as PrimaryGears.ShowPage shows it
+            savedHosts = (Stack<IPageHost>)hostsField.GetValue(null);
+            Stack<IPageHost> hosts = new Stack<IPageHost>();
+            hosts.Push(host);
+            hostsField.SetValue(null, hosts);
         }
 
         public void Dispose()
         {
-            form.Dispose();
+            host.Dispose();
+            hostsField.SetValue(null, savedHosts);
+            CompetitionBundler.Current.Invalidate();
         }
 
         internal static T Field<T>(object target, string name)
@@ -50,125 +62,122 @@ namespace Tests.PagesMN
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
-        internal static object Call(object target, string name, params object[] arguments)
+        /// <summary>
+        /// Schools 東高, 西高, 南高 (athletes 11/12, 21/22, 31/32, relay teams 901/902) and finalized finals of 男子100m
+        /// (1 東, 2 東, 3 南, 4 西), 男子走幅跳 (1 東, 2 西, 3 東, 4 南), 男子4×100mR (1 西, 2 東) and 女子100m
+        /// (1 南, 2 西, 8 西); 男子走高跳 is still under way. Team competitions: 1 the three men's events and the high
+        /// jump, 2 女子100m under the athletics ranking rule, 3 女子100m with equal totals sharing the rank.
+        /// </summary>
+        private static void Seed()
         {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-                Array.ConvertAll(arguments, a => a.GetType()), null).Invoke(target, arguments);
+            TestDatabase.Run(
+                "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, TAIKAIFLG) VALUES (9841, '対抗戦試験', 1)",
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9841, 1, '東高', 'ヒガシ'), (9841, 2, '西高', 'ニシ'),"
+                + " (9841, 3, '南高', 'ミナミ')",
+                "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (98411, 98412, 98413)",
+                "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, KIROKUKUBUN, SYUMOKUKUBUN) VALUES (98411, '100m', 1, 1), (98412, '走幅跳', 3, 10),"
+                + " (98413, '4×100mR', 1, 5)",
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9841, 1, 98411, '男子100m'), (9841, 2, 98412, '男子走幅跳'),"
+                + " (9841, 3, 98413, '男子4×100mR'), (9841, 4, 98411, '女子100m'), (9841, 5, 98412, '男子走高跳')",
+                "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO) VALUES (9841, 1, 1, 1), (9841, 1, 1, 6), (9841, 2, 1, 6), (9841, 3, 1, 6),"
+                + " (9841, 4, 1, 6), (9841, 5, 1, 6)",
+                "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG) VALUES (9841, 1, 1, 1, 1, 1), (9841, 1, 1, 6, 1, 3),"
+                + " (9841, 2, 1, 6, 1, 4), (9841, 3, 1, 6, 1, 3), (9841, 4, 1, 6, 1, 3), (9841, 5, 1, 6, 1, 1)",
+                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, KYOGISYAMEI, SYOZOKUNO1) VALUES (9841, 11, '東一', 1), (9841, 12, '東二', 1),"
+                + " (9841, 21, '西一', 2), (9841, 22, '西二', 2), (9841, 31, '南一', 3), (9841, 32, '南二', 3)",
+                "INSERT INTO TBL_TEAM (TAIKAINO, TEAMNO, ID, KYOGISYANO) VALUES (9841, 901, 1, 11), (9841, 901, 2, 12), (9841, 902, 1, 21), (9841, 902, 2, 22)",
+                // the heat of 男子100m (round 1) is won by 西高 and must not count
+                "INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (9841, 1, 1, 1, 1, 1, 21),"
+                + " (9841, 1, 1, 6, 1, 3, 11), (9841, 1, 1, 6, 1, 4, 12), (9841, 1, 1, 6, 1, 5, 31), (9841, 1, 1, 6, 1, 6, 21),"
+                + " (9841, 2, 1, 6, 1, 1, 11), (9841, 2, 1, 6, 1, 2, 21), (9841, 2, 1, 6, 1, 3, 12), (9841, 2, 1, 6, 1, 4, 31),"
+                + " (9841, 3, 1, 6, 1, 4, 902), (9841, 3, 1, 6, 1, 5, 901), (9841, 4, 1, 6, 1, 1, 31), (9841, 4, 1, 6, 1, 2, 22), (9841, 4, 1, 6, 1, 8, 21)",
+                "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, JYUNI) VALUES (9841, 1, 1, 1, 1, 1, 1),"
+                + " (9841, 1, 1, 6, 1, 3, 1), (9841, 1, 1, 6, 1, 4, 2), (9841, 1, 1, 6, 1, 5, 3), (9841, 1, 1, 6, 1, 6, 4),"
+                + " (9841, 2, 1, 6, 1, 1, 1), (9841, 2, 1, 6, 1, 2, 2), (9841, 2, 1, 6, 1, 3, 3), (9841, 2, 1, 6, 1, 4, 4),"
+                + " (9841, 3, 1, 6, 1, 4, 1), (9841, 3, 1, 6, 1, 5, 2), (9841, 4, 1, 6, 1, 1, 1), (9841, 4, 1, 6, 1, 2, 2), (9841, 4, 1, 6, 1, 8, 8)",
+                "INSERT INTO TBL_TAIKOU (TAIKAINO, TAIKOSENNO, SYUKEIMEI, HOUHOU, SENTAKU) VALUES (9841, 1, '男子学校対抗', 1, 1),"
+                + " (9841, 2, '女子学校対抗', 1, 1), (9841, 3, '女子学校対抗（同点同順位）', 1, 0)",
+                "INSERT INTO TBL_TAIKOU_KYOGI (TAIKAINO, TAIKOSENNO, KYOGINO) VALUES (9841, 1, 1), (9841, 1, 2), (9841, 1, 3), (9841, 1, 5),"
+                + " (9841, 2, 4), (9841, 3, 4)");
         }
 
-        /// <summary>One team competition in kDGV with the given aggregation method and ranking method, selected.</summary>
-        private void SelectCompetition(int houhou, int sentaku)
+        private void Open()
+        {
+            host.Show();
+            host.AssignPage(page);
+        }
+
+        /// <summary>Selects the team competition of the given row, ticks the events that can be ticked and presses 集計.</summary>
+        private DataGridView Aggregate(int competitionRow)
         {
             DataGridView kDGV = Field<DataGridView>(page, "kDGV");
-            int row = kDGV.Rows.Add();
-            kDGV.Rows[row].Cells["TaikosenNo"].Value = 1;
-            kDGV.Rows[row].Cells["HouHou"].Value = houhou;
-            kDGV.Rows[row].Cells["Sentaku"].Value = sentaku;
-            kDGV.CurrentCell = kDGV.Rows[row].Cells["HouHou"];
-            kDGV.Rows[row].Selected = true;
-        }
-
-        private static void Run(params string[] statements)
-        {
-            foreach (string statement in statements) Tests.PagesMN.Sql.Run(statement);
-        }
-
-        private static void Clean()
-        {
-            foreach (string table in new[] { "TBL_RESULT", "TBL_LANE", "TBL_ROUND", "TBL_KYOGI", "TBL_KYOGISYA", "TBL_SYOZOKU", "TBL_TAIKAI" })
+            kDGV.CurrentCell = kDGV.Rows[competitionRow].Cells["SyukeiMei"];
+            foreach (DataGridViewRow row in Field<DataGridView>(page, "kCLB").Rows)
             {
-                Run("DELETE FROM " + table + " WHERE TAIKAINO = " + Meet);
+                DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)row.Cells["VALUE"];
+                if (!row.ReadOnly) check.Value = check.TrueValue;
             }
-            Run("DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO = 9841");
+            Field<Button>(page, "buttonSyukei").PerformClick();
+            return Field<DataGridView>(page, "rDGV");
         }
 
-        [Theory]
-        // Rikujyo ranking: among equal totals, the row with more higher placings ranks first and the next one skips.
-        [InlineData(1, new[] { 1, 2, 2, 4 })]
-        // any other ranking method: equal totals share the rank.
-        [InlineData(0, new[] { 1, 2, 2, 2 })]
-        public void SetJyuni_SortsByTotalAndBreaksTiesByPlacingsOnlyUnderTheRikujyoRule(int sentaku, int[] expected)
+        private static object[] Column(DataGridView grid, object column)
         {
-            SelectCompetition(1, sentaku);
-            DataGridView rDGV = Field<DataGridView>(page, "rDGV");
-            string[] names = { "A", "B", "C", "D" };
-            string[] totals = { "10", "10", "12", "10" };
-            string[] placings = { "0,2", "1,0", "0,0", "1,0" };
-            for (int i = 0; i < names.Length; i++)
-            {
-                Call(page, "AddShuukeiKekkaRow", names[i], 0, 0, 0, 0, i + 1, i + 1, names[i], string.Empty, i + 1, string.Empty);
-                rDGV.Rows[i].Cells["TotalTokuten"].Value = totals[i];
-                rDGV.Rows[i].Cells["TotalTokuten"].Tag = placings[i];
-            }
-
-            Call(page, "SetJyuni");
-
-            // C (12) first, then B and D (one 1st place each, in SortKey order), then A (two 2nd places).
-            Assert.Equal(new[] { "C", "B", "D", "A" }, new[] { 0, 1, 2, 3 }.Select(i => (string)rDGV.Rows[i].Cells["SyozokuMei"].Value));
-            Assert.Equal(expected, new[] { 0, 1, 2, 3 }.Select(i => Convert.ToInt32(rDGV.Rows[i].Cells["jyuni"].Value)));
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => column is int ? r.Cells[(int)column].Value : r.Cells[(string)column].Value).ToArray();
         }
 
+        /// <summary>
+        /// The meet's team competitions are listed; the first one's events (the one under way greyed and locked), its
+        /// schools and a column per event are shown; 集計 on the ticked events scores each school's finals by place
+        /// (relay by its team's school), totals and ranks them.
+        /// </summary>
         [Fact]
-        public void Aggregate_ByTeam_AddsTheTeamsScoresTheCheckedEventAndRanks()
+        public void Open_ListsTheCompetitionAndItsEvents_AggregateTotalsAndRanksTheSchools()
         {
-            TestDatabase.Connect();
-            PrimaryGears.MissionSettings.SetValue("Taiko", "1", "8");
-            PrimaryGears.MissionSettings.SetValue("Taiko", "2", "7");
-            PrimaryGears.MissionSettings.SetValue("Taiko", "3", "6");
-            // places past the 3rd that the loaded KYOUGIKAI.ini may hold score nothing here, but are still counted
-            string[] places = PrimaryGears.MissionSettings["Taiko"].Values.Select(v => v.Key).ToArray();
-            foreach (string place in places.Where(p => int.Parse(p) > 3)) PrimaryGears.MissionSettings.SetValue("Taiko", place, "0");
-            string tail = string.Concat(Enumerable.Repeat(",0", places.Length - 3));
-            string fourthTail = places.Length > 3 ? ",1" + string.Concat(Enumerable.Repeat(",0", places.Length - 4)) : "";
-            Clean();
-            try
+            using (TransactionHelper.Scope)
             {
-                Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, TAIKAIFLG) VALUES (9841, N'対抗戦試験', 0)",
-                    "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9841, 1, N'東高', N'ヒガシ')",
-                    "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9841, 2, N'西高', N'ニシ')",
-                    "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKUBUN, KIROKUKUBUN) VALUES (9841, N'100m', 1, 1)",
-                    "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9841, 5, 9841, N'男子100m')",
-                    "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO) VALUES (9841, 5, 1, 1)",
-                    "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO) VALUES (9841, 5, 1, 6)");
-                // athletes 11, 12 of 東高 and 21, 22 of 西高; the heat's placings must not count, only the final's.
-                foreach (int athlete in new[] { 11, 12, 21, 22 })
-                {
-                    Run("INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, KYOGISYAMEI, SYOZOKUNO1) VALUES (9841, " + athlete + ", N'選手" + athlete + "', " + athlete / 10 + ")");
-                }
-                int[][] results = { new[] { 1, 1, 11, 1 }, new[] { 6, 1, 21, 1 }, new[] { 6, 2, 11, 2 }, new[] { 6, 3, 22, 3 }, new[] { 6, 4, 12, 4 } };
-                foreach (int[] r in results)
-                {
-                    Run("INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO) VALUES (9841, 5, 1, " + r[0] + ", 1, " + r[1] + ", " + r[2] + ")",
-                        "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, JYUNI) VALUES (9841, 5, 1, " + r[0] + ", 1, " + r[1] + ", " + r[3] + ")");
-                }
+                Seed();
+                Open();
 
-                typeof(MN01400).GetField("_taikaino", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, Meet);
-                SelectCompetition(GenericCodeMap.GroupOf("SyukeiHouhou").GetValue("Syozoku").Code, 1);
-                DataGridView rDGV = Field<DataGridView>(page, "rDGV");
-                int column = rDGV.Columns.Add("KYOGI5", "男子100m");
+                DataGridView kDGV = Field<DataGridView>(page, "kDGV");
                 DataGridView kCLB = Field<DataGridView>(page, "kCLB");
-                int row = kCLB.Rows.Add();
-                DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)kCLB.Rows[row].Cells["VALUE"];
-                check.Value = check.TrueValue;
-                Type itemType = typeof(MN01400).GetNestedType("KyogiItem", BindingFlags.NonPublic);
-                object item = Activator.CreateInstance(itemType);
-                itemType.GetField("KyogiNo").SetValue(item, 5);
-                itemType.GetField("ColIdx").SetValue(item, column);
-                Field<Hashtable>(page, "mKyogiHash")[row] = item;
+                DataGridView rDGV = Field<DataGridView>(page, "rDGV");
+                Assert.Equal(new object[] { "男子学校対抗", "女子学校対抗", "女子学校対抗（同点同順位）" }, Column(kDGV, "SyukeiMei"));
+                Assert.Equal(new object[] { "男子100m", "男子走幅跳", "男子4×100mR", "男子走高跳" }, Column(kCLB, "NAME"));
+                Assert.Equal(new[] { false, false, false, true }, kCLB.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
+                Assert.Equal(new[] { "男子100m", "男子走幅跳", "男子4×100mR", "男子走高跳" }, new[] { 5, 6, 7, 8 }.Select(i => rDGV.Columns[i].HeaderText));
+                Assert.Equal(new object[] { "東高\r\n", "西高\r\n", "南高\r\n" }, Column(rDGV, "SyozokuMei"));
 
-                Call(page, "buttonSyukei_Click", page, EventArgs.Empty);
+                Aggregate(0);
 
-                // 西高: 1st + 3rd = 8 + 6; 東高: 2nd = 7 (its 4th place scores nothing, its heat win is not the final).
-                Assert.Equal(2, rDGV.Rows.Count);
-                Assert.Equal(new object[] { "西高\r\n", "14", "14", "1,0,1" + tail, 1 },
-                    new[] { rDGV.Rows[0].Cells["SyozokuMei"].Value, rDGV.Rows[0].Cells[column].Value, rDGV.Rows[0].Cells["TotalTokuten"].Value, rDGV.Rows[0].Cells[column].Tag, rDGV.Rows[0].Cells["jyuni"].Value });
-                Assert.Equal(new object[] { "東高\r\n", "7", "7", "0,1,0" + fourthTail, 2 },
-                    new[] { rDGV.Rows[1].Cells["SyozokuMei"].Value, rDGV.Rows[1].Cells[column].Value, rDGV.Rows[1].Cells["TotalTokuten"].Value, rDGV.Rows[1].Cells[column].Tag, rDGV.Rows[1].Cells["jyuni"].Value });
-                Assert.True((bool)itemType.GetField("SyukeiFLG").GetValue(Field<Hashtable>(page, "mKyogiHash")[row]));
+                // 東高 8+7 + 8+6 + 7 = 36, 西高 5 + 7 + 8 = 20, 南高 6 + 5 = 11
+                Assert.Equal(new object[] { "東高\r\n", "西高\r\n", "南高\r\n" }, Column(rDGV, "SyozokuMei"));
+                Assert.Equal(new object[] { "36", "20", "11" }, Column(rDGV, "TotalTokuten"));
+                Assert.Equal(new object[] { 1, 2, 3 }, Column(rDGV, "jyuni"));
+                Assert.Equal(new object[] { "15", "5", "6" }, Column(rDGV, 5));
+                Assert.Equal(new object[] { "7", "8", null }, Column(rDGV, 7));
             }
-            finally
+        }
+
+        /// <summary>
+        /// Equal totals (南高 8 for one 1st place, 西高 7 + 1): both order the school with more higher places first; the
+        /// athletics ranking rule also ranks it higher, any other ranking method gives both the same rank.
+        /// </summary>
+        [Theory]
+        [InlineData(1, new[] { 1, 2, 3 })]
+        [InlineData(2, new[] { 1, 1, 3 })]
+        public void Aggregate_EqualTotalsAreSplitByPlacesOnlyUnderTheAthleticsRankingRule(int competitionRow, int[] expected)
+        {
+            using (TransactionHelper.Scope)
             {
-                Clean();
+                Seed();
+                Open();
+
+                DataGridView rDGV = Aggregate(competitionRow);
+
+                Assert.Equal(new object[] { "南高\r\n", "西高\r\n", "東高\r\n" }, Column(rDGV, "SyozokuMei"));
+                Assert.Equal(new object[] { "8", "8", "0" }, Column(rDGV, "TotalTokuten"));
+                Assert.Equal(expected.Cast<object>().ToArray(), Column(rDGV, "jyuni"));
             }
         }
     }

@@ -4,6 +4,25 @@ using System;
 // 競技の結果は最終ラウンド（TBL_ROUND の最大 ROUNDNO）の順位、タイムレースは TBL_TIMERACE の総合順位を使います。
 namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 {
+	/// <summary>大会の対抗戦（集計方法・順位決定方法つき）。</summary>
+	public class SQL_SEL1001 : QueryEvaluator<SQL_SEL1001Parameters, SQL_SEL1001Unit>
+	{
+		public SQL_SEL1001() { }
+		public SQL_SEL1001(SQL_SEL1001Parameters parameters) : base(parameters) { }
+		protected override string Statement { get { return "SELECT TAIKOSENNO, SYUKEIMEI, HOUHOU, SENTAKU FROM TBL_TAIKOU WHERE TAIKAINO = @TAIKAINO ORDER BY TAIKOSENNO"; } }
+	}
+	public class SQL_SEL1001Parameters
+	{
+		public int TAIKAINO { get; set; }
+	}
+	public class SQL_SEL1001Unit
+	{
+		public int TAIKOSENNO { get; set; }
+		public string SYUKEIMEI { get; set; }
+		public int HOUHOU { get; set; }
+		public int SENTAKU { get; set; }
+	}
+
 	/// <summary>大会の所属（所属地名つき）。</summary>
 	public class SQL_SEL1002 : QueryEvaluator<SQL_SEL1002Parameters, SQL_SEL1002Unit>
 	{
@@ -151,6 +170,25 @@ namespace MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators
 	{
 		public int KYOGINO { get; set; }
 		public int LASTROUND { get; set; }
+	}
+
+	/// <summary>対抗戦の対象競技の競技名と、最終ラウンドの組の競技状態（いちばん進んでいない組のもの、組がなければ NULL）。</summary>
+	public class SQL_SEL100a : QueryEvaluator<SQL_SEL100aParameters, SQL_SEL100aUnit>
+	{
+		public SQL_SEL100a() { }
+		public SQL_SEL100a(SQL_SEL100aParameters parameters) : base(parameters) { }
+		protected override string Statement { get { return "SELECT TK.KYOGINO, K.KYOGIMEI, (SELECT MIN(U.KYOGIFLG) FROM TBL_KUMI U WHERE U.TAIKAINO = TK.TAIKAINO AND U.KYOGINO = TK.KYOGINO AND U.ROUNDNO = (SELECT MAX(R.ROUNDNO) FROM TBL_ROUND R WHERE R.TAIKAINO = TK.TAIKAINO AND R.KYOGINO = TK.KYOGINO)) AS KYOGIFLG FROM TBL_TAIKOU_KYOGI TK LEFT JOIN TBL_KYOGI K ON K.TAIKAINO = TK.TAIKAINO AND K.KYOGINO = TK.KYOGINO WHERE TK.TAIKAINO = @TAIKAINO AND TK.TAIKOSENNO = @TAIKOSENNO ORDER BY TK.KYOGINO"; } }
+	}
+	public class SQL_SEL100aParameters
+	{
+		public int TAIKAINO { get; set; }
+		public int TAIKOSENNO { get; set; }
+	}
+	public class SQL_SEL100aUnit
+	{
+		public int KYOGINO { get; set; }
+		public string KYOGIMEI { get; set; }
+		public int KYOGIFLG { get; set; }
 	}
 
 	/// <summary>競技のラウンド（混成種目を除く、ラウンドの大きい順）。</summary>
