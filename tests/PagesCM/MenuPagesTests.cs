@@ -142,7 +142,8 @@ namespace Tests.PagesCM
         {
             using (TransactionHelper.Scope)
             {
-                TestDatabase.Run("INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
+                TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = 0 WHERE TAIKAIFLG = 1",
+                    "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
                     + " VALUES (9201, '春季記録会', '市営競技場', '20260501', '20260502', 2), (9202, '秋季大会', '県営競技場', '20261010', '20261011', 0)");
 
                 MoveToNextPage("button_TimeRace");
