@@ -27,6 +27,8 @@ namespace MiteVio.DRADEBEX.ClientUtilities
 
         private static bool IsCategory(int syumokukubun, string categoryId)
         {
+            // 定義のないコード（混成以外のサブ種目区分 0 など）はどの区分でもありません（GetValue は例外になります）。
+            if (!GenericCodeMap.GroupOf("AthleticEvents").IsDefined(syumokukubun)) return false;
             AthleticEventValue value = AthleticEventMap.GetValue(syumokukubun);
             return value != null && string.Compare(value.Category.Id, categoryId, true) == 0;
         }

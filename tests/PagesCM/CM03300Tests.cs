@@ -99,29 +99,43 @@ namespace Tests.PagesCM
         }
 
         /// <summary>
-        /// OK hands the edited conditions back to MN01100; a value with other characters than digits and . + -
-        /// is refused with a warning and the dialog stays open.
+        /// From the client's start as the README gives it for MN01100: the dialog opens on the values of the command line;
+        /// a value typed in and OK are handed back to MN01100, printed by the start.
         /// </summary>
         [Fact]
-        public void OK_WritesTheConditionsBackOrKeepsTheDialogOnBadInput()
+        public void Start_ReturnsTheValuesTypedIntoTheDialog()
+        {
+            PrimaryGears.PrintSettings.SetValue("Print", "Kiatu", "0");
+            using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+            {
+                string[] printed = start.Start("MN01100 CM03300 ID=4 TAIKAI=9301 HIDUKE=05/03/2026 JIKOKU=10:30 TENKI=晴 KION=21.5 FUKO=北 FUSOKU=+1.2 SITUDO=60 KIATU=1013 BASYO=主競技場",
+                    dialog =>
+                    {
+                        Tests.Client.ClientPageStart.Find<TextBox>(dialog, "textBoxKion").Text = "18.0";
+                        Tests.Client.ClientPageStart.Find<Button>(dialog, "buttonOK").PerformClick();
+                    });
+
+                Assert.Equal(new[] { "OK", "Id=4", "Taikai=9301", "Hiduke=05/03/2026", "Jikoku=10:30", "Tenki=晴", "Kion=18.0", "Fuko=北", "Fusoku=+1.2",
+                    "Situdo=60", "Kiatu=1013", "Basyo=主競技場" }, printed);
+                Assert.Equal("MN01100", start.Host.CurrentPage.PageId);
+            }
+        }
+
+        /// <summary>
+        /// OK with a value of other characters than digits and . + - is refused with a warning: the dialog stays open
+        /// and nothing is handed back.
+        /// </summary>
+        [Fact]
+        public void OK_KeepsTheDialogOnBadInput()
         {
             PrimaryGears.PrintSettings.SetValue("Print", "Kiatu", "1");
             using (CM03300 dialog = new CM03300())
             {
                 dialog.Show();
                 AsDialog(dialog, () => dialog.OnPageChanged(new PageChangedEventArgs(PageHostEvent.PageActivated, "MN01100")));
-                Control<ComboBox>(dialog, "comboBoxTenki").SelectedItem = "雨";
+                Control<TextBox>(dialog, "textBoxKion").Text = "２１";
 
                 List<string> warnings = new List<string>();
-                AnsweringDialogs(warnings, () => AsDialog(dialog, () => PressOK(dialog)));
-                Assert.Empty(warnings);
-                Assert.Equal("雨", shared.Volatilly["Tenki"]);
-                Assert.Equal("+1.2", shared.Volatilly["Fusoku"]);
-                Assert.Equal("1013", shared.Volatilly["Kiatu"]);
-                Assert.Equal(4, shared.Volatilly["Id"]);
-
-                Control<TextBox>(dialog, "textBoxKion").Text = "２１";
-                shared.Volatilly.Remove("Kion");
                 AnsweringDialogs(warnings, () => AsDialog(dialog, () => PressOK(dialog)));
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
                 Assert.Single(warnings);

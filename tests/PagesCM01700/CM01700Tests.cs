@@ -2,18 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using MiteVio.DRADEBEX.ClientUtilities;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
+using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using Xunit;
 
 namespace Tests.PagesCM01700
 {
     /// <summary>
-    /// 003 CM01700 (heat and lane grouping): the automatic grouping the 組分 button runs (SetKumiwake with the method,
-    /// heat count, lanes and start lane the screen gives), on the page's own entrant list.
+    /// 003 CM01700 (heat and lane grouping): the page opened by the client's start, grouped and registered; and the
+    /// automatic grouping the 組分 button runs (SetKumiwake with the method, heat count, lanes and start lane the screen
+    /// gives), on the page's own entrant list.
     /// </summary>
     [Collection("PagesCM")]
     public class CM01700Tests : IDisposable
@@ -29,17 +33,12 @@ namespace Tests.PagesCM01700
             PrimaryGears.MissionSettings.SetValue("Program", "InOut", "0");
             PrimaryGears.MissionSettings.SetValue("Program", "Num", "8");
             PrimaryGears.MissionSettings.SetValue("PbSb", "UsePbSb", "0");
-            // Under Mono the constructor stops at PrimaryGears.MSExcelExists (Type.GetTypeFromProgID throws
-            // NotImplementedException), so the page object is made without it and given the one control the grouping reads.
-            page = (MiteVio.DRADEBEX.CM01700.CM01700)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MiteVio.DRADEBEX.CM01700.CM01700));
-            Set("inputGroupComboBox", groupCombo);
+            page = new MiteVio.DRADEBEX.CM01700.CM01700();
         }
-
-        private readonly MiteVio.DRADEBEX.CoreGadgets.CustomControl.CustomComboBox groupCombo = new MiteVio.DRADEBEX.CoreGadgets.CustomControl.CustomComboBox();
 
         public void Dispose()
         {
-            groupCombo.Dispose();
+            page.Dispose();
         }
 
         private void Set(string field, object value)
@@ -147,40 +146,70 @@ namespace Tests.PagesCM01700
         }
     
 
+        private static void Clean()
+        {
+            foreach (string table in new[] { "TBL_TAIKAI", "TBL_KYOGI", "TBL_ROUND", "TBL_KUMI", "TBL_LANE", "TBL_ORDER", "TBL_SANKAKYOGI", "TBL_KYOGISYA", "TBL_SYOZOKU" })
+            {
+                TestDatabase.Run("DELETE FROM " + table + " WHERE TAIKAINO = 9170");
+            }
+        }
+
         /// <summary>
-        /// Opening a first round that is not grouped yet loads the event's entrants (SQL_SEL0301 on the SQL Server stand-in:
-        /// SYVORIA_DB_SERVER / SYVORIA_DB_NAME / SYVORIA_DB_USER / SYVORIA_DB_PASSWORD) with their club and entry record,
-        /// ranked and sorted by that record; the other event's entrant and the team stay out. Rolled back at the end.
+        /// From the client's start as the README gives it for MN00500, on meet 9170: the first round of 男子100m (two heats,
+        /// not grouped yet) opens locked by this machine with the event's entrants ranked by entry record (the other
+        /// event's entrant stays out); 組分 (competition A) snakes them over the heats, 組分登録 stores heats and lanes,
+        /// marks the round grouped and goes back to MN00500, which releases the round. The page commits, so the meet's rows
+        /// are deleted before and after.
         /// </summary>
         [Fact]
-        public void OpeningAFirstRound_LoadsTheEntrantsRankedByEntryRecord()
+        public void Start_GroupsTheRoundAndRegistersHeatsAndLanes()
         {
             TestDatabase.Connect();
-            const int meet = 9170;
-            List<CM01700DataUnit> list = Entrants(0, AthleticEventMap.GetValue("TrackInWindy").Code, 0, 1, 1);
-            Set("m_TaikaiNo", meet);
-            using (TransactionHelper.Scope)
+            Clean();
+            TestDatabase.Run(
+                "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG) VALUES (9170, N'春季記録会', N'競技場', '20260501', '20260502', 0)",
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9170, 1, 1, N'男子100m')",
+                "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, ROUNDMEI, KUMISUU, KUMIWAKEFLG) VALUES (9170, 1, 0, 1, N'予選', 2, 1)",
+                "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG) VALUES (9170, 1, 0, 1, 1, 0), (9170, 1, 0, 1, 2, 0)",
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA) VALUES"
+                + " (9170, 1, 0, N'東陸上部', N'ヒガシ'), (9170, 2, 0, N'西陸上部', N'ニシ'), (9170, 3, 0, N'南陸上部', N'ミナミ'), (9170, 4, 0, N'北陸上部', N'キタ')",
+                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES"
+                + " (9170, 11, '101', 0, 1, N'走者一', N'イチ', 0), (9170, 12, '102', 0, 2, N'走者二', N'ニ', 0), (9170, 13, '103', 0, 3, N'走者三', N'サン', 0),"
+                + " (9170, 14, '104', 0, 4, N'走者四', N'ヨン', 0), (9170, 15, '105', 0, 1, N'走者五', N'ゴ', 0)",
+                "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES"
+                + " (9170, 11, 1, 10.85, 0, 0), (9170, 12, 1, 10.52, 0, 0), (9170, 13, 1, 11.02, 0, 0), (9170, 14, 1, 10.70, 0, 0),"
+                + " (9170, 15, 2, 10.10, 0, 0)");
+            CompetitionBundler.Current.Invalidate();
+            try
             {
-                TestDatabase.Run(
-                    "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA) VALUES (9170, 1, 0, N'東陸上部', N'ヒガシ')",
-                    "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 11, '101', 0, 1, N'走者一', N'ソウシャイチ', 0)",
-                    "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 12, '102', 0, 1, N'走者二', N'ソウシャニ', 0)",
-                    "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 13, '103', 0, 1, N'走者三', N'ソウシャサン', 0)",
-                    "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES (9170, 14, '104', 0, 1, N'東A', N'ヒガシA', 1)",
-                    "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9170, 11, 1, 10.85, 0, 0)",
-                    "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9170, 12, 1, 10.52, 0, 0)",
-                    "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9170, 13, 2, 10.10, 0, 0)",
-                    "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES (9170, 14, 1, 40.00, 0, 0)");
+                using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+                {
+                    start.Start("MN00500 CM01700 MEET=9170 DATA=@MN00500AndCM01700Data DATA.KYOGINO=1 DATA.SUBNO=0 DATA.ROUNDNO=1 DATA.PREROUNDNO=0"
+                        + " DATA.KUMISU=2 DATA.KUMIWAKEFLG=1 DATA.SYUMOKUKUBUN=1 DATA.KIROKUKUBUN=1 DATA.KYOGIMEI=男子100m DATA.ROUNDMEI=予選");
+                    Assert.Equal(new[] { Environment.MachineName }, TestDatabase.Texts("SELECT HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
+                    Tests.Client.ClientPageStart.Find<ComboBox>(start.Page, "cmbKumiwakeHoushiki").SelectedIndex = 0;
+                    Tests.Client.ClientPageStart.Find<Button>(start.Page, "buttonKumiwake").PerformClick();
+                    IHostFunctionClient functions = (IHostFunctionClient)start.Page;
+                    functions.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(functions.HostFunctions["UNIONDIVISION_REGIST"]));
 
-                typeof(MiteVio.DRADEBEX.CM01700.CM01700).GetMethod("GetEntryKyogisyaList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+                    // competition A snakes the record ranking (12, 14, 11, 13) over the two heats (which heat is which is
+                    // drawn), each heat in its own lanes
+                    var heats = TestDatabase.Texts("SELECT CAST(KUMINO AS VARCHAR(4)) + ':' + CAST(LANE AS VARCHAR(4)) + ':' + CAST(KYOGISYANO AS VARCHAR(8)) AS V FROM TBL_LANE WHERE TAIKAINO = 9170")
+                        .Select(v => v.Split(':')).GroupBy(v => v[0]).Select(h => h.ToArray()).ToArray();
+                    Assert.Equal(new[] { "11,14", "12,13" }, heats.Select(h => string.Join(",", h.Select(v => v[2]).OrderBy(n => n))).OrderBy(h => h));
+                    Assert.All(heats, h => Assert.Equal(2, h.Select(v => v[1]).Distinct().Count()));
+                    Assert.Equal(new[] { "3:" + Environment.MachineName }, TestDatabase.Texts("SELECT CAST(KUMIWAKEFLG AS VARCHAR(4)) + ':' + HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
+
+                    // 組分登録 ends with a request to go back, run by the message loop
+                    Application.DoEvents();
+                    Assert.Equal("MN00500", start.Host.CurrentPage.PageId);
+                    Assert.Equal(new[] { "3:" }, TestDatabase.Texts("SELECT CAST(KUMIWAKEFLG AS VARCHAR(4)) + ':' + ISNULL(HOST, '') AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
+                }
             }
-
-            Assert.Equal(new[] { 12, 11 }, list.Select(u => u.KYOGISYANO).ToArray());
-            Assert.Equal(new[] { 1, 2 }, list.Select(u => u.RANKING).ToArray());
-            Assert.Equal(10.52m, list[0].KIROKU);
-            Assert.Equal("走者二", list[0].KYOGISYAMEI);
-            Assert.Equal("東陸上部", list[0].SYOZOKUMEI);
-            Assert.Equal(0, list[0].KUMI);
+            finally
+            {
+                Clean();
+            }
         }
     }
 }

@@ -224,11 +224,38 @@ namespace Tests.PagesCM02201
         }
 
         /// <summary>
-        /// OK hands the order back to CM02200 as (SOUJUN, KYOGISYANO); a road-relay order shorter than the legs is
-        /// asked about, and Cancel keeps the dialog open without handing anything back.
+        /// From the client's start as the README gives it for CM02200: the final's order comes from the preliminary's;
+        /// a runner moved up and OK hand the order back as (SOUJUN, KYOGISYANO), printed by the start.
         /// </summary>
         [Fact]
-        public void OK_HandsTheOrderBackOrAsksWhenShort()
+        public void Start_ReturnsTheRunningOrder()
+        {
+            using (TransactionHelper.Scope)
+            using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+            {
+                Fixture();
+
+                string[] printed = start.Start("CM02200 CM02201 DATA=@CM02200AndCM02201Data DATA.TAIKAINO=9309 DATA.KYOGINO=41 DATA.SUBNO=0 DATA.ROUNDNO=6"
+                    + " DATA.ROUNDSUU=2 DATA.KUMINO=1 DATA.LANE=4 DATA.TEAMNO=9001 DATA.SYUMOKUNO=9901 DATA.SYUMOKUKUBUN=6",
+                    dialog =>
+                    {
+                        DataGridView order = Tests.Client.ClientPageStart.Find<DataGridView>(dialog, "rightDataGridView");
+                        order.CurrentCell = order[0, 2];
+                        Tests.Client.ClientPageStart.Find<Button>(dialog, "buttonUp").PerformClick();
+                        Tests.Client.ClientPageStart.Find<Button>(dialog, "buttonOK").PerformClick();
+                    });
+
+                Assert.Equal(new[] { "OK", "DATA[0].SOUJUN=1", "DATA[0].KYOGISYANO=9012", "DATA[1].SOUJUN=2", "DATA[1].KYOGISYANO=9011",
+                    "DATA[2].SOUJUN=3", "DATA[2].KYOGISYANO=9020" }, printed);
+            }
+        }
+
+        /// <summary>
+        /// OK on a road-relay order shorter than the legs asks first; Cancel keeps the dialog open without handing
+        /// anything back.
+        /// </summary>
+        [Fact]
+        public void OK_AsksWhenTheOrderIsShort()
         {
             using (TransactionHelper.Scope)
             {
@@ -236,12 +263,6 @@ namespace Tests.PagesCM02201
                 using (CM02201 dialog = Open())
                 {
                     Button ok = Find<Button>(dialog, "buttonOK");
-                    Assert.Empty(Answering(DialogResult.OK, () => AsDialog(dialog, () => ok.PerformClick())));
-                    List<CM02201AndCM02200Data> order = (List<CM02201AndCM02200Data>)shared.Volatilly["DATA"];
-                    Assert.Equal(new[] { "1:9012", "2:9020", "3:9011" }, order.Select(o => o.SOUJUN + ":" + o.KYOGISYANO));
-                    shared.Volatilly.Remove("DATA");
-
-                    dialog.Show();
                     Select(dialog, "rightDataGridView", 0);
                     Find<Button>(dialog, "buttonDelete").PerformClick();
                     Assert.Single(Answering(DialogResult.Cancel, () => AsDialog(dialog, () => ok.PerformClick())));

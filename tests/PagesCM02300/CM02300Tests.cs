@@ -78,7 +78,8 @@ namespace Tests.PagesCM02300
 
         /// <summary>
         /// Final of 男子走幅跳 (event 1), heat 1: lane 1 athlete 11 (7.20 +1.0, 7.50 +0.5, foul), lane 2 athlete 12
-        /// (7.40 -0.2, 7.50 +1.1, no third attempt yet), both with top-8 order after three attempts.
+        /// (7.40 -0.2, 7.50 +1.1, no third attempt yet), both with top-8 order after three attempts; marks in centimetres
+        /// (750 = 7m50) as the record converter reads them.
         /// </summary>
         private static void Meeting(string top8Lane1, string top8Lane2)
         {
@@ -95,10 +96,10 @@ namespace Tests.PagesCM02300
                 "INSERT INTO TBL_LANE (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KYOGISYANO, SYUKKETU) VALUES"
                 + " (9230, 1, 0, 6, 1, 1, 11, 1), (9230, 1, 0, 6, 1, 2, 12, 1)",
                 "INSERT INTO TBL_RESULT (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, KIROKU, JYUNI, EXTEND1, EXTEND2) VALUES"
-                + " (9230, 1, 0, 6, 1, 1, 7.5, 0, '+0.5', '" + top8Lane1 + "'), (9230, 1, 0, 6, 1, 2, 7.5, 0, '+1.1', '" + top8Lane2 + "')",
+                + " (9230, 1, 0, 6, 1, 1, 750, 0, '+0.5', '" + top8Lane1 + "'), (9230, 1, 0, 6, 1, 2, 750, 0, '+1.1', '" + top8Lane2 + "')",
                 "INSERT INTO TBL_RESULT_SIGI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, LANE, SIGINO, KIROKU, EXTEND1) VALUES"
-                + " (9230, 1, 0, 6, 1, 1, 1, 7.2, '+1.0'), (9230, 1, 0, 6, 1, 1, 2, 7.5, '+0.5'), (9230, 1, 0, 6, 1, 1, 3, -1, ''),"
-                + " (9230, 1, 0, 6, 1, 2, 1, 7.4, '-0.2'), (9230, 1, 0, 6, 1, 2, 2, 7.5, '+1.1')");
+                + " (9230, 1, 0, 6, 1, 1, 1, 720, '+1.0'), (9230, 1, 0, 6, 1, 1, 2, 750, '+0.5'), (9230, 1, 0, 6, 1, 1, 3, -1, ''),"
+                + " (9230, 1, 0, 6, 1, 2, 1, 740, '-0.2'), (9230, 1, 0, 6, 1, 2, 2, 750, '+1.1')");
         }
 
         /// <summary>The heat as the results menu (MN00900) hands it over in shared "DATA".</summary>
@@ -133,27 +134,64 @@ namespace Tests.PagesCM02300
         }
 
         /// <summary>
-        /// Opening the heat marks it as being entered on this machine and lists the athletes by lane with their
-        /// attempts (a foul as ×, wind in brackets); closing it clears the mark.
+        /// From the client's start as the README gives it for MN00900, on meet 9230: opening the heat marks it as being
+        /// entered on this machine and lists the athletes by lane with their attempts; CSV取込 stores the attempts of
+        /// the file (lane 2: 7.40, 7.50, 7.60), 判定 ranks the heat by best mark and completes it; back to MN00900 clears
+        /// the mark.
         /// </summary>
         [Fact]
-        public void OpenAndClose_MarkTheHeatAndListTheAttempts()
+        public void Start_ImportsTheCsvAndDeterminesTheRanking()
         {
             Meeting("0", "0");
+            TestDatabase.Run("DELETE FROM TBL_TAIKAI WHERE TAIKAINO = 9230",
+                "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG) VALUES (9230, '跳躍試験', '競技場', '20260501', '20260502', 0)");
+            CompetitionBundler.Current.Invalidate();
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, "2,12,740,-0.2,750,+1.1,760,+0.3\r\n", System.Text.Encoding.GetEncoding(932));
+            using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+            {
+                start.Start("MN00900 CM02300 MEET=9230 DATA=@MN00900AndSomeData DATA.KYOGINO=1 DATA.SUBNO=0 DATA.ROUNDNO=6 DATA.KUMINO=1"
+                    + " DATA.KYOGIMEI=男子走幅跳 DATA.ROUNDMEI=決勝 DATA.SYUMOKUKUBUN=10 DATA.KIROKUKUBUN=3");
+                Assert.Equal("2:" + Environment.MachineName, Kumi());
+                DataGridView grid = Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, "dataGridMain");
+                Assert.Equal(new[] { "一郎", "二郎" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colKyogisya"].Value)));
+                Assert.Equal("×", grid.Rows[0].Cells["colSigi3"].Value);
 
-            Open();
+                IHostFunctionClient functions = (IHostFunctionClient)start.Page;
+                OpeningFile(csv, () => functions.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(functions.HostFunctions["INCSV"])));
+                functions.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(functions.HostFunctions["DETERMINE"]));
 
-            Assert.Equal("2:" + Environment.MachineName, Kumi());
-            Assert.Equal(new[] { "1", "2" }, Column("colLane"));
-            Assert.Equal(new[] { "一郎", "二郎" }, Column("colKyogisya"));
-            Assert.Equal("×", Column("colSigi3")[0]);
-            Assert.EndsWith("(+1.0)", Column("colSigi1")[0]);
-            Assert.True(Grid.Columns["colSigi4"].Visible);
+                Assert.Equal(new[] { "1:740.000", "2:750.000", "3:760.000" },
+                    TestDatabase.Texts("SELECT CAST(SIGINO AS VARCHAR(4)) + ':' + CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT_SIGI WHERE TAIKAINO = 9230 AND LANE = 2 ORDER BY SIGINO"));
+                Assert.Equal(new[] { "1:2:750.000", "2:1:760.000" },
+                    TestDatabase.Texts("SELECT CAST(LANE AS VARCHAR(4)) + ':' + CAST(JYUNI AS VARCHAR(4)) + ':' + CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 ORDER BY LANE"));
+                Assert.Equal(new[] { "3" }, TestDatabase.Texts("SELECT CAST(KYOGIFLG AS VARCHAR(4)) AS V FROM TBL_KUMI WHERE TAIKAINO = 9230"));
 
-            host.ChangePage(menu);
+                PrimaryGears.BackToPrevious();
+                Assert.Equal("MN00900", start.Host.CurrentPage.PageId);
+                Assert.Equal("0:", Kumi());
+            }
+            File.Delete(csv);
+        }
 
-            Assert.Equal("0:", Kumi());
-            Assert.Equal(0, Grid.Rows.Count);
+        /// <summary>Runs the call while a timer picks the file in the open-file dialog it shows.</summary>
+        private static void OpeningFile(string path, Action call)
+        {
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !before.Contains(f));
+                    if (dialog == null) return;
+                    timer.Stop();
+                    // the file-name box (the filter box is a drop-down list) and the open button
+                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                };
+                timer.Start();
+                call();
+            }
         }
 
         /// <summary>
@@ -185,7 +223,7 @@ namespace Tests.PagesCM02300
 
             Assert.Equal(new[] { "-2.000" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT_SIGI WHERE TAIKAINO = 9230 AND LANE = 2 AND SIGINO = 3"));
             Assert.Equal("－", Column("colSigi3")[1]);
-            Assert.Equal(new[] { "7.500" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 2"));
+            Assert.Equal(new[] { "750.000" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 2"));
         }
 
         /// <summary>
@@ -200,7 +238,7 @@ namespace Tests.PagesCM02300
 
             Call("smiDeleteKiroku_Click", null, EventArgs.Empty);
 
-            Assert.Equal(new[] { "7.200:+1.0" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) + ':' + EXTEND1 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 1"));
+            Assert.Equal(new[] { "720.000:+1.0" }, TestDatabase.Texts("SELECT CAST(KIROKU AS VARCHAR(16)) + ':' + EXTEND1 AS V FROM TBL_RESULT WHERE TAIKAINO = 9230 AND LANE = 1"));
             Assert.Equal(string.Empty, Column("colSigi2")[0]);
         }
 

@@ -96,22 +96,27 @@ namespace Tests.PagesCM06900
         }
 
         /// <summary>
-        /// Opening the page lists the combined events, the selected one's events as columns and its athletes ranked by
-        /// total: tallied athletes by rank, then an entrant absent in the first event with no total and the absence
-        /// text; each event cell holds mark and points, an edited score in blue; every event tallied marks the whole
-        /// combined event as done.
+        /// From the client's start as the README gives it for MN01200, on meet 9690: the page lists the combined events,
+        /// the selected one's events as columns and its athletes ranked by total: tallied athletes by rank, then an
+        /// entrant absent in the first event with no total and the absence text; each event cell holds mark and points,
+        /// an edited score in blue; every event tallied marks the whole combined event as done. Back to MN01200 clears it.
         /// </summary>
         [Fact]
-        public void Open_ShowsAthletesRankedByTotalWithTheirEventScores()
+        public void Start_ShowsTheCombinedStandings()
         {
             using (TransactionHelper.Scope)
+            using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
             {
                 Seed();
-                Open();
+                TestDatabase.Run(Clean("TBL_TAIKAI"), "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG) VALUES (9690, '混成テスト', '競技場', '20260501', '20260502', 1)");
 
-                DataGridView kDGV = Field<DataGridView>("kDGV");
-                DataGridView kCLB = Field<DataGridView>("kCLB");
-                DataGridView rDGV = Field<DataGridView>("rDGV");
+                CompetitionBundler.Current.Invalidate();
+
+                start.Start("MN01200 CM06900 MEET=9690");
+
+                DataGridView kDGV = Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, "kDGV");
+                DataGridView kCLB = Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, "kCLB");
+                DataGridView rDGV = Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, "rDGV");
                 Assert.Equal(new[] { "男子二種" }, kDGV.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["kyogi_name"].Value));
                 Assert.Equal("集計済", kDGV.Rows[0].Cells["status"].Value);
                 Assert.Equal(new[] { "100m", "走幅跳" }, kCLB.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
@@ -128,7 +133,8 @@ namespace Tests.PagesCM06900
                 Assert.Equal(System.Drawing.Color.Blue, rDGV.Rows[0].Cells[8].Style.ForeColor);
                 Assert.Equal(System.Drawing.SystemColors.ControlText, rDGV.Rows[0].Cells[7].Style.ForeColor);
 
-                page.OnPageChanged(new PageChangedEventArgs(PageHostEvent.PageDeactivated, "MN01200"));
+                PrimaryGears.BackToPrevious();
+                Assert.Equal("MN01200", start.Host.CurrentPage.PageId);
                 Assert.Equal(0, rDGV.Rows.Count);
             }
         }
