@@ -39,7 +39,7 @@ namespace Tests.Client
 
         public void Dispose()
         {
-            Host.Dispose();
+            OwnedForms.Dispose(Host);
             HostsField.SetValue(null, savedHosts);
             ProviderField.SetValue(null, savedProvider);
         }

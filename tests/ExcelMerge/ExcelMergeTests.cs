@@ -291,7 +291,7 @@ namespace ExcelMerge
             {
                 m_Timer.Stop();
                 m_Timer.Dispose();
-                m_Form.Dispose();
+                Tests.OwnedForms.Dispose(m_Form);
             }
         }
     }

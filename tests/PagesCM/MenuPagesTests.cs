@@ -65,7 +65,7 @@ namespace Tests.PagesCM
         {
             PrimaryGears.MainSettings.SetValue("Password", "Master", "");
             CompetitionBundler.Current.Invalidate();
-            host.Dispose();
+            OwnedForms.Dispose(host);
             HostsField.SetValue(null, savedHosts);
             ProviderField.SetValue(null, savedProvider);
         }

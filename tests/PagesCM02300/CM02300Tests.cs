@@ -69,7 +69,7 @@ namespace Tests.PagesCM02300
 
         public void Dispose()
         {
-            host.Dispose();
+            OwnedForms.Dispose(host);
             HostsField.SetValue(null, savedHosts);
             CompetitionBundler.Current.Invalidate();
         }

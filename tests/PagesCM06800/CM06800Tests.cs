@@ -45,7 +45,7 @@ namespace Tests.PagesCM06800
 
         public void Dispose()
         {
-            host.Dispose();
+            OwnedForms.Dispose(host);
             hostsField.SetValue(null, savedHosts);
             CompetitionBundler.Current.Invalidate();
         }

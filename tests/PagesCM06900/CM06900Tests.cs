@@ -48,7 +48,7 @@ namespace Tests.PagesCM06900
 
         public void Dispose()
         {
-            host.Dispose();
+            OwnedForms.Dispose(host);
             hostsField.SetValue(null, savedHosts);
             CompetitionBundler.Current.Invalidate();
         }

@@ -64,7 +64,7 @@ namespace Tests.PagesMN
 
         public void Dispose()
         {
-            host.Dispose();
+            OwnedForms.Dispose(host);
             HostsField.SetValue(null, savedHosts);
             ProviderField.SetValue(null, savedProvider);
         }

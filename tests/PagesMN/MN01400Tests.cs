@@ -52,7 +52,7 @@ namespace Tests.PagesMN
 
         public void Dispose()
         {
-            host.Dispose();
+            OwnedForms.Dispose(host);
             hostsField.SetValue(null, savedHosts);
             CompetitionBundler.Current.Invalidate();
         }

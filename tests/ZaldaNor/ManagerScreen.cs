@@ -179,7 +179,7 @@ namespace ZaldaNorTests
             // Disposing the grid clears its selection; the window's own selection handler would
             // then load the (deleted) machine's files, as the program never disposes it this way.
             Get<DataGridView>("dgvMachineInf").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "dgvMachineInf_SelectionChanged");
-            Form.Dispose();
+            Tests.OwnedForms.Dispose(Form);
             Application.DoEvents();
             SynchronizationContext.SetSynchronizationContext(m_Context);
             Directory.Delete(Root, true);
