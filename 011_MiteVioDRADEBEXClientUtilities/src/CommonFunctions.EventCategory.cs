@@ -30,7 +30,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities
             // 定義のないコード（混成以外のサブ種目区分 0 など）はどの区分でもありません（GetValue は例外になります）。
             if (!GenericCodeMap.GroupOf("AthleticEvents").IsDefined(syumokukubun)) return false;
             AthleticEventValue value = AthleticEventMap.GetValue(syumokukubun);
-            return value != null && string.Compare(value.Category.Id, categoryId, true) == 0;
+            return string.Compare(value.Category.Id, categoryId, true) == 0;
         }
     }
 }
