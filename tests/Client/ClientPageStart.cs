@@ -22,6 +22,8 @@ namespace Tests.Client
         private readonly object savedHosts = HostsField.GetValue(null);
         private readonly object savedProvider = ProviderField.GetValue(null);
         public readonly PageHostForm Host = new PageHostForm();
+        /// <summary>The dialog pages shown meanwhile: no longer owned by the host once closed, they are disposed here.</summary>
+        public readonly List<Form> Dialogs = new List<Form>();
 
         public ClientPageStart()
         {
@@ -39,6 +41,7 @@ namespace Tests.Client
 
         public void Dispose()
         {
+            foreach (Form dialog in Dialogs) OwnedForms.Dispose(dialog);
             OwnedForms.Dispose(Host);
             HostsField.SetValue(null, savedHosts);
             ProviderField.SetValue(null, savedProvider);
@@ -69,6 +72,7 @@ namespace Tests.Client
                     if (seen != null)
                     {
                         timer.Stop();
+                        Dialogs.Add(seen);
                         onDialog(seen);
                     }
                     seen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is IPage && !before.Contains(f));

@@ -16,18 +16,14 @@ namespace Tests.PagesCM
     /// <summary>
     /// The menu's own pages, the password dialog CM00100 and the meet selector CM00200, reached as a menu button reaches
     /// them: IndexPage.MoveToNextPage with the button's navigator. The menu is in a PageHostForm on top of PrimaryGears'
-    /// page stack, the pages come from a Pages folder loaded by PageObjectProvider as the client loads them, and the
+    /// page stack, the pages come from the client's Pages folder loaded by PageObjectProvider as the client loads it, and the
     /// database is the SQL Server stand-in. Modal dialogs are answered by a timer.
     /// </summary>
     [Collection("PagesCM")]
     public class MenuPagesTests : IDisposable
     {
-        private static readonly FieldInfo HostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.Static | BindingFlags.NonPublic);
-        private static readonly FieldInfo ProviderField = typeof(PrimaryGears).GetField("pageObjectProvider", BindingFlags.Static | BindingFlags.NonPublic);
-        private readonly object savedHosts = HostsField.GetValue(null);
-        private readonly object savedProvider = ProviderField.GetValue(null);
-        private readonly string pages = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menu-pages-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly PageHostForm host = new PageHostForm();
+        private readonly Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart();
+        private PageHostForm host { get { return start.Host; } }
         private readonly IPage menu;
 
         public MenuPagesTests()
@@ -41,22 +37,8 @@ namespace Tests.PagesCM
             PrimaryGears.MissionSettings.SetValue("Absence", "Comment", "DNS");
             PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
 
-            foreach (string id in new[] { "CM00100", "CM00200", "MN00200", "CM06800" })
-            {
-                string dll = "MiteVio.DRADEBEX." + id + ".dll";
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dll), Path.Combine(pages, dll));
-            }
-            PageObjectProvider provider = new PageObjectProvider();
-            provider.EnableCache = true;
-            provider.LoadAssemblies(pages);
-            ProviderField.SetValue(null, provider);
-            Stack<IPageHost> hosts = new Stack<IPageHost>();
-            hosts.Push(host);
-            HostsField.SetValue(null, hosts);
-
             // as CreateMasterHost's host does on Load; the menu's OnLoad may ask twice before it upgrades the database
-            host.Show();
-            menu = provider.ProvidePage("MN00100");
+            menu = (IPage)PrimaryGears.GetPageControl("MN00100");
             Answering(new List<string>(), () => host.AssignPage(menu));
             ExtendedAttributes.Of(menu).Owner = host;
         }
@@ -65,9 +47,7 @@ namespace Tests.PagesCM
         {
             PrimaryGears.MainSettings.SetValue("Password", "Master", "");
             CompetitionBundler.Current.Invalidate();
-            OwnedForms.Dispose(host);
-            HostsField.SetValue(null, savedHosts);
-            ProviderField.SetValue(null, savedProvider);
+            start.Dispose();
         }
 
         private void MoveToNextPage(string button)
@@ -80,7 +60,7 @@ namespace Tests.PagesCM
         /// Runs the call while a timer answers the modal dialogs: a message box with OK (its caption is kept), the
         /// password dialog CM00100 with the next of the passwords (null: cancel).
         /// </summary>
-        private static void Answering(List<string> captions, Action call, params string[] passwords)
+        private void Answering(List<string> captions, Action call, params string[] passwords)
         {
             Queue<string> answers = new Queue<string>(passwords);
             bool typing = false;
@@ -98,6 +78,7 @@ namespace Tests.PagesCM
                     }
                     Form password = dialogs.FirstOrDefault(f => f.Name == "CM00100");
                     if (password == null || typing || answers.Count == 0) return;
+                    if (!start.Dialogs.Contains(password)) start.Dialogs.Add(password);
                     string answer = answers.Dequeue();
                     typing = true;
                     // queued behind the dialog's own activation, which its Load posts

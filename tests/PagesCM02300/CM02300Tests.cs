@@ -37,9 +37,8 @@ namespace Tests.PagesCM02300
     public class CM02300Tests : IDisposable
     {
         private const int Meet = 9230;
-        private static readonly FieldInfo HostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.Static | BindingFlags.NonPublic);
-        private readonly object savedHosts = HostsField.GetValue(null);
-        private readonly PageHostForm host = new PageHostForm();
+        private readonly Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart();
+        private PageHostForm host { get { return start.Host; } }
         private readonly ResultsMenuDouble menu = new ResultsMenuDouble();
         private readonly CM02300 page;
 
@@ -60,17 +59,12 @@ namespace Tests.PagesCM02300
             CompetitionBundler.Current.Update("跳躍試験", "競技場", Meet, 1, "20260501", "20260502");
 
             page = new CM02300();
-            Stack<IPageHost> hosts = new Stack<IPageHost>();
-            hosts.Push(host);
-            HostsField.SetValue(null, hosts);
-            host.Show();
             host.AssignPage(menu);
         }
 
         public void Dispose()
         {
-            OwnedForms.Dispose(host);
-            HostsField.SetValue(null, savedHosts);
+            start.Dispose();
             CompetitionBundler.Current.Invalidate();
         }
 

@@ -22,9 +22,8 @@ namespace Tests.PagesCM06800
     public class CM06800Tests : IDisposable
     {
         private const int Meet = 9680;
-        private readonly PageHostForm host = new PageHostForm();
-        private readonly FieldInfo hostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly Stack<IPageHost> savedHosts;
+        private readonly Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart();
+        private PageHostForm host { get { return start.Host; } }
         private CM06800 page;
 
         public CM06800Tests()
@@ -35,18 +34,11 @@ namespace Tests.PagesCM06800
             PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
             PrimaryGears.MainSettings.SetValue("Authority", "admin", "1");
             CompetitionBundler.Current.Update("タイムレース試験", "競技場", Meet, 1, "20260501", "20260502");
-            // the page is shown in a page host, as PrimaryGears.ShowPage shows it; ShowPage itself can't run here, as
-            // it takes the page from what CreateMasterHost loads from the page folders, once per process
-            savedHosts = (Stack<IPageHost>)hostsField.GetValue(null);
-            Stack<IPageHost> hosts = new Stack<IPageHost>();
-            hosts.Push(host);
-            hostsField.SetValue(null, hosts);
         }
 
         public void Dispose()
         {
-            OwnedForms.Dispose(host);
-            hostsField.SetValue(null, savedHosts);
+            start.Dispose();
             CompetitionBundler.Current.Invalidate();
         }
 
@@ -100,7 +92,6 @@ namespace Tests.PagesCM06800
         private void Open()
         {
             page = new CM06800();
-            host.Show();
             host.AssignPage(page);
         }
 

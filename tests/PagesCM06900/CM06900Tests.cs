@@ -24,9 +24,8 @@ namespace Tests.PagesCM06900
     public class CM06900Tests : IDisposable
     {
         private const int Meet = 9690;
-        private readonly PageHostForm host = new PageHostForm();
-        private readonly FieldInfo hostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly Stack<IPageHost> savedHosts;
+        private readonly Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart();
+        private PageHostForm host { get { return start.Host; } }
         private CM06900 page;
 
         public CM06900Tests()
@@ -39,17 +38,11 @@ namespace Tests.PagesCM06900
             PrimaryGears.MissionSettings.SetValue("Disqualification", "Comment", "DQ");
             PrimaryGears.MissionSettings.SetValue("Flag", "Reload", "0");
             CompetitionBundler.Current.Update("混成テスト", "競技場", Meet, 1, "20260501", "20260502");
-            // the page is shown in a page host, as PrimaryGears.ShowPage shows it
-            savedHosts = (Stack<IPageHost>)hostsField.GetValue(null);
-            Stack<IPageHost> hosts = new Stack<IPageHost>();
-            hosts.Push(host);
-            hostsField.SetValue(null, hosts);
         }
 
         public void Dispose()
         {
-            OwnedForms.Dispose(host);
-            hostsField.SetValue(null, savedHosts);
+            start.Dispose();
             CompetitionBundler.Current.Invalidate();
         }
 
@@ -91,7 +84,6 @@ namespace Tests.PagesCM06900
         private void Open()
         {
             page = new CM06900();
-            host.Show();
             host.AssignPage(page);
         }
 

@@ -31,10 +31,9 @@ namespace Tests.PagesMN
     public class MN01400Tests : IDisposable
     {
         private const int Meet = 9841;
-        private readonly PageHostForm host = new PageHostForm();
+        private readonly Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart();
+        private PageHostForm host { get { return start.Host; } }
         private readonly MN01400 page = new MN01400();
-        private readonly FieldInfo hostsField = typeof(PrimaryGears).GetField("pageHosts", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly Stack<IPageHost> savedHosts;
 
         public MN01400Tests()
         {
@@ -43,17 +42,11 @@ namespace Tests.PagesMN
             // points per place as Settings/KYOUGIKAI.ini [Taiko]: 8 for 1st down to 1 for 8th
             for (int place = 1; place <= 8; place++) PrimaryGears.MissionSettings.SetValue("Taiko", place.ToString(), (9 - place).ToString());
             CompetitionBundler.Current.Update("対抗戦試験", "競技場", Meet, 1, "20260510", "20260511");
-            // the page is shown in a page host, as PrimaryGears.ShowPage shows it
-            savedHosts = (Stack<IPageHost>)hostsField.GetValue(null);
-            Stack<IPageHost> hosts = new Stack<IPageHost>();
-            hosts.Push(host);
-            hostsField.SetValue(null, hosts);
         }
 
         public void Dispose()
         {
-            OwnedForms.Dispose(host);
-            hostsField.SetValue(null, savedHosts);
+            start.Dispose();
             CompetitionBundler.Current.Invalidate();
         }
 
@@ -103,7 +96,6 @@ namespace Tests.PagesMN
 
         private void Open()
         {
-            host.Show();
             host.AssignPage(page);
         }
 
