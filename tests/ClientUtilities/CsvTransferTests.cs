@@ -4,10 +4,12 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using MiteVio.DRADEBEX.ClientUtilities.CSV;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using Xunit;
+using ZaldaNorTests;
 
 namespace Tests.ClientUtilities
 {
@@ -65,7 +67,7 @@ namespace Tests.ClientUtilities
 
         private static readonly string[] MeetTables = {
             "TBL_KYOGI", "TBL_KYOGI_EXTE", "TBL_SYOZOKU", "TBL_SYOZOKU_EXTE", "TBL_KYOGISYA", "TBL_KYOGISYA_EXTE",
-            "TBL_SANKAKYOGI", "TBL_SANKAKYOGI_EXTE", "TBL_TEAM", "TBL_TAIKAI" };
+            "TBL_SANKAKYOGI", "TBL_SANKAKYOGI_EXTE", "TBL_TEAM", "TBL_REKIDAI", "TBL_REKIDAI_LAP", "TBL_REKIDAI_KONSEI", "TBL_TAIKAI" };
 
         public CsvTransferTests()
         {
@@ -123,7 +125,8 @@ namespace Tests.ClientUtilities
                 Sql.Run("DELETE FROM " + table + " WHERE TAIKAINO IN (" + Source + ", " + Target + ", " + Refusal + ")");
             }
             Sql.Run(
-                "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9901, 9902, 9903)",
+                "DELETE FROM TBL_SYUMOKU_MASTER WHERE SYUMOKUNO IN (9901, 9902, 9903, 9904, 9905)",
+                "DELETE FROM TBL_LAP_MASTER WHERE LAPNO IN (9971, 9972)",
                 "DELETE FROM TBL_COMMENT WHERE COMMENTNO IN (9961, 9962, 9963)",
                 "DELETE FROM TBL_SYUBETU WHERE SYUBETUNO = 9911",
                 "DELETE FROM TBL_SYOZOKUTI WHERE SYOZOKUTINO IN (9951, 9952)",
@@ -214,6 +217,34 @@ namespace Tests.ClientUtilities
             Assert.Equal(expected, Sql.Rows(select));
             Assert.Equal(new[] { "9961|DNS|0|0|欠場|1", "9962|DNF|1|0|途中棄権|2", "9963|NM|2|1|記録なし|3" }, expectedComments);
             Assert.Equal(expectedComments, Sql.Rows(commentSelect));
+        }
+
+        [Fact]
+        public void Import_OfSuccessiveRecords_RecreatesEveryMark()
+        {
+            Sql.Run(
+                "INSERT INTO TBL_SYUMOKU_MASTER (SYUMOKUNO, SYUMOKUMEI, SYUMOKUKANA, KONSEIFLG, KONSEISYUMOKUSUU, KIROKUKUBUN, SYUMOKUKUBUN, PRINTNO, BIKOU) VALUES (9904, N'800m', N'ハッピャクメートル', 0, 0, 5, 3, 4, N''), (9905, N'七種競技', N'ナナシュキョウギ', 1, 7, 4, 8, 5, N'')",
+                "INSERT INTO TBL_LAP_MASTER (LAPNO, LAPMEI, LAPKANA, KUBUNFLG, PRINTNO, BIKOU) VALUES (9971, N'400m', N'', 0, 1, N''), (9972, N'800m', N'', 0, 2, N'')",
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9801, 4, 9904, 9911, 1, N'一般男子800m', N'', N'', NULL, NULL, 2, 0, 0), (9801, 5, 9905, 9911, 2, N'一般女子七種競技', N'', N'', NULL, NULL, 2, 0, 0)",
+                // a sprint, a field event in centimetres, a time over a minute (800m in 1/100 s, with laps), the combined event's score and one of its parts (サブNO)
+                "INSERT INTO TBL_REKIDAI (TAIKAINO, REKIDAINO, KYOGINO, SABUNO, KIROKU, SENSYUMEI, SYOZOKUMEI, HIDUKE, SOKUTEI, KOJINSYOZOKUTIMEI, COMMENTNO) VALUES"
+                    + " (9801, 1, 1, 0, 10.47, N'山田太郎', N'東京陸協', '20250503', 2, N'東京', 9961), (9801, 2, 3, 0, 730, N'山田太郎', N'東京陸協', '20250503', 0, N'東京', 9961),"
+                    + " (9801, 3, 4, 0, 109.85, N'鈴木次郎', N'東京陸協', '20250504', 2, N'東京', 9961), (9801, 4, 5, 0, 5800, N'佐藤花子', N'東京陸協', '20250504', 0, N'東京', 9961),"
+                    + " (9801, 5, 5, 9903, 612, N'佐藤花子', N'東京陸協', '20250504', 0, N'東京', 9961)",
+                "INSERT INTO TBL_REKIDAI_LAP (TAIKAINO, REKIDAINO, ID, LAPNO, KIROKU, SOKUTEI) VALUES (9801, 3, 1, 9971, 54.2, 2), (9801, 3, 2, 9972, 109.85, 2)",
+                "INSERT INTO TBL_REKIDAI_KONSEI (TAIKAINO, REKIDAINO, ID, SYUMOKUNO, KIROKU, SOKUTEI) VALUES (9801, 4, 1, 9903, 612, 0), (9801, 4, 2, 9904, 135.3, 2)");
+            string events = Export(DataKind.AthleticEvent_English, Source, "events.csv");
+            Assert.Empty(CSVDataAccess.Input(new ContextData(DataKind.AthleticEvent, Target, events)));
+
+            // the export tells the three files written, the import asks whether to go on (yes)
+            ManagerScreen.Answering(() => Export(DataKind.SuccessiveRecord, Source, "meet1.csv"), ManagerScreen.Press(DialogResult.OK));
+            ManagerScreen.Answering(() => Assert.Empty(CSVDataAccess.Input(new ContextData(DataKind.SuccessiveRecord, Target, Path.Combine(folder, "meet1_REKIDAI.csv")))), ManagerScreen.Press(DialogResult.Yes));
+
+            foreach (string table in new[] { "TBL_REKIDAI", "TBL_REKIDAI_LAP", "TBL_REKIDAI_KONSEI" })
+            {
+                string select = "SELECT * FROM " + table + " WHERE TAIKAINO = {0} ORDER BY 2, 3";
+                Assert.Equal(Sql.Rows(string.Format(select, Source)), Sql.Rows(string.Format(select, Target)));
+            }
         }
 
         [Fact]

@@ -202,6 +202,11 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV {
                     CSVDataAccess.ReportProgress(1);
 
                     var columns = Utility.ExtractColumnDataOfRow(row, row.Table.Columns);
+                    // 記録は取込みと同じく、混成でサブNOのある行は混成種目コード、ほかは競技の記録区分で記録の文字列にする
+                    var kubun = new SQL_SELa70a(new SQL_SELa70aParameters { TAIKAINO = taikaiNo, KYOGINO = Convert.ToInt32(row["KYOGINO"]) });
+                    DataAccessClient.Evaluate(kubun);
+                    var mixed = kubun.Items[0].SYUMOKUKUBUN == 8 && !row.IsNull("SABUNO") && Convert.ToInt32(row["SABUNO"]) != 0;
+                    columns[CS_REKIDAI_CSV_KIROKU_KB] = RecordAdapter.ConvertToString(row.IsNull("KIROKU") ? decimal.MinValue : Convert.ToDecimal(row["KIROKU"]), mixed ? CodeCategory.MixedEventCode : CodeCategory.EventCode, Convert.ToInt32(row[mixed ? "SABUNO" : "KYOGINO"]));
 
                     if (!string.IsNullOrEmpty(columns[CS_REKIDAI_CSV_KIROKU_KB]))
                     {
@@ -262,6 +267,8 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV {
                     CSVDataAccess.ReportProgress(1);
 
                     var columns = Utility.ExtractColumnDataOfRow(row, row.Table.Columns);
+                    // 記録は取込みと同じく、歴代記録の競技の記録区分で記録の文字列にする
+                    columns[CS_REKIDAI_RAP_CSV_KIROKU_KB] = RecordAdapter.ConvertToString(row.IsNull("KIROKU") ? decimal.MinValue : Convert.ToDecimal(row["KIROKU"]), CodeCategory.LegacyCode, Convert.ToInt32(row["REKIDAINO"]));
 
                     // The lap and mixed record files use the same column index 3 for the record as
                     // the base record file.
@@ -302,6 +309,8 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV {
                     CSVDataAccess.ReportProgress(1);
 
                     var columns = Utility.ExtractColumnDataOfRow(row, row.Table.Columns);
+                    // 記録は取込みと同じく、混成種目コードの記録区分で記録の文字列にする
+                    columns[CS_REKIDAI_KONSEI_CSV_KIROKU_KB] = RecordAdapter.ConvertToString(row.IsNull("KIROKU") ? decimal.MinValue : Convert.ToDecimal(row["KIROKU"]), CodeCategory.MixedEventCode, Convert.ToInt32(row["SYUMOKUNO"]));
 
                     if (!string.IsNullOrEmpty(columns[CS_REKIDAI_KONSEI_CSV_KIROKU_KB])) {
                         columns[CS_REKIDAI_KONSEI_CSV_KIROKU_KB] = columns[CS_REKIDAI_KONSEI_CSV_KIROKU_KB].Replace(":", ".");

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
@@ -110,7 +112,12 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
             {
                 method = (int)EventRecordMethod.Forward;
             }
-            return RecordConverter.ConvertToDecimal(RecordUnitOf(category, number), method, value.Trim().Split('.', ':', 'm'));
+            int recordUnit = RecordUnitOf(category, number);
+            string[] parts = value.Trim().Split('.', ':', 'm');
+            // 時間は右から読む（「1.49.850」は 1 分 49 秒 850）。017 は左から時、分、秒、秒の端数と読むので前を 0 で埋める
+            string unitId = GenericCodeMap.GroupOf("RecordingUnits").GetValue(recordUnit).Id;
+            int width = unitId == "Time" ? 3 : unitId == "StrictTime" ? 4 : 0;
+            return RecordConverter.ConvertToDecimal(recordUnit, method, Enumerable.Repeat("0", Math.Max(width - parts.Length, 0)).Concat(parts).ToArray());
         }
 
         private static int RecordUnitOf(CodeCategory category, int code)
