@@ -146,6 +146,48 @@ namespace Tests.PagesCM01700
         }
     
 
+        /// <summary>
+        /// A window message handed to the control as the message loop hands it: unlike PerformClick, Mono's click on a
+        /// button first moves the focus there, so the box left is validated.
+        /// </summary>
+        private static void Send(Control control, int message, int wParam)
+        {
+            object[] args = { Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)((5 << 16) | 5)) };
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args);
+        }
+
+        /// <summary>
+        /// Types the lanes into 開始レーン and 終了レーン and clicks 組分, as a user does; returns the message boxes shown
+        /// meanwhile (caption|text), each closed as OK would.
+        /// </summary>
+        private static List<string> TypeLanesAndGroup(Control page, string startLane, string endLane)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm" && form.Visible).ToList())
+                    {
+                        shown.Add(box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                foreach (string[] lane in new[] { new[] { "inputStartLane", startLane }, new[] { "inputLaneNum", endLane } })
+                {
+                    TextBox box = Tests.Client.ClientPageStart.Find<TextBox>(page, lane[0]);
+                    box.Focus();
+                    box.SelectAll();
+                    foreach (char key in lane[1]) Send(box, 0x0102 /* WM_CHAR */, key);
+                }
+                Button button = Tests.Client.ClientPageStart.Find<Button>(page, "buttonKumiwake");
+                Send(button, 0x0201 /* WM_LBUTTONDOWN */, 1);
+                Send(button, 0x0202 /* WM_LBUTTONUP */, 0);
+            }
+            return shown;
+        }
+
         private static void Clean()
         {
             foreach (string table in new[] { "TBL_TAIKAI", "TBL_KYOGI", "TBL_ROUND", "TBL_KUMI", "TBL_LANE", "TBL_ORDER", "TBL_SANKAKYOGI", "TBL_KYOGISYA", "TBL_SYOZOKU" })
@@ -157,7 +199,8 @@ namespace Tests.PagesCM01700
         /// <summary>
         /// From the client's start as the README gives it for MN00500, on meet 9170: the first round of 男子100m (two heats,
         /// not grouped yet) opens locked by this machine with the event's entrants ranked by entry record (the other
-        /// event's entrant stays out); 組分 (competition A) snakes them over the heats, 組分登録 stores heats and lanes,
+        /// event's entrant stays out, 24.97 counted as 25.0); lanes typed into the boxes, 組分 (competition A) refuses 1 to 1
+        /// for 2 a heat and snakes them over the heats in 1 to 8, 組分登録 stores heats and lanes,
         /// marks the round grouped and goes back to MN00500, which releases the round. The page commits, so the meet's rows
         /// are deleted before and after.
         /// </summary>
@@ -177,7 +220,7 @@ namespace Tests.PagesCM01700
                 + " (9170, 11, '101', 0, 1, N'走者一', N'イチ', 0), (9170, 12, '102', 0, 2, N'走者二', N'ニ', 0), (9170, 13, '103', 0, 3, N'走者三', N'サン', 0),"
                 + " (9170, 14, '104', 0, 4, N'走者四', N'ヨン', 0), (9170, 15, '105', 0, 1, N'走者五', N'ゴ', 0)",
                 "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES"
-                + " (9170, 11, 1, 10.85, 0, 0), (9170, 12, 1, 10.52, 0, 0), (9170, 13, 1, 11.02, 0, 0), (9170, 14, 1, 10.70, 0, 0),"
+                + " (9170, 11, 1, 25.2, 0, 0), (9170, 12, 1, 24.40, 0, 0), (9170, 13, 1, 24.97, 0, 0), (9170, 14, 1, 24.70, 0, 0),"
                 + " (9170, 15, 2, 10.10, 0, 0)");
             CompetitionBundler.Current.Invalidate();
             try
@@ -188,15 +231,20 @@ namespace Tests.PagesCM01700
                         + " DATA.KUMISU=2 DATA.KUMIWAKEFLG=1 DATA.SYUMOKUKUBUN=1 DATA.KIROKUKUBUN=1 DATA.KYOGIMEI=男子100m DATA.ROUNDMEI=予選");
                     Assert.Equal(new[] { Environment.MachineName }, TestDatabase.Texts("SELECT HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
                     Tests.Client.ClientPageStart.Find<ComboBox>(start.Page, "cmbKumiwakeHoushiki").SelectedIndex = 0;
-                    Tests.Client.ClientPageStart.Find<Button>(start.Page, "buttonKumiwake").PerformClick();
+                    Assert.Equal(new[] { "WARNING|組数が足りません(4名/2組)" }, TypeLanesAndGroup(start.Page, "1", "1"));
+                    TypeLanesAndGroup(start.Page, "1", "8");
+                    // the heats' grids rank 24.97 as 25.0: after 24.40 and 24.70, before 25.2
+                    Assert.Equal(new[] { "1020", "1040", "1030", "1010" }, new[] { "dataGridView2_1", "dataGridView2_2" }
+                        .SelectMany(grid => Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, grid).Rows.Cast<DataGridViewRow>())
+                        .Where(row => !string.IsNullOrEmpty(row.Cells[1].Value as string)).OrderBy(row => int.Parse((string)row.Cells[1].Value)).Select(row => row.Cells[2].Value));
                     IHostFunctionClient functions = (IHostFunctionClient)start.Page;
                     functions.HostFunctions.RaiseFunctionCalledEvent(new HostFunctionEventArgs(functions.HostFunctions["UNIONDIVISION_REGIST"]));
 
-                    // competition A snakes the record ranking (12, 14, 11, 13) over the two heats (which heat is which is
+                    // competition A snakes the record ranking (12, 14, 13, 11) over the two heats (which heat is which is
                     // drawn), each heat in its own lanes
                     var heats = TestDatabase.Texts("SELECT CAST(KUMINO AS VARCHAR(4)) + ':' + CAST(LANE AS VARCHAR(4)) + ':' + CAST(KYOGISYANO AS VARCHAR(8)) AS V FROM TBL_LANE WHERE TAIKAINO = 9170")
                         .Select(v => v.Split(':')).GroupBy(v => v[0]).Select(h => h.ToArray()).ToArray();
-                    Assert.Equal(new[] { "11,14", "12,13" }, heats.Select(h => string.Join(",", h.Select(v => v[2]).OrderBy(n => n))).OrderBy(h => h));
+                    Assert.Equal(new[] { "11,12", "13,14" }, heats.Select(h => string.Join(",", h.Select(v => v[2]).OrderBy(n => n))).OrderBy(h => h));
                     Assert.All(heats, h => Assert.Equal(2, h.Select(v => v[1]).Distinct().Count()));
                     Assert.Equal(new[] { "3:" + Environment.MachineName }, TestDatabase.Texts("SELECT CAST(KUMIWAKEFLG AS VARCHAR(4)) + ':' + HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
 

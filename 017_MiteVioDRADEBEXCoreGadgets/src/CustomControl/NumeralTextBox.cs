@@ -79,7 +79,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl
 
 		protected bool Validate()
 		{
-			bool success = false;
+			bool success = true; // only Sensitive has a check to fail; the other modes pass
 
 			if (keyInputMode == KeyInputMode.Sensitive)
 			{

@@ -243,13 +243,12 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant
                     defaultWeedOutRefference  = "00";
                     break;
                 case EventRecordMethod.Manual:
+                default: // Unknown (entry marks) rounds up and carries as Manual: 24.97 gives {"25","0"}
                     values[0]                 = ((int)recordTime.TotalSeconds).ToString();
                     values[1]                 = Math.Ceiling(recordTime.Milliseconds / 100f).ToString("0");
                     recordShapeMattersFlag      = true;
                     defaultWeedOutRefference  = "0";
                     break;
-                default:
-                    return new string[] { ((int)recordTime.TotalSeconds).ToString(), Math.Ceiling(recordTime.Milliseconds / 100f).ToString("0") };
             }
 
             if (recordShapeMattersFlag)
