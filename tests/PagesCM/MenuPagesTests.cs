@@ -116,36 +116,63 @@ namespace Tests.PagesCM
 
         /// <summary>
         /// With no meet under way, the TimeRace button opens CM00200 on the meets of TBL_TAIKAI; the meet picked there
-        /// becomes CompetitionBundler.Current and CM06800 is shown; going back twice returns to the menu.
+        /// becomes CompetitionBundler.Current and CM06800 is shown from the menu with the meet's time-race results; back
+        /// returns to the menu. With the meet under way the button shows CM06800 straight away. Both routes in one session
+        /// (the page kept in the provider's cache), either first.
         /// </summary>
-        [Fact]
-        public void CompetitionSelector_MakesThePickedMeetCurrentAndShowsTheNextPage()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void CompetitionSelector_MakesThePickedMeetCurrentAndShowsTheNextPage(bool selectorFirst)
         {
             using (TransactionHelper.Scope)
             {
                 TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = 0 WHERE TAIKAIFLG = 1",
                     "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG)"
-                    + " VALUES (9201, '春季記録会', '市営競技場', '20260501', '20260502', 2), (9202, '秋季大会', '県営競技場', '20261010', '20261011', 0)");
+                    + " VALUES (9201, '春季記録会', '市営競技場', '20260501', '20260502', 2), (9202, '秋季大会', '県営競技場', '20261010', '20261011', 0),"
+                    + " (9680, 'タイムレース試験', '競技場', '20260501', '20260502', 0)");
+                Tests.PagesCM06800.CM06800Tests.Meeting();
+                // as the menu leaves it when shown with no meet under way (it was shown before this transaction)
+                CompetitionBundler.Current.Invalidate();
 
+                if (selectorFirst) ThroughSelector();
+                TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = 1 WHERE TAIKAINO = 9680");
                 MoveToNextPage("button_TimeRace");
-
-                IPage selector = PrimaryGears.CurrentPageHost.CurrentPage;
-                Assert.Equal("CM00200", selector.PageId);
-                DataGridView grid = (DataGridView)selector.Control.Controls.Find("competitionGrid", true)[0];
-                DataGridViewRow autumn = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["taikaino"].Value) == 9202);
-                Assert.Equal("秋季大会", autumn.Cells["taikaimei"].Value);
-                grid.CurrentCell = autumn.Cells[0];
-                ((Button)selector.Control.Controls.Find("buttonSelect", true)[0]).PerformClick();
-
-                Assert.Equal("CM06800", PrimaryGears.CurrentPageHost.CurrentPage.PageId);
-                Assert.Equal(9202, CompetitionBundler.Current.Number);
-                Assert.Equal("県営競技場", CompetitionBundler.Current.StadiumName);
-
-                PrimaryGears.BackToPrevious();
-                Assert.Same(selector, PrimaryGears.CurrentPageHost.CurrentPage);
-                PrimaryGears.BackToPrevious();
-                Assert.Same(menu, PrimaryGears.CurrentPageHost.CurrentPage);
+                AssertTimeRaceResultsAndBackToMenu();
+                TestDatabase.Run("UPDATE TBL_TAIKAI SET TAIKAIFLG = 0 WHERE TAIKAINO = 9680");
+                if (!selectorFirst) ThroughSelector();
             }
+        }
+
+        private void ThroughSelector()
+        {
+            MoveToNextPage("button_TimeRace");
+
+            IPage selector = PrimaryGears.CurrentPageHost.CurrentPage;
+            Assert.Equal("CM00200", selector.PageId);
+            DataGridView grid = (DataGridView)selector.Control.Controls.Find("competitionGrid", true)[0];
+            DataGridViewRow autumn = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["taikaino"].Value) == 9202);
+            Assert.Equal("秋季大会", autumn.Cells["taikaimei"].Value);
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["taikaino"].Value) == 9680).Cells[0];
+            ((Button)selector.Control.Controls.Find("buttonSelect", true)[0]).PerformClick();
+
+            Assert.Equal(9680, CompetitionBundler.Current.Number);
+            Assert.Equal("競技場", CompetitionBundler.Current.StadiumName);
+            AssertTimeRaceResultsAndBackToMenu();
+        }
+
+        /// <summary>CM06800 lists meet 9680's time-race events and the first one's results; back returns to the menu.</summary>
+        private void AssertTimeRaceResultsAndBackToMenu()
+        {
+            IPage page = PrimaryGears.CurrentPageHost.CurrentPage;
+            Assert.Equal("CM06800", page.PageId);
+            DataGridView kDGV = (DataGridView)page.Control.Controls.Find("kDGV", true)[0];
+            DataGridView rDGV = (DataGridView)page.Control.Controls.Find("rDGV", true)[0];
+            Assert.Equal(new[] { "男子100m", "女子4x100mR", "男子200m" }, kDGV.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["kyogi_name"].Value)));
+            Assert.Equal(new[] { "12", "11", "13", "14" }, rDGV.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["kyogisyano"].Value)));
+
+            PrimaryGears.BackToPrevious();
+            Assert.Same(menu, PrimaryGears.CurrentPageHost.CurrentPage);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Tests.PagesCM06800
         /// Event 2 女子4x100mR (relay): tallied, team 50 with four runners. Event 3 男子200m: a heat still running.
         /// Event 4 男子400m: a heat round only, not listed.
         /// </summary>
-        private static void Meeting()
+        internal static void Meeting()
         {
             TestDatabase.Run(Clean("TBL_KYOGI"), Clean("TBL_ROUND"), Clean("TBL_KUMI"), Clean("TBL_LANE"), Clean("TBL_RESULT"), Clean("TBL_KYOGISYA"),
                 Clean("TBL_SYOZOKU"), Clean("TBL_SANKAKYOGI"), Clean("TBL_TIMERACE"), Clean("TBL_ORDER"),

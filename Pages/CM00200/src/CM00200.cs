@@ -15,7 +15,7 @@ namespace MiteVio.DRADEBEX.CM00200
 {
     /// <summary>
     /// 競技会選択ページ。メニュー（MN00100）から共有データ Volatilly["NEXTPAGEID"] に次のページを受け取り、
-    /// 選んだ競技会を CompetitionBundler.Current にしてそのページを表示します。戻るはホストの戻るボタンです。
+    /// 選んだ競技会を CompetitionBundler.Current にしてメニューからそのページを表示します（そのページの戻るはメニューへ）。
     /// </summary>
     [PageDefinition(PageType.Dependency, "CM00200")]
     public class CM00200 : UserControl, IPage
@@ -199,6 +199,9 @@ namespace MiteVio.DRADEBEX.CM00200
             }
 
             SQL_SELf006Unit unit = competitions[competitionGrid.CurrentRow.Index];
+            // メニューへ戻り、メニューから直接開くときと同じくメニューから次のページを開きます（関連ページ・戻る先がメニュー）。
+            // メニューは表示時に Current を無効にするので、競技会はその後で設定します。
+            PrimaryGears.BackToPrevious();
             CompetitionBundler.Current.Update(unit.TAIKAIMEI, unit.KYOGIJOUMEI, unit.TAIKAINO, unit.TAIKAIFLG, unit.KAISI, unit.SYURYO);
             PrimaryGears.ShowPage(nextPageId);
         }
