@@ -160,12 +160,8 @@ namespace MiteVio.DRADEBEX.CM00200
             switch (e.OccurredEvent)
             {
                 case PageHostEvent.PageActivated:
-                    // メニューから来たときだけ NEXTPAGEID があります。次のページから戻ったときは前の値のままです。
-                    string next = e.SharedData.Volatilly["NEXTPAGEID"] as string;
-                    if (next != null)
-                    {
-                        nextPageId = next;
-                    }
+                    // メニューが NEXTPAGEID に次のページを渡します（次のページの戻るはメニューへ戻るので、ここへは戻りません）。
+                    nextPageId = e.SharedData.Volatilly["NEXTPAGEID"] as string;
 
                     SQL_SELf006 query = new SQL_SELf006();
                     DataAccessClient.Evaluate(query);
