@@ -158,22 +158,12 @@ namespace Tests.PagesCM01700
 
         /// <summary>
         /// Types the lanes into 開始レーン and 終了レーン and clicks 組分, as a user does; returns the message boxes shown
-        /// meanwhile (caption|text), each closed as OK would.
+        /// meanwhile (their texts), each closed.
         /// </summary>
         private static List<string> TypeLanesAndGroup(Control page, string startLane, string endLane)
         {
-            List<string> shown = new List<string>();
-            using (Timer timer = new Timer { Interval = 50 })
+            return ZaldaNorTests.ManagerScreen.Answering(() =>
             {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm" && form.Visible).ToList())
-                    {
-                        shown.Add(box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
                 foreach (string[] lane in new[] { new[] { "inputStartLane", startLane }, new[] { "inputLaneNum", endLane } })
                 {
                     TextBox box = Tests.Client.ClientPageStart.Find<TextBox>(page, lane[0]);
@@ -184,8 +174,7 @@ namespace Tests.PagesCM01700
                 Button button = Tests.Client.ClientPageStart.Find<Button>(page, "buttonKumiwake");
                 Send(button, 0x0201 /* WM_LBUTTONDOWN */, 1);
                 Send(button, 0x0202 /* WM_LBUTTONUP */, 0);
-            }
-            return shown;
+            });
         }
 
         private static void Clean()
@@ -231,7 +220,7 @@ namespace Tests.PagesCM01700
                         + " DATA.KUMISU=2 DATA.KUMIWAKEFLG=1 DATA.SYUMOKUKUBUN=1 DATA.KIROKUKUBUN=1 DATA.KYOGIMEI=男子100m DATA.ROUNDMEI=予選");
                     Assert.Equal(new[] { Environment.MachineName }, TestDatabase.Texts("SELECT HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
                     Tests.Client.ClientPageStart.Find<ComboBox>(start.Page, "cmbKumiwakeHoushiki").SelectedIndex = 0;
-                    Assert.Equal(new[] { "WARNING|組数が足りません(4名/2組)" }, TypeLanesAndGroup(start.Page, "1", "1"));
+                    Assert.StartsWith("WARNING|組数が足りません(4名/2組)|", Assert.Single(TypeLanesAndGroup(start.Page, "1", "1")));
                     TypeLanesAndGroup(start.Page, "1", "8");
                     // the heats' grids rank 24.97 as 25.0: after 24.40 and 24.70, before 25.2
                     Assert.Equal(new[] { "1020", "1040", "1030", "1010" }, new[] { "dataGridView2_1", "dataGridView2_2" }
