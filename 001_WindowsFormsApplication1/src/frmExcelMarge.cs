@@ -1410,6 +1410,7 @@ namespace WindowsFormsApplication1
                         // The merge runs off the UI thread. All control updates go back through
                         // Invoke in the UpdXxxByMergeThread methods.
                         this.m_thrThreader = new Thread(new ThreadStart(this.ExecMergeThread));
+                        this.m_thrThreader.IsBackground = true;
                         this.m_thrThreader.Start();
                     }
                 }
@@ -1450,6 +1451,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void ExecMergeThread()
         {
+            this.m_strMessage = string.Empty;
             ExcelControler objExecController = new ExcelControler();
 
             try
@@ -1537,6 +1539,10 @@ namespace WindowsFormsApplication1
                 this.m_strSavePath = objExecController.SavePath
                                      + this.m_strExtension.Replace("*", string.Empty);
                 objExecController.SaveAs(this.m_xlfFormat);
+            }
+            catch (Exception ex)
+            {
+                this.m_strMessage = ex.Message;
             }
             finally
             {
@@ -1643,6 +1649,11 @@ namespace WindowsFormsApplication1
                     "ただし、以下のファイルがマージ処理されませんでした。\r\n" +
                     "実行中に別のアプリケーション等で削除された可能性があります。\t\n" +
                     "ファイル：" + strNameError;
+            }
+
+            if (!string.IsNullOrEmpty(this.m_strMessage))
+            {
+                strMessage = "マージ処理中にエラーが発生しました。\r\n" + this.m_strMessage;
             }
 
             MessageBox.Show(strMessage, "終了確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
