@@ -1178,7 +1178,8 @@ namespace MiteVio.DRADEBEX.CM01600
         /// </summary>
         public override bool Equals(Object obj)
         {
-            return this._parent.Equals(obj);
+            RoundPanelData other = obj as RoundPanelData;
+            return this._parent.Equals(other != null ? other._parent : obj);
 
         }
 
