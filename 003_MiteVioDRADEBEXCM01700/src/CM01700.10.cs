@@ -152,17 +152,17 @@ namespace MiteVio.DRADEBEX.CM01700
                                     // that each row sees the rows inserted earlier in the same
                                     // transaction. Example: MAX 12 gives 13, then 14 on the next
                                     // pass.
-                                    syozokuNo_1 = SQL_SEL0220_Data[0].MAX + 1;
+                                    int syozokuNo_New = SQL_SEL0220_Data[0].MAX + 1;
 
                                     // 新規登録フラグがOnの場合、所属Noを退避
                                     if (Convert.ToBoolean(syozokuInf[kaisu][7]))
                                     {
-                                        syozokuNo_Free = syozokuNo_1;
+                                        syozokuNo_Free = syozokuNo_New;
                                     }
 
                                     SQL_INS0202Parameters SQL_INS0202_Param = new SQL_INS0202Parameters();
                                     SQL_INS0202_Param.TAIKAINO = m_TaikaiNo;
-                                    SQL_INS0202_Param.SYOZOKUNO = syozokuNo_1;
+                                    SQL_INS0202_Param.SYOZOKUNO = syozokuNo_New;
                                     // Slot 1 is the region number, slots 2 to 5 are the name
                                     // forms, slot 6 is the English name and slot 7 is the
                                     // new-registration flag.
@@ -176,7 +176,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                                     SQL_INS020eParameters SQL_INS020e_Param = new SQL_INS020eParameters();
                                     SQL_INS020e_Param.TAIKAINO = m_TaikaiNo;
-                                    SQL_INS020e_Param.SYOZOKUNO = syozokuNo_1;
+                                    SQL_INS020e_Param.SYOZOKUNO = syozokuNo_New;
                                     SQL_INS020e_Param.SYOZOKUMEI_E = Convert.ToString(syozokuInf[kaisu][6]);
                                     SQL_INS020e_Param.EXTEND1 = 0;
                                     SQL_INS020e_Param.EXTEND2 = 0;

@@ -120,17 +120,17 @@ namespace MiteVio.DRADEBEX.CM01700
                                 // tournament plus one. The query runs again on every pass, so each
                                 // row sees the number inserted on the pass before. For example,
                                 // with a highest of 12, three rows get 13, 14 and 15.
-                                syozokuNo = SQL_SEL0220Result[0].MAX + 1;
+                                int syozokuNoNew = SQL_SEL0220Result[0].MAX + 1;
 
                                 if (Convert.ToBoolean(syozokuList[i][7]))
                                 {
                                     // 登録者所属の設定
-                                    taintinno = syozokuNo;
+                                    taintinno = syozokuNoNew;
                                 }
 
                                 SQL_INS0202Parameters p8 = new SQL_INS0202Parameters();
                                 p8.TAIKAINO = m_TaikaiNo;
-                                p8.SYOZOKUNO = syozokuNo;
+                                p8.SYOZOKUNO = syozokuNoNew;
                                 syozokuTiNo = Convert.ToInt32(syozokuList[i][1]);
                                 p8.SYOZOKUTINO = syozokuTiNo;
                                 p8.SYOZOKUMEI = Convert.ToString(syozokuList[i][2]);
@@ -142,7 +142,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 SQL_INS020eParameters _SQL_INS020eParameters16 = new SQL_INS020eParameters()
                                 {
                                     TAIKAINO = m_TaikaiNo,
-                                    SYOZOKUNO = syozokuNo,
+                                    SYOZOKUNO = syozokuNoNew,
                                     SYOZOKUMEI_E = Convert.ToString(syozokuList[i][6]),
                                     EXTEND1 = 0,
                                     EXTEND2 = 0,
@@ -170,8 +170,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             // inserts that use it.
                             p12.KYOGISYANO = SQL_SEL0213Result[0].MAX + 1;
                             // Only the affiliation marked as the registrant's own is used as the
-                            // team's first affiliation. If no row was marked, the number from the
-                            // last loop pass stays in place. If the list is empty, the value the
+                            // team's first affiliation. If no row was marked, the value the
                             // dialog returned stays in place.
                             if (taintinno >= 0)
                             {

@@ -346,18 +346,17 @@ namespace MiteVio.DRADEBEX.CM01700
                                 // The affiliation number is the tournament's current maximum plus
                                 // one. It is queried again on every pass so that the row inserted
                                 // on the previous pass is counted: with a maximum of 41, three new
-                                // rows get 42, 43 and 44. This overwrites _SyozokuNo1, the value
-                                // read from the dialog.
+                                // rows get 42, 43 and 44.
                                 SQL_SEL0220Parameters SQL_SEL0220Parameters = new SQL_SEL0220Parameters();
                                 SQL_SEL0220Parameters.TAIKAINO = m_TaikaiNo;
                                 SQL_SEL0220 SQL_SEL0220Result = CompetitionManagement.ExecuteSQL_SEL0220(SQL_SEL0220Parameters);
 
                                 // 採番(所属コード)を取得する
-                                _SyozokuNo1 = SQL_SEL0220Result[0].MAX + 1;
+                                int _SyozokuNoNew = SQL_SEL0220Result[0].MAX + 1;
 
                                 if (Convert.ToBoolean(Memory_SDATA_SYOZOKUINFOMATION[i][7]).Equals(true))
                                 {
-                                    IDX_SYOZOKUNO = _SyozokuNo1;
+                                    IDX_SYOZOKUNO = _SyozokuNoNew;
                                 }
 
                                 SQL_INS0202Parameters SQL_INS0202Parameters = new SQL_INS0202Parameters();
@@ -365,7 +364,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 // 大会コード
                                 SQL_INS0202Parameters.TAIKAINO = m_TaikaiNo;
                                 // 所属番号
-                                SQL_INS0202Parameters.SYOZOKUNO = _SyozokuNo1;
+                                SQL_INS0202Parameters.SYOZOKUNO = _SyozokuNoNew;
 
                                 _SyozokuTNo = Convert.ToInt32(Memory_SDATA_SYOZOKUINFOMATION[i][1]);
 
@@ -389,7 +388,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 // 大会コード
                                 SQL_INS020eParameters.TAIKAINO = m_TaikaiNo;
                                 // 所属番号
-                                SQL_INS020eParameters.SYOZOKUNO = _SyozokuNo1;
+                                SQL_INS020eParameters.SYOZOKUNO = _SyozokuNoNew;
                                 // 所属名称(英語)
                                 SQL_INS020eParameters.SYOZOKUMEI_E = Convert.ToString(Memory_SDATA_SYOZOKUINFOMATION[i][6]);
                                 // EXTEND
@@ -433,9 +432,8 @@ namespace MiteVio.DRADEBEX.CM01700
 
                             // 所属番号
                             _KojinSyozokuNoByEntery = _SyozokuNo1;
-                            // With no new affiliation rows, the competitor keeps the dialog's
-                            // SYOZOKUNO_1. With new rows, the default is the last number
-                            // generated, and a row whose item 7 is true wins instead. If several
+                            // The competitor keeps the dialog's SYOZOKUNO_1 unless a new
+                            // affiliation row's item 7 is true; that row wins instead. If several
                             // rows are flagged, the last one wins: flags false, true, false with a
                             // maximum of 41 give the competitor 43.
                             if (IDX_SYOZOKUNO >= 0)

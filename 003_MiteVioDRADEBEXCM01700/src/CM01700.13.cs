@@ -315,8 +315,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             int insertsyozokuTINO = -1;
                             // Each element is positional: [1] region number, [2] name, [3] kana,
                             // [4] short name, [5] formal name, [6] foreign-language name and [7]
-                            // provisional-number flag. An empty list inserts nothing and leaves
-                            // intPreSyozokuNo at the dialog's value.
+                            // provisional-number flag. An empty list inserts nothing.
                             List<object[]> shozokuinf = sharedData.Volatilly["SHOZOKUINF"] as List<object[]>;
                             for (int i = 0; i < shozokuinf.Count; i++)
                             {
@@ -327,17 +326,17 @@ namespace MiteVio.DRADEBEX.CM01700
                                     CompetitionManagement.ExecuteSQL_SEL0220(param0220);
                                 // MAX is read again on every pass because the INS0202 below raises
                                 // it. With MAX 40 and two rows, the rows get 41 and then 42.
-                                intPreSyozokuNo = sqlSEL0220Result[0].MAX + 1;
+                                int intNewSyozokuNo = sqlSEL0220Result[0].MAX + 1;
                                 // Element [7] is the provisional-number flag.
                                 if (Convert.ToBoolean(shozokuinf[i][7])) //仮番フラグ
                                 {
-                                    insertsyozokuno = intPreSyozokuNo;
+                                    insertsyozokuno = intNewSyozokuNo;
                                 }
 
                                 #region INSERT処理
                                 SQL_INS0202Parameters param0202 = new SQL_INS0202Parameters();
                                 param0202.TAIKAINO = m_TaikaiNo;                                       //大会番号
-                                param0202.SYOZOKUNO = intPreSyozokuNo;                                  //所属番号
+                                param0202.SYOZOKUNO = intNewSyozokuNo;                                  //所属番号
                                 // Kept in its own variable because the region number is passed on
                                 // unchanged to INS0202.
                                 insertsyozokuTINO = Convert.ToInt32(shozokuinf[i][1]);
@@ -355,7 +354,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 //大会番号
                                 parameterINS20e.TAIKAINO = this.m_TaikaiNo;
                                 //所属番号
-                                parameterINS20e.SYOZOKUNO = intPreSyozokuNo;
+                                parameterINS20e.SYOZOKUNO = intNewSyozokuNo;
 
                                 //所属名称-英語)
                                 parameterINS20e.SYOZOKUMEI_E = Convert.ToString(shozokuinf[i][6]);
@@ -388,9 +387,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             int intRegistSYOZOKUNO = -1;
                             // Each new row flagged as provisional overwrites insertsyozokuno, so
                             // the last flagged row's number is used. If no row is flagged,
-                            // intPreSyozokuNo is used instead. That is the last MAX + 1 when
-                            // SHOZOKUINF had rows, for example 42 after two rows with MAX 40, or
-                            // the dialog's SYOZOKUNO when the list was empty.
+                            // intPreSyozokuNo, the dialog's SYOZOKUNO, is used instead.
                             if (insertsyozokuno >= 0)
                             {
                                 intRegistSYOZOKUNO = insertsyozokuno;
