@@ -229,10 +229,11 @@ namespace MiteVio.DRADEBEX.CM01700
                     foreach (SQL_SEL0245Unit item in result)
                     {
                         //競技者一件を取得
-                        if ((int)item.KYOGINO == (int)m_Data.KYOGINO)
+                        if ((int)item.KYOGINO != (int)m_Data.KYOGINO)
                         {
-                            blDataKyogiCD = true;
+                            continue;
                         }
+                        blDataKyogiCD = true;
 
                         //呼び出し時選択した競技者の入力値を退避（取消時に復帰するため）
                         SQL_SEL0260 result260 = CompetitionManagement.ExecuteSQL_SEL0260(
@@ -257,6 +258,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             item.KIROKUFLG,
                             blBackPitch,
                         };
+                        break;
                     }
 
                     //競技者情報が存在しない場合は登録
@@ -410,8 +412,8 @@ namespace MiteVio.DRADEBEX.CM01700
 
                             param203.KYOGISYAMEI = strPreSyozokuName;
                             param203.KYOGISYAKANA = Convert.ToString(sharedData.Volatilly["TEAMKANA"]);
-                            param203.KYOGISYARYAKU = Convert.ToString(sharedData.Volatilly["TEAMSEISIKIMEI"]);
-                            param203.KYOGISYASEISIKI = Convert.ToString(sharedData.Volatilly["TEAMRYAKU"]);
+                            param203.KYOGISYARYAKU = Convert.ToString(sharedData.Volatilly["TEAMRYAKU"]);
+                            param203.KYOGISYASEISIKI = Convert.ToString(sharedData.Volatilly["TEAMSEISIKIMEI"]);
                             param203.KOJINSYOZOKUTIMEI = Convert.ToString(sharedData.Volatilly["KOJINSYOZOKUTIMEI"]);
 
                             string strMemo = Convert.ToString(sharedData.Volatilly["SYOZOKUMEI"]);
@@ -477,10 +479,10 @@ namespace MiteVio.DRADEBEX.CM01700
                                 SQL_UPD0206Parameters upd206Param = new SQL_UPD0206Parameters();
                                 upd206Param.TAIKAINO = m_TaikaiNo;
                                 upd206Param.KYOGISYANO = dataKyogisyaNo;
-                                // The event number, open flag and record flag come from the array
-                                // saved before the dialog. The record value comes from the array
-                                // the dialog returned.
-                                upd206Param.KYOGINO=Convert.ToInt32(arrClubEntryDetailInf[0]);
+                                // The open flag and record flag come from the array saved before
+                                // the dialog. The event number and record value come from the
+                                // array the dialog returned.
+                                upd206Param.KYOGINO=Convert.ToInt32(arrResultEntryDetailInf[0]);
                                 upd206Param.KIROKU=Convert.ToDecimal(arrResultEntryDetailInf[1]);
                                 upd206Param.OPENFLG=Convert.ToInt32(arrClubEntryDetailInf[2]);
                                 upd206Param.KIROKUFLG=Convert.ToInt32(arrClubEntryDetailInf[3]);
