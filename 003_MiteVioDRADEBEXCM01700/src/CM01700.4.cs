@@ -179,6 +179,13 @@ namespace MiteVio.DRADEBEX.CM01700
                     }
                     else
                     {
+                        if (this.m_Data.SYUMOKUKUBUN == ((GenericCodeValue)AthleticEventMap.GetValue("Relay")).Code ||
+                            this.m_Data.SYUMOKUKUBUN == ((GenericCodeValue)AthleticEventMap.GetValue("LongRelayRace")).Code ||
+                            this.m_Data.SYUMOKUKUBUN == ((GenericCodeValue)AthleticEventMap.GetValue("RoadRace")).Code)
+                        {
+                            PrimaryGears.ShowWarning("CM01700_MSG00", "この組は競技結果が入力されています。");
+                            return;
+                        }
                         if (kumiKekkaResult[1].Equals(GenericCodeMap.GroupOf("EventState").GetValue("Completed").Code) 
                             || kumiKekkaResult[1].Equals(GenericCodeMap.GroupOf("EventState").GetValue("CompletedAll").Code))
                         {
