@@ -713,12 +713,12 @@ namespace MiteVio.DRADEBEX.CM01700
 
                 if (addKumiCount > 0)
                 {
-                    // The new heat starts in the default roll-call state, so the heat guards treat
+                    // The new heat starts in the incomplete event state, so the heat guards treat
                     // it as open.
                     m_KumiKyogiFlgList.Add(
                         new int[] {
                             frmDlg.KUMI_CHANGE,
-                            GenericCodeMap.GroupOf("RollCallState")["Default"].Code });
+                            GenericCodeMap.GroupOf("EventState").GetValue("Incomplete").Code });
 
                     m_Data.KUMISU = frmDlg.KUMI_CHANGE;
 
