@@ -553,7 +553,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     }
                     else if (quotient > 0 && remainder == 0)
                     {
-                        m_PageNow = 2;
+                        m_PageNow = quotient + 1;
                     }
 
                     // 組数4つ以下の場合でも、予選は補欠表示があるで、総組数が４以下でもページサム２
