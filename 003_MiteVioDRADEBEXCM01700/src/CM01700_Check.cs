@@ -399,13 +399,13 @@ namespace MiteVio.DRADEBEX.CM01700
                 }
                 if (GetSplit() == 2)
                 {
-                    // The top heat has just been reset to 1, so the remainder term adds 0 here; 5
-                    // heats in twos gives 5/2 = 2.
-                    m_PageSum = (m_Data.KUMISU / 2) + ((m_CurrentTopKumi % 2) == 0 ? 1 : 0);
+                    // The remainder term adds a page for leftover heats; 5
+                    // heats in twos gives 5/2 + 1 = 3.
+                    m_PageSum = (m_Data.KUMISU / 2) + ((m_Data.KUMISU % 2) == 0 ? 0 : 1);
                 }
                 if (GetSplit() == 4)
                 {
-                    m_PageSum = (m_Data.KUMISU / 4) + (((m_CurrentTopKumi - 1) % 4) == 0 ? 0 : 1);
+                    m_PageSum = (m_Data.KUMISU / 4) + ((m_Data.KUMISU % 4) == 0 ? 0 : 1);
                 }
 
             }
