@@ -190,7 +190,7 @@ namespace MiteVio.DRADEBEX.CM02300
 
             if (dataTablePlayer.Rows.Count == 0)
             {
-                dataTablePlayer.Rows.Add(new Object[] { m_Data.KUMINO, 0, 0, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 0, m_Data.SYUMOKUKUBUN, m_Data.KIROKUKUBUN, 0, m_Data.TUKAKIROKU, 0, string.Empty, string.Empty });
+                dataTablePlayer.Rows.Add(new Object[] { m_Data.KUMINO, 0, 0, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 0, string.Empty, m_Data.SYUMOKUKUBUN, m_Data.KIROKUKUBUN, 0, m_Data.TUKAKIROKU, 0, string.Empty, string.Empty });
             }
 
             dataSet.Tables.Add(dataTablePlayer);
