@@ -27,14 +27,20 @@ namespace MiteVio.DRADEBEX.CM03000
         {
             Encoding enc = Encoding.GetEncoding("iso-2022-jp");
             byte[] byteStr = enc.GetBytes(str);
-            // ISO-2022-JP output wraps text in a 3-byte escape at the start and a 3-byte escape at
-            // the end; this keeps only the bytes between them. A string that encodes to fewer than
-            // 6 bytes, such as an empty string, gives a negative length here and throws.
-            byte[] buf = new byte[byteStr.Length - 6];
-            int j = 0;
-            for (int i = 3; i < byteStr.Length - 3; i++, j++)
-                buf[j] = byteStr[i];
-            return buf;
+            // ISO-2022-JP output switches character sets with 3-byte escapes that start with ESC
+            // (0x1B); this keeps every byte except those escapes. ASCII-only or empty text has no
+            // escapes and is returned whole.
+            List<byte> buf = new List<byte>();
+            for (int i = 0; i < byteStr.Length; i++)
+            {
+                if (byteStr[i] == 0x1B)
+                {
+                    i += 2;
+                    continue;
+                }
+                buf.Add(byteStr[i]);
+            }
+            return buf.ToArray();
         }
 
         /// <summary>
