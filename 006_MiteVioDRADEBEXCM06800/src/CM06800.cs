@@ -329,7 +329,14 @@ namespace MiteVio.DRADEBEX.CM06800
     /// <param name="e">イベントデータを格納した Eventオブジェクト</param>
     private void OnPolling(object sender, EventArgs e)
     {
-      DispKDGV();
+      try
+      {
+        DispKDGV();
+      }
+      catch (Exception ex)
+      {
+        LogSender.SendTraceLog(TraceType.Error, ex);
+      }
     }
 
     /// <summary>
