@@ -410,6 +410,7 @@ namespace MiteVio.DRADEBEX.MN01400
                         if (iJyoni1 > iJyoni2)
                         {
                             MoveRow(Row, mRow);
+                            iJyoni1 = iJyoni2;
                         } 
                         else if (iJyoni1 == iJyoni2) 
                         {
