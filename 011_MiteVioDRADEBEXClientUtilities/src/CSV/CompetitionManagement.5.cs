@@ -298,10 +298,10 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     int? intRecordFlag_PB;
                     try
                     {
-                        // Convert.ToInt32 returns 0 for a null string but throws for an empty or
+                        // A null or empty cell becomes 0; Convert.ToInt32 throws for a
                         // non-numeric one. In that case the error is reported and the extended
                         // data for this event is skipped.
-                        intRecordFlag_PB = Convert.ToInt32(dcyEntryMap["参加競技-記録FLG_PB"]);
+                        intRecordFlag_PB = string.IsNullOrEmpty(dcyEntryMap["参加競技-記録FLG_PB"]) ? (int?)null : Convert.ToInt32(dcyEntryMap["参加競技-記録FLG_PB"]);
                         if (false == intRecordFlag_PB.HasValue)
                         {
                             intRecordFlag_PB = 0;
@@ -333,7 +333,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     int? intRecordFlag_SB;
                     try
                     {
-                        intRecordFlag_SB = Convert.ToInt32(dcyEntryMap["参加競技-記録FLG_SB"]);
+                        intRecordFlag_SB = string.IsNullOrEmpty(dcyEntryMap["参加競技-記録FLG_SB"]) ? (int?)null : Convert.ToInt32(dcyEntryMap["参加競技-記録FLG_SB"]);
                         if (false == intRecordFlag_SB.HasValue)
                         {
                             intRecordFlag_SB = 0;
