@@ -42,9 +42,9 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl
                     switch (this.Text[0])
                     {
                         case '+':
-                        case '-':
                             returnValue = this.Text.Substring(1, this.Text.Length - 1);
                             break;
+                        case '-':
                         default:
                             returnValue = this.Text;
                             break;
@@ -114,8 +114,9 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl
         /// </summary>
         protected bool Validate()
         {
-            bool returnValue = false;
-            // Only Insensitive mode formats. In any other mode this returns false.
+            bool returnValue = true;
+            // Only Insensitive mode checks and formats. The other modes have no check to fail and
+            // return true.
             if (this.keyInputMode == KeyInputMode.Insensitive)
             {
                 double value;
@@ -192,8 +193,10 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             // KeyPress fires before the character is inserted, so this checks the text as it was
-            // before this key. Control keys such as Backspace are not checked.
-            if (this.keyInputMode == KeyInputMode.Sensitive && !char.IsControl(e.KeyChar))
+            // before this key. Control keys such as Backspace are not checked, nor is text still
+            // being typed: empty, a lone sign or ending in a dot.
+            if (this.keyInputMode == KeyInputMode.Sensitive && !char.IsControl(e.KeyChar)
+                && this.Text.TrimStart('+', '-').Length != 0 && !this.Text.EndsWith("."))
             {
                 double value;
                 InnerValidation(out value);
