@@ -316,7 +316,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl {
         /// <param name="alignment"></param>
         private void AdjustLocationAndRegister(Control target, FunctionIconAlignment alignment) {
             // A button takes one 89 px slot at the base height. Any other control takes two slots
-            // (178 px) and sits 2 px lower.
+            // (178 px), or on the left its own width plus the margin when wider, and sits 2 px lower.
             int offset;
             int multipl;
             if (target is Button) {
@@ -333,7 +333,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.CustomControl {
                     // Left items are placed first and then the cursor advances. Right items move
                     // the cursor back first, so the item's left edge lands one step inside the
                     // boundary.
-                    this.distanceFromLeft += ((this.defaultContentSize.Width + horizontalMarginOfEachContent) * multipl);
+                    this.distanceFromLeft += Math.Max((this.defaultContentSize.Width + horizontalMarginOfEachContent) * multipl, target.Width + horizontalMarginOfEachContent);
                     break;
                 case FunctionIconAlignment.Right:
                     this.distanceFromRight -= ((this.defaultContentSize.Width + horizontalMarginOfEachContent) * multipl);
