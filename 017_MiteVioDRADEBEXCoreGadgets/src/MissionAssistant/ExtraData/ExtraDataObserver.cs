@@ -16,6 +16,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 	{
 		private System.Timers.Timer timer = new System.Timers.Timer();
 
+		private volatile bool stopped;
+
 		/// <summary>
 		/// 監視対象のデータ種別
 		/// </summary>
@@ -81,6 +83,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 			if ( int.TryParse( interval, out secs ) && secs > 0 )
 			{
 				this.timer.Interval = secs * 1000;
+				this.stopped = false;
 				this.timer.Start();
 
 				return true;
@@ -98,6 +101,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 		/// </summary>
 		public void Stop()
 		{
+			this.stopped = true;
 			this.timer.Stop();
 		}
 
@@ -209,7 +213,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 			{
 				// With AutoReset off the timer is stopped again here, so no tick can start while
 				// this one is still claiming rows. The restart at the end runs even after an
-				// exception.
+				// exception, unless Stop has been called.
 				this.timer.Stop();
 
 				// Pending rows (status 0) are claimed by writing this fresh group number as their
@@ -286,7 +290,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraData
 				LogSender.SendTraceLog( TraceType.Error, ex );
 			}
 
-			this.timer.Start();
+			if ( !this.stopped ) this.timer.Start();
 		}
 		#endregion
 	}
