@@ -17,6 +17,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage
         private DataType targetDataType;
         private WaitCallback waitCallback;
         private System.Timers.Timer timer = new System.Timers.Timer();
+        private readonly Object timerLock = new Object();
+        private Boolean stopRequested;
 
         public Boolean IsRunning
         {
@@ -56,7 +58,11 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage
             if (Int32.TryParse(intervalString, out intervalInt) && intervalInt > 0)
             {
                 timer.Interval = intervalInt * 1000;
-                timer.Start();
+                lock (timerLock)
+                {
+                    stopRequested = false;
+                    timer.Start();
+                }
                 return true;
             }
             LogSender.SendTraceLog(TraceType.Error, "印刷設定のポーリング間隔に不正な値が設定されているため、処理を中断しました。");
@@ -65,7 +71,11 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage
 
         public void Stop()
         {
-            timer.Stop();
+            lock (timerLock)
+            {
+                stopRequested = true;
+                timer.Stop();
+            }
         }
 
         /// <summary>
@@ -188,8 +198,15 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.ExtraImage
                 LogSender.SendTraceLog(TraceType.Error, "印刷監視中、対象の検出に失敗しました。");
                 LogSender.SendTraceLog(TraceType.Error, fault);
             }
-            // Also reached after the catch, so a failed poll still schedules the next one.
-            timer.Start();
+            // Also reached after the catch, so a failed poll still schedules the next one unless
+            // Stop has been called.
+            lock (timerLock)
+            {
+                if (!stopRequested)
+                {
+                    timer.Start();
+                }
+            }
         }
     }
 }
