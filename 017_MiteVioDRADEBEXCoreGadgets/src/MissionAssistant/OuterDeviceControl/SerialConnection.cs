@@ -292,6 +292,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.OuterDeviceControl
                                     innerReceptor[receptor.TotalLength - 1] != receptor.EndMark.Value)
                                 {
                                     innerReceptor.Clear();
+                                    continue;
                                 }
 
                                 Byte[] work = innerReceptor.ToArray();
