@@ -291,6 +291,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.OuterDeviceControl {
                                 if (innerReceptor[0] != cluster.StartMark.Value || innerReceptor[cluster.TotalLength - 1] != cluster.EndMark.Value) {
                                     // これまで受信したパケットをクリア
                                     innerReceptor.Clear();
+                                    continue;
                                 }
 
                                 byte[] currentData = innerReceptor.ToArray();
