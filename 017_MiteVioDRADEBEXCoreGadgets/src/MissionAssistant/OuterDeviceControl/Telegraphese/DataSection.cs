@@ -140,13 +140,13 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant.OuterDeviceControl.Teleg
         {
             // This overload matches by prefix with a case-sensitive StartsWith, so copies named
             // "Id@key" by DuplicateShadow are found under their base ID. For example, with IDs
-            // "A@1" and "A@2", id "A" and index 1 returns "A@2".
+            // "A@1" and "A@2", id "A" and index 1 returns "A@1".
             List<IElement> elems = elements.FindAll(element => { return element.Id.StartsWith(id); });
-            if (index >= elems.Count)
+            if (index < 1 || index > elems.Count)
             {
                 return null;
             }
-            return elems[index];
+            return elems[index - 1];
         }
 
         /// <summary>
