@@ -214,7 +214,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant {
                                     intWarerareruTo = rckRekidaiCondUnit.RANGE_TO;
                                 }
                                 // An inverted range fails and stops checking further rules.
-                                if (intWarerareruTo < intWarerareruFrom) {
+                                if (intWarerareruTo > 0 && intWarerareruTo < intWarerareruFrom) {
                                     blnResult = false;
                                     break;
                                 }
