@@ -95,6 +95,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.MissionAssistant
 						break;
 					default                              /* 自動成績＋手動時 */ :
 						hms[3] = ((double)Math.Ceiling(time.Milliseconds / 100.0f)).ToString("0");
+						correction = true; replace = "0";
 						break;
 				}
 				if (correction)
