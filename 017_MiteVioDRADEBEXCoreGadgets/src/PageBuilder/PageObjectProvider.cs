@@ -10,8 +10,7 @@ using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
      /// <summary>
      /// Holds the page types found in plugin libraries and, while caching is on, one instance per
-     /// page id. Type lookups match ids case-insensitively, but the cache dictionary uses the
-     /// default case-sensitive comparer.
+     /// page id. Type lookups and the cache dictionary both match ids case-insensitively.
      /// </summary>
      internal sealed class PageObjectProvider {
           private List<PageTypeData> pageTypes = new List<PageTypeData>();
@@ -27,7 +26,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
                     // it back on reuses them.
                     if (value) {
                          if (pageCache == null) {
-                              pageCache = new Dictionary<string, IPage>();
+                              pageCache = new Dictionary<string, IPage>(StringComparer.CurrentCultureIgnoreCase);
                          }
                     }
                }
@@ -77,8 +76,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
 
           /// <summary>
           /// Passing true switches caching on first. Without it, nothing is created unless caching
-          /// is already on. Each page enters the cache through Dictionary.Add, so an id already
-          /// cached throws ArgumentException.
+          /// is already on. Types whose id is already cached are skipped.
           /// </summary>
           public void PrecacheAllPages(bool forces) {
                if (forces) {
@@ -87,7 +85,9 @@ namespace MiteVio.DRADEBEX.CoreGadgets.PageBuilder {
 
                if (EnableCache) {
                     foreach (PageTypeData oneOfTheTypes in pageTypes) {
-                         CreateInstance(oneOfTheTypes.Type);
+                         if (!pageCache.ContainsKey(oneOfTheTypes.PageDefinition.PageId)) {
+                              CreateInstance(oneOfTheTypes.Type);
+                         }
                     }
                }
           }
