@@ -256,8 +256,9 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities
         /// <param name="data">送出する要約情報</param>
         public static void SendSystemLog(SystemLogData data)
         {
-            // This does nothing until ValidateMessageQueue has set messageQueueEnabled. A null
-            // data is skipped.
+            // Nothing is sent until ValidateMessageQueue, called here, has set messageQueueEnabled.
+            // A null data is skipped.
+            ValidateMessageQueue();
             if (messageQueueEnabled && data != null)
             {
                 DataSet messageData = data.ToDataSet();
