@@ -167,35 +167,35 @@ namespace ZaldaNor
                 {
                     case "PosX":
                         {
-                            // Defaults are created with empty path and section and are added to
-                            // the map, so later lookups and Values include them as if read from
+                            // Defaults are created with this map's path and section and are added
+                            // to the map, so later lookups and Values include them as if read from
                             // the file.
-                            resultPrivateProfileValue = new nnsPrivateProfileValue("", "", key, "60");
+                            resultPrivateProfileValue = new nnsPrivateProfileValue(this.dataSourcePath, this.sectionName, key, "60");
                             this.valueMap.Add(key, resultPrivateProfileValue);
                         }
                         break;
                     case "PosY":
                         {
-                            resultPrivateProfileValue = new nnsPrivateProfileValue("", "", key, "15");
+                            resultPrivateProfileValue = new nnsPrivateProfileValue(this.dataSourcePath, this.sectionName, key, "15");
                             this.valueMap.Add(key, resultPrivateProfileValue);
                         }
                         break;
                     case "Width":
                         {
-                            resultPrivateProfileValue = new nnsPrivateProfileValue("", "", key, "392");
+                            resultPrivateProfileValue = new nnsPrivateProfileValue(this.dataSourcePath, this.sectionName, key, "392");
                             this.valueMap.Add(key, resultPrivateProfileValue);
                         }
                         break;
                     case "Height":
                         {
-                            resultPrivateProfileValue = new nnsPrivateProfileValue("", "", key, "100");
+                            resultPrivateProfileValue = new nnsPrivateProfileValue(this.dataSourcePath, this.sectionName, key, "100");
                             this.valueMap.Add(key, resultPrivateProfileValue);
                         }
                         break;
                     case "Syumoku":
                         {
                             // "Syumoku"の設定がない場合は0(排他選択）とする
-                            resultPrivateProfileValue = new nnsPrivateProfileValue("", "", key, "0");
+                            resultPrivateProfileValue = new nnsPrivateProfileValue(this.dataSourcePath, this.sectionName, key, "0");
                             this.valueMap.Add(key, resultPrivateProfileValue);
                         }
                         break;

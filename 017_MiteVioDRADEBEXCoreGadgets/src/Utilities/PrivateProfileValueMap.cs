@@ -43,25 +43,25 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities {
 		public PrivateProfileValue GetValue(string key) {
 			PrivateProfileValue value;
 			if (!valueMap.TryGetValue(key, out value)) {
-				// A missing layout key gets a default that is cached in the map with an empty path
+				// A missing layout key gets a default that is cached in the map with this map's path
 				// and section, so it also appears in Values. The defaults are PosX 60, PosY 15,
 				// Width 392, Height 100 and Syumoku 0. Any other missing key throws
 				// PrivateProfileException.
 				switch (key) {
 				  case "PosX":
-					valueMap.Add(key, new PrivateProfileValue(string.Empty, string.Empty, key, "60"));
+					valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, "60"));
 					break;
 				  case "PosY":
-					valueMap.Add(key, new PrivateProfileValue(string.Empty, string.Empty, key, "15"));
+					valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, "15"));
 					break;
 				  case "Width":
-					valueMap.Add(key, new PrivateProfileValue(string.Empty, string.Empty, key, "392"));
+					valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, "392"));
 					break;
 				  case "Height":
-					valueMap.Add(key, new PrivateProfileValue(string.Empty, string.Empty, key, "100"));
+					valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, "100"));
 					break;
                   case "Syumoku":
-                    valueMap.Add(key, new PrivateProfileValue(string.Empty, string.Empty, key, "0"));
+                    valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, "0"));
                     break;
                   default:
 					throw new PrivateProfileException(string.Format("設定ファイル内のセクションにキーが存在しません。{0,2}Section={1}{0,1}Key={2}", Environment.NewLine, sectionName, key));
@@ -75,8 +75,8 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities {
 				pv.Value = value;
 			}
 			else {
-				// A new key takes this map's path and section, unlike the defaults above.
-				valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, value));
+				// A new key takes this map's path and section, like the defaults above.
+				valueMap.Add(key, new PrivateProfileValue(dataSourcePath, sectionName, key, value, true));
 			}
 		}
 	}
