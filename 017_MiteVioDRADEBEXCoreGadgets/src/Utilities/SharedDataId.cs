@@ -27,7 +27,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities {
         public override int GetHashCode() {
             // Sorting the characters gives the same hash in whichever order the two ids come: "ab"
             // with "c" and "c" with "ab" both hash "abc".
-            char[] chr = (primaryId + secondaryId).ToCharArray();
+            char[] chr = (primaryId + secondaryId).ToUpper().ToCharArray();
             Array.Sort(chr);
             return new string(chr).GetHashCode();
         }
