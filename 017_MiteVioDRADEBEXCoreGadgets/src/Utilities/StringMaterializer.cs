@@ -62,7 +62,7 @@ namespace MiteVio.DRADEBEX.CoreGadgets.Utilities
             // "$weather" depend on which runs first.
             foreach (var target in pieces)
             {
-                derivedValue = derivedValue.Replace(target.Key, target.Value.ToString());
+                derivedValue = derivedValue.Replace(target.Key, Convert.ToString(target.Value));
             }
 
             return derivedValue;
