@@ -1759,7 +1759,7 @@ namespace 記録公認申請用CSVデータ作成ソフト
                     + "    AND REPLACE(RESULT_SIGI.EXTEND1, ',', '') < 200"
                     + "  ) KEKKA "
                     + "ORDER BY "
-                    + "    KEKKA.EXTEND1 DESC, KEKKA.KIROKU DESC";
+                    + "    CAST(KEKKA.EXTEND1 AS float) DESC, KEKKA.KIROKU DESC";
 
             SqlParameter[] p = new SqlParameter[6];
             p[0] = new SqlParameter("TAIKAINO", intParamTaikaiNo);
@@ -1886,8 +1886,12 @@ namespace 記録公認申請用CSVデータ作成ソフト
 
             ds = SelectRows(this.ConnectionString, strSQL, p);
 
-            // If the heat has no attempt rows, the GROUP BY returns nothing and Rows[0] throws. A
-            // NULL max would also fail the int cast.
+            // If the heat has no attempt rows, the GROUP BY returns nothing and 0 is returned. A
+            // NULL max would fail the int cast.
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                return 0;
+            }
             DataRow dr = ds.Tables[0].Rows[0];
             int sigiCnt = (int)dr["試技数"];
 
@@ -2407,6 +2411,8 @@ namespace 記録公認申請用CSVデータ作成ソフト
                 + "   AND A.KYOGINO = RS.KYOGINO   "
                 + "   AND A.KUMI = RS.KUMINO   "
                 + "   AND A.LANE = RS.LANE    "
+                + "   AND RS.SUBNO = 0   "
+                + "   AND RS.ROUNDNO = @ROUNDNO   "
                 + "   LEFT JOIN TBL_LANE AS B ON       "
                 + "      A.TAIKAINO = B.TAIKAINO   "
                 + "   AND A.KYOGINO = B.KYOGINO    "
@@ -2867,7 +2873,7 @@ namespace 記録公認申請用CSVデータ作成ソフト
             DataSet ds = new DataSet();
             string strSQL;
 
-            strSQL = "select lm.lapno, lm.lapmei as lapmei from tbl_lap_master lm where lm.kubunflg = 2 order by lm.printno";
+            strSQL = "select lm.lapno, lm.lapmei as lapmei from tbl_lap_master lm where lm.kubunflg = @kubunflg order by lm.printno";
             SqlParameter[] p = new SqlParameter[1];
             p[0] = new SqlParameter("kubunflg", intParamLapFlg);
 
@@ -2896,8 +2902,12 @@ namespace 記録公認申請用CSVデータ作成ソフト
 
             ds = SelectRows(this.ConnectionString, strSQL, p);
 
-            // If no event of that class exists, the GROUP BY returns no row and Rows[0] throws.
+            // If no event of that class exists, the GROUP BY returns no row and 0 is returned.
             // The cast to int relies on COUNT returning int.
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                return 0;
+            }
             dr = ds.Tables[0].Rows[0];
             return (int)dr["kanmonsu"];
         }
