@@ -79,7 +79,7 @@ namespace SYVORIADataBase復元バックアップツール
             {
                 // An instance built without a type connects here to DB_CONNECTION_STR. If that
                 // string is empty the field stays null and Open below throws.
-                if (m_SqlConnection == null)
+                if (m_SqlConnection == null || String.IsNullOrEmpty(m_SqlConnection.ConnectionString))
                 {
                     this.Connect();
                 }
@@ -202,7 +202,7 @@ namespace SYVORIADataBase復元バックアップツール
                 sc.Dispose();
                 dt.Dispose();
                 // The field still holds the disposed connection afterwards. ExecuteSQL reconnects
-                // only when the field is null.
+                // when the field is null or its connection string is empty, as after dispose.
                 m_SqlConnection.Close();
                 m_SqlConnection.Dispose();
             }
