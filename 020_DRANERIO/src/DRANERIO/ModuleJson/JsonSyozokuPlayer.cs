@@ -176,9 +176,9 @@ namespace DRANERIO.DRANERIO.ModuleJson
                             appendInfo = seinen;
                             if (appendInfo.Length > 2)
                             {
-                                // This takes the two characters at positions 2 and 3, so "ABCD"
+                                // This takes up to two characters from position 2, so "ABCD"
                                 // gives "CD". A value of two characters or fewer is used whole.
-                                appendInfo = appendInfo.Substring(2, 2);
+                                appendInfo = appendInfo.Substring(2, Math.Min(2, appendInfo.Length - 2));
                             }
                         }
                         else if (strResultAppendInfo.Equals("2"))
