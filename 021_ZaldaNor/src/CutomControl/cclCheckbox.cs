@@ -163,9 +163,10 @@ namespace ZaldaNor.CutomControl
                 return;
             }
             
-            // Only the back colour is reset here; a fore colour set by the error state stays
-            // white.
+            // Both colours are reset here, so a fore colour set by the error state does not
+            // stay white.
             this.BackColor = SystemColors.Control;
+            this.ForeColor = Color.Black;
         }
 
         protected override void Dispose(bool disposing)
