@@ -426,6 +426,7 @@ namespace ZaldaNor.CutomControl
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
             if (!ReadOnly)//全権参加の場合
             {
                 if (this.m_IsReadOnlyInputOff)
