@@ -543,6 +543,7 @@ namespace ZaldaNor.CutomControl
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             // The tooltip shows the full text only for read-only boxes, unless IsFoceDispToolTip
             // forces it, and only when an item is selected.
             if (!m_IsFoceDispToolTip)

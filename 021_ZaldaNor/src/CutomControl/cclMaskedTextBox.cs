@@ -101,8 +101,8 @@ namespace ZaldaNor.CutomControl
                 if (value is cclTextBox)
                 {
                     // Refuses a pair that would point at each other; only a cclTextBox partner is
-                    // checked, and a partner with a null RelationContorl makes Equals throw.
-                    if (((cclTextBox)value).RelationContorl.Equals(this))
+                    // checked, and a partner with a null RelationContorl is accepted.
+                    if (this.Equals(((cclTextBox)value).RelationContorl))
                     {
                         throw new Exception("相互参照になるため設定できません。");
                     }
@@ -194,6 +194,7 @@ namespace ZaldaNor.CutomControl
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             // Unless the tooltip is forced, only read-only boxes that do not use a password
             // character show their text as a tooltip.
             if (!m_IsFoceDispToolTip)      //これがfalseの場合はデータ入力型の以下のコントロールとみなして処理する
