@@ -86,10 +86,9 @@ namespace ZaldaNor.CutomControl
                     this.ImeMode = ImeMode.NoControl;
                     if (this._allowKeyChars != null && _allowKeyChars.Length > 0)
                     {
-                        // Initialize does not clear or reset the array, so _allowKeyChars stays
-                        // non-null and the digit-only filtering remains in force after IsNumeric
-                        // is set back to false.
-                        this._allowKeyChars.Initialize();
+                        // Clearing the list lets typing and pasting run unrestricted again once
+                        // IsNumeric is set back to false.
+                        this.SetAllowKeyChars(null);
                     }
                 }
             }
@@ -392,6 +391,8 @@ namespace ZaldaNor.CutomControl
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
+
             // When IsFoceDispToolTip is set, the tooltip is left to other code and is not
             // overwritten with the text here.
             if (this.m_IsFoceDispToolTip)
