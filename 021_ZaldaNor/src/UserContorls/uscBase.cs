@@ -283,9 +283,12 @@ namespace ZaldaNor.UserContorls
                     && !(ctrl is ZaldaNor.CutomControl.cclComboBox) && ctrl is Label)
                 {
                     intIndex = -1;
-                    // A case-sensitive search under the current culture. An empty keyword matches
-                    // the first label found, and a null keyword throws.
-                    intIndex = ctrl.Text.IndexOf(strParamFindChar);
+                    // A search under the current culture, ignoring case and width as requested. An
+                    // empty keyword matches the first label found, and a null keyword throws.
+                    System.Globalization.CompareOptions cmpOptions =
+                        (blnParamIgnoreWidth ? System.Globalization.CompareOptions.IgnoreWidth : System.Globalization.CompareOptions.None) |
+                        (blnParamIsIgnoreCase ? System.Globalization.CompareOptions.IgnoreCase : System.Globalization.CompareOptions.None);
+                    intIndex = System.Globalization.CultureInfo.CurrentCulture.CompareInfo.IndexOf(ctrl.Text, strParamFindChar, cmpOptions);
                     if (intIndex >= 0)
                     {
                         ctrlTarget = ctrl;
