@@ -168,6 +168,7 @@ namespace ZaldaNor.UserContorls
             IniDataToControl(Controls);
             this.SectionName = nnsConstFile.CS_INI_SECTION_NAME_DENKO_LAYOUT;
             this.RootNodeName = nnsConstFile.CS_INI_FILE_NAME_DENKO;
+            SetValue(dcyParamTarget);
         }
 
         #endregion
