@@ -62,6 +62,7 @@ namespace ZaldaNor.UserContorls
             IniDataToControl(Controls);
             SectionName = nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CONDITION;
             RootNodeName = nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
+            SetValue(dcyParamTarget);
         }
 
         /// <summary>
