@@ -269,9 +269,9 @@ namespace ZaldaNor.UserContorls
         /// </summary>
         public void GetValue(ref Dictionary<string, nnsPrivateProfileValueMap> dcyParamTarget)
         {
-            // The new text is stored under the DISPCOM_DNF key, while SetValue reads the
-            // DISPCOM_NM key. The fonts are reset afterwards, which clears any change highlight.
-            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DISPCOM_DNF).Value = txtComment_NM_New.Value;
+            // The new text is stored under the DISPCOM_NM key, which SetValue reads.
+            // The fonts are reset afterwards, which clears any change highlight.
+            dcyParamTarget[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].GetValue(nnsConstFile.CS_INI_KEY_NAME_KYOUGIKAI_DISPCOM_NM).Value = txtComment_NM_New.Value;
             this.SetInitialisedFont(this.Controls);
         }
 
