@@ -41,9 +41,9 @@ namespace ZaldaNor.UserContorls
             get
             {
                 bool retBool = false;
-                // This requires an item to be selected, because a null SelectedItem makes the Key
-                // access throw.
-                if (((cclComboBox.ComboBoxCustomItem)this.cmbIsUse_New.SelectedItem).Key.Equals(nnsConstFile.CS_KEY_START_FALSE_ON))
+                // When no item is selected, this returns false.
+                if (this.cmbIsUse_New.SelectedItem != null
+                    && ((cclComboBox.ComboBoxCustomItem)this.cmbIsUse_New.SelectedItem).Key.Equals(nnsConstFile.CS_KEY_START_FALSE_ON))
                 {
                     retBool = true;
                 }
@@ -53,13 +53,13 @@ namespace ZaldaNor.UserContorls
             {
                 if (value)
                 {
-                    // The key's integer value is used directly as the list index, so the order of
-                    // the items in the combo must match those key numbers.
-                    this.cmbIsUse_New.SelectedIndex = nnsCommonFunc.ConvertToInt32(nnsConstFile.CS_KEY_START_FALSE_ON);
+                    // The list index is looked up by the item key, so the order of the items in
+                    // the combo does not matter.
+                    this.cmbIsUse_New.SelectedIndex = nnsCommonFunc.GetSelectedIndexByKey(this.cmbIsUse_New, nnsConstFile.CS_KEY_START_FALSE_ON);
                 }
                 else
                 {
-                    this.cmbIsUse_New.SelectedIndex = nnsCommonFunc.ConvertToInt32(nnsConstFile.CS_KEY_START_FALSE_OFF);
+                    this.cmbIsUse_New.SelectedIndex = nnsCommonFunc.GetSelectedIndexByKey(this.cmbIsUse_New, nnsConstFile.CS_KEY_START_FALSE_OFF);
                 }
             }
         }
