@@ -307,6 +307,7 @@ namespace ZaldaNor.UserContorls
             this.IniDataToControl(this.Controls);
             this.SectionName = nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LIVE_RESULT;
             this.RootNodeName = nnsConstFile.CS_INI_FILE_NAME_KYOUGIKAI;
+            this.SetValue(dcyParamTarget);
         }
 
         #endregion
