@@ -203,7 +203,7 @@ namespace ZaldaNor.UserContorls {
             this.mtxPassword_New.Font = new System.Drawing.Font("MS UI Gothic", 11F);
             this.mtxPassword_New.ForeColor = System.Drawing.Color.Black;
             this.mtxPassword_New.Location = new System.Drawing.Point(330, 185);
-            this.mtxPassword_New.Mask = "CCCCCCCC";
+            this.mtxPassword_New.Mask = "CCCCCCCCCC";
             this.mtxPassword_New.Name = "mtxPassword_New";
             this.mtxPassword_New.PasswordChar = '*';
             this.mtxPassword_New.PromptChar = ' ';
