@@ -208,10 +208,9 @@ namespace ZaldaNor
                             }
                         }
                     }
-                    // Errors are reported only outside Local mode. In Local mode a failed load is
-                    // neither reported nor followed by Close and Quit here, and the only cleanup
-                    // left is the Dispose at the end of the using block.
-                    if (!strErrMessage.Equals(string.Empty) && !ptkParamMode.Equals(nnsConstFile.ProcTargetKB.Local))
+                    // Errors are reported in every mode. A failed load is reported and followed by
+                    // Close and Quit here.
+                    if (!strErrMessage.Equals(string.Empty))
                     {
                         ReportNotice(strErrMessage);
                         excCtlExcel.Close();
