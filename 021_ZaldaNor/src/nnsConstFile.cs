@@ -568,10 +568,10 @@ namespace ZaldaNor
         public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_KONSEI_TEXT = "混成集計";
 
         /// <summary>SYVORIA.ini設定項目鍵名称：TimeRace</summary>
-        public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_TIMERACE_TEXT = "対抗戦集計";
+        public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_TIMERACE_TEXT = "タイムレース集計";
 
         /// <summary>SYVORIA.ini設定項目鍵名称：Taiko</summary>
-        public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_TAIKO_TEXT = "タイムレース集計";
+        public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_TAIKO_TEXT = "対抗戦集計";
 
         /// <summary>SYVORIA.ini設定項目鍵名称：Gattai</summary>
         public static readonly string CS_INI_KEY_NAME_SYVORIA_MENU_GATTAI_TEXT = "競技合体";
