@@ -152,7 +152,10 @@ namespace ZaldaNor
             {
                 // The in-memory value and the flag are updated only after the write call returns,
                 // so a failure leaves the old state in place.
-                nnsKernel32.WritePrivateProfileString(m_ownerSection, m_Key, strParamValue, m_dataSourcePath);
+                if (!Convert.ToBoolean(nnsKernel32.WritePrivateProfileString(m_ownerSection, m_Key, strParamValue, m_dataSourcePath)))
+                {
+                    throw new IOException();
+                }
                 m_Value = strParamValue;
                 this.m_IsModified = false;
             }
