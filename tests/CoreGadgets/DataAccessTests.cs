@@ -169,6 +169,45 @@ namespace Tests.CoreGadgets
             }
         }
 
+        /// <summary>
+        /// Stopped while a poll is still claiming rows, the observer does not start polling again when that poll ends.
+        /// </summary>
+        [Fact]
+        public void ExtraImage_ObserverStoppedDuringAPollStaysStopped()
+        {
+            TestDatabase.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9906");
+            PrimaryGears.PrintSettings.SetValue("Printer", "Reload", "1");
+            ExtraImageObserver observer = new ExtraImageObserver(DataType.HTML);
+            try
+            {
+                int printNo = ExtraImageRecorder.Register(new ExtraImageData
+                {
+                    CompetitionNo = 9906, EventNo = 12, SubNo = 1, RoundNo = 2, GroupNo = 3, SectionNo = int.MinValue,
+                    DataType = DataType.HTML, RequestType = RequestType.GroupingList
+                });
+                ManualResetEvent received = new ManualResetEvent(false);
+                observer.ObserverNotice += data => received.Set();
+
+                // The row updated in this open transaction holds the first poll in its claim until the scope ends.
+                using (TransactionHelper.Scope)
+                {
+                    TestDatabase.Run("UPDATE TBL_IMAGE_QUEUE SET STATUS = 0 WHERE PRINTNO = " + printNo);
+                    Assert.True(observer.Start());
+                    Thread.Sleep(2500);
+                    observer.Stop();
+                }
+
+                Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)));
+                Thread.Sleep(500);
+                Assert.False(observer.IsRunning);
+            }
+            finally
+            {
+                observer.Stop();
+                TestDatabase.Run("DELETE FROM TBL_IMAGE_QUEUE WHERE TAIKAINO = 9906");
+            }
+        }
+
         [Fact]
         public void MixedEventScore_ReadsThePointsTable()
         {
