@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using Xunit;
 
 namespace Tests.Client
@@ -109,6 +110,17 @@ namespace Tests.Client
             Assert.True(File.Exists(Path.Combine(start.Work, "APPSTATUS.dat")));
             // A second call leaves the master host as it is.
             Assert.Null(PrimaryGears.CreateMasterHost(start.ParametersOn(ClientStartFixture.ShippedSettings)));
+        }
+
+        [Fact]
+        public void AppStatus_ValuesSavedUnderOneSection_AreAllWritten()
+        {
+            PrimaryGears.SaveAppStatusValues("ClientStart", "First", "1");
+            PrimaryGears.SaveAppStatusValues("ClientStart", "Second", "2");
+
+            PrivateProfile written = new PrivateProfile();
+            written.ReadProfile(Path.Combine(start.Work, "APPSTATUS.dat"));
+            Assert.Equal("2", written.GetValue("ClientStart", "Second"));
         }
 
         [Fact]

@@ -91,6 +91,14 @@ namespace Tests.CoreGadgets
         }
 
         [Fact]
+        public void StrictTimeRecordConverter_UnknownMethodCarriesRoundedTenthIntoSeconds()
+        {
+            // Unknown rounds up to tenths as ConvertToString does ("11.0").
+            var converter = new StrictTimeRecordConverter();
+            Assert.Equal(new[] { "0", "0", "11", "0" }, converter.ConvertToStringArray(10.95m));
+        }
+
+        [Fact]
         public void StrictTimeRecordConverter_ParsesAndRejectsMalformedInput()
         {
             var converter = new StrictTimeRecordConverter();

@@ -36,5 +36,12 @@ namespace Tests.CoreGadgets
 
             Assert.False(SharedDataPool.GetSharedData("TST00300", "").Eternally.ContainsKey("PasswordSource"));
         }
+
+        [Fact]
+        public void IdsDifferingInCase_ShareOneEntry()
+        {
+            SharedDataPool.GetSharedData("TST00500", "TST00600").Eternally["TAIKAINO"] = 5;
+            Assert.Equal(5, SharedDataPool.GetSharedData("tst00600", "TST00500").Eternally["TAIKAINO"]);
+        }
     }
 }

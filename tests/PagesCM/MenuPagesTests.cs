@@ -115,6 +115,16 @@ namespace Tests.PagesCM
         }
 
         /// <summary>
+        /// A page id in small letters on the client's command line opens the page that the start has just cached.
+        /// </summary>
+        [Fact]
+        public void PageIdInSmallLetters_OpensTheCachedPage()
+        {
+            Answering(new List<string>(), () => start.Start("MN00500 cm00200"));
+            Assert.Equal("CM00200", PrimaryGears.CurrentPageHost.CurrentPage.PageId);
+        }
+
+        /// <summary>
         /// With no meet under way, the TimeRace button opens CM00200 on the meets of TBL_TAIKAI; the meet picked there
         /// becomes CompetitionBundler.Current and CM06800 is shown from the menu with the meet's time-race results; back
         /// returns to the menu. With the meet under way the button shows CM06800 straight away. Both routes in one session
