@@ -131,5 +131,56 @@ namespace ZaldaNorTests
                 }
             }
         }
-    }
+            [Fact]
+        public void ExportLabelsEachMenuSettingWithItsOwnName()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                string template = Path.Combine("Templates", "Manegement", "NANS設定ファイル.xlsx");
+                Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
+                Register(screen, "PC01");
+                // PC01 shows the time-race menu but not the inter-team one.
+                string ini = Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini");
+                File.WriteAllBytes(ini, ManagerScreen.SJIS.GetBytes(ManagerScreen.SJIS.GetString(File.ReadAllBytes(ini)).Replace("Taiko=1\r\n", "Taiko=0\r\n")));
+                screen.SelectRow(0);
+
+                string folder = System.Configuration.ConfigurationManager.AppSettings["ExcelScreenFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelScreen");
+                string book = Path.Combine(folder, "NANS設定ファイル.xlsx");
+                File.Delete(book);
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = screen.Root;
+                try
+                {
+                    screen.Menu("tsmOutputExecute");
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                }
+
+                using (var stream = File.OpenRead(book))
+                {
+                    ISheet system = new XSSFWorkbook(stream).GetSheetAt(0);
+                    string timeRace = null, taiko = null;
+                    foreach (IRow row in system)
+                    {
+                        foreach (ICell cell in row)
+                        {
+                            if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "タイムレース集計" && timeRace == null)
+                            {
+                                timeRace = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
+                            }
+                            if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "対抗戦集計" && taiko == null)
+                            {
+                                taiko = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
+                            }
+                        }
+                    }
+                    Assert.StartsWith("1：", timeRace);
+                    Assert.StartsWith("0：", taiko);
+                }
+            }
+        }
+}
 }

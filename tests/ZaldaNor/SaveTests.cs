@@ -80,5 +80,28 @@ namespace ZaldaNorTests
                 Assert.Equal(old.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
             }
         }
+        [Fact]
+        public void SavingAMachineKeepsItsTenCharacterDatabasePassword()
+        {
+            using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
+            {
+                ManagerScreen.Answering(() => screen.Click("btnNew"), dialog =>
+                {
+                    ManagerScreen.Field<cclTextBox>(dialog, "txtMachineName").Text = "PC01";
+                    ManagerScreen.Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                string path = Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini");
+                string text = ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)).Replace("Password=sa\r\n", "Password=sapassword\r\n");
+                File.WriteAllBytes(path, ManagerScreen.SJIS.GetBytes(text));
+                screen.SelectRow(0);
+                screen.Click("btnEdit");
+
+                uscBase page;
+                ServerBox(screen, out page).Text = "myserver";
+                ManagerScreen.Answering(() => screen.Click("btnSave"), ManagerScreen.Press(DialogResult.Yes), ManagerScreen.Press(DialogResult.OK));
+
+                Assert.Equal(text.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
+            }
+        }
 }
 }
