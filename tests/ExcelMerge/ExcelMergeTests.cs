@@ -100,6 +100,24 @@ namespace ExcelMerge
             Assert.Equal(new[] { "B見出し1", "B見出し2", "C見出し1", "C見出し2" }, ReadBook(Path.Combine(strDir, "記録.xls")).Select(s => s[0]));
         }
 
+        [Fact]
+        public void DamagedWorkbookEndsTheMergeAndTheToolMergesAgain()
+        {
+            string strDir = MakeFolder("記録", "A_記録.xls", "B_記録.xls", "C_記録.xls");
+            File.WriteAllText(Path.Combine(strDir, "B_記録.xls"), "壊れたファイル");
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.SelectFolder(strDir);
+                driver.Merge(Path.Combine(strDir, "記録"));
+                Assert.False(File.Exists(Path.Combine(strDir, "記録.xls")));
+
+                driver.SelectFolder(strDir);
+                driver.Tick(1, false);
+                driver.Merge(Path.Combine(strDir, "記録"));
+            }
+            Assert.Equal(new[] { "A見出し1", "A見出し2", "C見出し1", "C見出し2" }, ReadBook(Path.Combine(strDir, "記録.xls")).Select(s => s[0]));
+        }
+
         /// <summary>
         /// A folder of workbooks with two sheets each: sheet "Xシートn", A1 "X見出しn", B2 the
         /// number (file number * 100 + n), X being the first letter of the file name.
