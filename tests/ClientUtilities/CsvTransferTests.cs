@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MiteVio.DRADEBEX.ClientUtilities.CSV;
+using MiteVio.DRADEBEX.CoreGadgets;
 using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using Xunit;
@@ -245,6 +246,36 @@ namespace Tests.ClientUtilities
                 string select = "SELECT * FROM " + table + " WHERE TAIKAINO = {0} ORDER BY 2, 3";
                 Assert.Equal(Sql.Rows(string.Format(select, Source)), Sql.Rows(string.Format(select, Target)));
             }
+        }
+
+        [Fact]
+        public void Import_WithPbSb_StoresAnEntryWhosePbAndSbFlagsAreEmptyAsZero()
+        {
+            Sql.Run(
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9802, 1, 9901, 9911, 1, N'100m', N'', N'', NULL, NULL, 2, 0, 0)",
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA, SYOZOKURYAKU, SYOZOKUSEISIKI) VALUES (9802, 1, 9951, N'東京陸協', N'', N'', N'')");
+            string header = "競技者NO,ナンバー,ナンバー2,所属コード1,所属コード2,競技者名,競技者名カナ,競技者名略称,性別,学年,生年,月日,個人所属地名,陸連コード,競技者名英字,国籍"
+                + string.Concat(Enumerable.Range(1, 5).Select(i => ",参加競技-競技コード" + i + ",参加競技-自己記録" + i + ",参加競技-オープン参加FLG" + i + ",参加競技-記録FLG" + i
+                    + ",参加競技-PB記録" + i + ",参加競技-記録FLG_PB" + i + ",参加競技-SB記録" + i + ",参加競技-記録FLG_SB" + i));
+            string path = Path.Combine(folder, "athletes.csv");
+            File.WriteAllLines(path, new[] {
+                header,
+                "301,301,,1,,佐藤一郎,サトウイチロウ,佐藤,1,1,2004,0101,東京,,Ichiro SATO,JPN,1,11.00,0,2,10.80,,10.90," }, ShiftJis);
+
+            string[] notices;
+            PrimaryGears.MissionSettings.SetValue("PbSb", "UsePbSb", "1");
+            try
+            {
+                notices = CSVDataAccess.Input(new ContextData(DataKind.Athletes_English, Target, path));
+            }
+            finally
+            {
+                PrimaryGears.MissionSettings.SetValue("PbSb", "UsePbSb", "0");
+            }
+
+            Assert.Empty(notices);
+            Assert.Equal(new[] { "1|301|10.800|0|10.900|0" },
+                Sql.Rows("SELECT KYOGINO, KYOGISYANO, PERSONALBESTKIROKU, KIROKUFLG_PB, SEASONBESTKIROKU, KIROKUFLG_SB FROM TBL_SANKAKYOGI_EXTE WHERE TAIKAINO = 9802"));
         }
 
         [Fact]
