@@ -229,10 +229,11 @@ namespace MiteVio.DRADEBEX.CM01700
                     foreach (SQL_SEL0245Unit item in result)
                     {
                         //競技者一件を取得
-                        if ((int)item.KYOGINO == (int)m_Data.KYOGINO)
+                        if ((int)item.KYOGINO != (int)m_Data.KYOGINO)
                         {
-                            blDataKyogiCD = true;
+                            continue;
                         }
+                        blDataKyogiCD = true;
 
                         //呼び出し時選択した競技者の入力値を退避（取消時に復帰するため）
                         SQL_SEL0260 result260 = CompetitionManagement.ExecuteSQL_SEL0260(
@@ -257,6 +258,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             item.KIROKUFLG,
                             blBackPitch,
                         };
+                        break;
                     }
 
                     //競技者情報が存在しない場合は登録
@@ -315,8 +317,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             int insertsyozokuTINO = -1;
                             // Each element is positional: [1] region number, [2] name, [3] kana,
                             // [4] short name, [5] formal name, [6] foreign-language name and [7]
-                            // provisional-number flag. An empty list inserts nothing and leaves
-                            // intPreSyozokuNo at the dialog's value.
+                            // provisional-number flag. An empty list inserts nothing.
                             List<object[]> shozokuinf = sharedData.Volatilly["SHOZOKUINF"] as List<object[]>;
                             for (int i = 0; i < shozokuinf.Count; i++)
                             {
@@ -327,17 +328,17 @@ namespace MiteVio.DRADEBEX.CM01700
                                     CompetitionManagement.ExecuteSQL_SEL0220(param0220);
                                 // MAX is read again on every pass because the INS0202 below raises
                                 // it. With MAX 40 and two rows, the rows get 41 and then 42.
-                                intPreSyozokuNo = sqlSEL0220Result[0].MAX + 1;
+                                int intNewSyozokuNo = sqlSEL0220Result[0].MAX + 1;
                                 // Element [7] is the provisional-number flag.
                                 if (Convert.ToBoolean(shozokuinf[i][7])) //仮番フラグ
                                 {
-                                    insertsyozokuno = intPreSyozokuNo;
+                                    insertsyozokuno = intNewSyozokuNo;
                                 }
 
                                 #region INSERT処理
                                 SQL_INS0202Parameters param0202 = new SQL_INS0202Parameters();
                                 param0202.TAIKAINO = m_TaikaiNo;                                       //大会番号
-                                param0202.SYOZOKUNO = intPreSyozokuNo;                                  //所属番号
+                                param0202.SYOZOKUNO = intNewSyozokuNo;                                  //所属番号
                                 // Kept in its own variable because the region number is passed on
                                 // unchanged to INS0202.
                                 insertsyozokuTINO = Convert.ToInt32(shozokuinf[i][1]);
@@ -355,7 +356,7 @@ namespace MiteVio.DRADEBEX.CM01700
                                 //大会番号
                                 parameterINS20e.TAIKAINO = this.m_TaikaiNo;
                                 //所属番号
-                                parameterINS20e.SYOZOKUNO = intPreSyozokuNo;
+                                parameterINS20e.SYOZOKUNO = intNewSyozokuNo;
 
                                 //所属名称-英語)
                                 parameterINS20e.SYOZOKUMEI_E = Convert.ToString(shozokuinf[i][6]);
@@ -388,9 +389,7 @@ namespace MiteVio.DRADEBEX.CM01700
                             int intRegistSYOZOKUNO = -1;
                             // Each new row flagged as provisional overwrites insertsyozokuno, so
                             // the last flagged row's number is used. If no row is flagged,
-                            // intPreSyozokuNo is used instead. That is the last MAX + 1 when
-                            // SHOZOKUINF had rows, for example 42 after two rows with MAX 40, or
-                            // the dialog's SYOZOKUNO when the list was empty.
+                            // intPreSyozokuNo, the dialog's SYOZOKUNO, is used instead.
                             if (insertsyozokuno >= 0)
                             {
                                 intRegistSYOZOKUNO = insertsyozokuno;
@@ -413,8 +412,8 @@ namespace MiteVio.DRADEBEX.CM01700
 
                             param203.KYOGISYAMEI = strPreSyozokuName;
                             param203.KYOGISYAKANA = Convert.ToString(sharedData.Volatilly["TEAMKANA"]);
-                            param203.KYOGISYARYAKU = Convert.ToString(sharedData.Volatilly["TEAMSEISIKIMEI"]);
-                            param203.KYOGISYASEISIKI = Convert.ToString(sharedData.Volatilly["TEAMRYAKU"]);
+                            param203.KYOGISYARYAKU = Convert.ToString(sharedData.Volatilly["TEAMRYAKU"]);
+                            param203.KYOGISYASEISIKI = Convert.ToString(sharedData.Volatilly["TEAMSEISIKIMEI"]);
                             param203.KOJINSYOZOKUTIMEI = Convert.ToString(sharedData.Volatilly["KOJINSYOZOKUTIMEI"]);
 
                             string strMemo = Convert.ToString(sharedData.Volatilly["SYOZOKUMEI"]);
@@ -480,10 +479,10 @@ namespace MiteVio.DRADEBEX.CM01700
                                 SQL_UPD0206Parameters upd206Param = new SQL_UPD0206Parameters();
                                 upd206Param.TAIKAINO = m_TaikaiNo;
                                 upd206Param.KYOGISYANO = dataKyogisyaNo;
-                                // The event number, open flag and record flag come from the array
-                                // saved before the dialog. The record value comes from the array
-                                // the dialog returned.
-                                upd206Param.KYOGINO=Convert.ToInt32(arrClubEntryDetailInf[0]);
+                                // The open flag and record flag come from the array saved before
+                                // the dialog. The event number and record value come from the
+                                // array the dialog returned.
+                                upd206Param.KYOGINO=Convert.ToInt32(arrResultEntryDetailInf[0]);
                                 upd206Param.KIROKU=Convert.ToDecimal(arrResultEntryDetailInf[1]);
                                 upd206Param.OPENFLG=Convert.ToInt32(arrClubEntryDetailInf[2]);
                                 upd206Param.KIROKUFLG=Convert.ToInt32(arrClubEntryDetailInf[3]);

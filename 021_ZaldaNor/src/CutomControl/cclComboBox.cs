@@ -426,6 +426,7 @@ namespace ZaldaNor.CutomControl
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
             if (!ReadOnly)//全権参加の場合
             {
                 if (this.m_IsReadOnlyInputOff)
@@ -542,6 +543,7 @@ namespace ZaldaNor.CutomControl
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             // The tooltip shows the full text only for read-only boxes, unless IsFoceDispToolTip
             // forces it, and only when an item is selected.
             if (!m_IsFoceDispToolTip)
