@@ -3,9 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using welvolorConstFile = ZaldaNor.nnsConstFile;
-using welvolorPrivateProfileValue = ZaldaNor.nnsPrivateProfileValue;
-using welvolorCommonFunc = ZaldaNor.nnsCommonFunc;
 
 namespace ZaldaNor
 {
@@ -23,7 +20,7 @@ namespace ZaldaNor
             StringBuilder sbOut = new StringBuilder();
             // The file is overwritten, not appended, using the Shift-JIS encoding named by the
             // constant.
-            using (StreamWriter sw = new StreamWriter(strOutPath, false, Encoding.GetEncoding(welvolorConstFile.CS_ENCODE_TYPE_SJIS)))
+            using (StreamWriter sw = new StreamWriter(strOutPath, false, Encoding.GetEncoding(nnsConstFile.CS_ENCODE_TYPE_SJIS)))
             {
                 int intPointer = 0;
                 string strAddData;
@@ -33,15 +30,15 @@ namespace ZaldaNor
                 {
                     // 出力対象項目配列化
                     // 機械名
-                    strAddData = dgvr.Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString() +
+                    strAddData = dgvr.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString() +
                                 // 種別
-                                "," + dgvr.Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString() +
+                                "," + dgvr.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString() +
                                 // 種別ID
-                                "," + dgvr.Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value.ToString() +
+                                "," + dgvr.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value.ToString() +
                                 // IP
-                                "," + dgvr.Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value.ToString() +
+                                "," + dgvr.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value.ToString() +
                                 // 備考
-                                "," + dgvr.Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
+                                "," + dgvr.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
 
                     // 最後は改行コードを出力しない
                     if (intPointer != dgvMachineInf.Rows.Count - 1)
@@ -85,7 +82,7 @@ namespace ZaldaNor
                 {
                     sbConfirmErrorMsg.Append("\r\n");
                 }
-                sbConfirmErrorMsg.Append(string.Format(welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR, welvolorConstFile.CS_INI_DISP_FILE_NAME_SYVORIA));
+                sbConfirmErrorMsg.Append(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_SYVORIA));
             }
 
             // step3:協技会モードの入力値チェック
@@ -96,7 +93,7 @@ namespace ZaldaNor
                 {
                     sbConfirmErrorMsg.Append("\r\n");
                 }
-                sbConfirmErrorMsg.Append(string.Format(welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR, welvolorConstFile.CS_INI_DISP_FILE_NAME_KYOUGIKAI));
+                sbConfirmErrorMsg.Append(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_KYOUGIKAI));
             }
 
             // step4:電光掲示板モードの入力値チェック
@@ -107,7 +104,7 @@ namespace ZaldaNor
                 {
                     sbConfirmErrorMsg.Append("\r\n");
                 }
-                sbConfirmErrorMsg.Append(string.Format(welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR, welvolorConstFile.CS_INI_DISP_FILE_NAME_DENKO));
+                sbConfirmErrorMsg.Append(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_DENKO));
             }
 
             // step5:印刷モードの入力値チェック
@@ -118,11 +115,11 @@ namespace ZaldaNor
                 {
                     sbConfirmErrorMsg.Append("\r\n");
                 }
-                sbConfirmErrorMsg.Append(string.Format(welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR, welvolorConstFile.CS_INI_DISP_FILE_NAME_PRINT));
+                sbConfirmErrorMsg.Append(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_PRINT));
             }
 
             // The local file exists only in Local mode, so it is checked only then.
-            if (m_Mode.Equals(welvolorConstFile.ProcTargetKB.Local))
+            if (m_Mode.Equals(nnsConstFile.ProcTargetKB.Local))
             {
                 // step2:一括(SyvoriaLocal)の入力値チェック
                 this.ClearErrorNode_SyvoriaLocal();
@@ -132,7 +129,7 @@ namespace ZaldaNor
                     {
                         sbConfirmErrorMsg.Append("\r\n");
                     }
-                    sbConfirmErrorMsg.Append(string.Format(welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR, welvolorConstFile.CS_INI_DISP_FILE_NAME_SYVORIALOCAL));
+                    sbConfirmErrorMsg.Append(string.Format(nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR, nnsConstFile.CS_INI_DISP_FILE_NAME_SYVORIALOCAL));
                 }
             }
 
@@ -141,7 +138,7 @@ namespace ZaldaNor
             {
                 // The message is shown only here, after all checks have run, so the user sees one
                 // dialog rather than one per file.
-                MessageBox.Show(sbConfirmErrorMsg.ToString(), welvolorConstFile.CS_MSG_INPUT_CONFIRM_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(sbConfirmErrorMsg.ToString(), nnsConstFile.CS_MSG_INPUT_CONFIRM_ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -162,7 +159,7 @@ namespace ZaldaNor
 
             // In Local mode there is no machine header to check or update, so this check is
             // skipped.
-            if (m_Mode.Equals(welvolorConstFile.ProcTargetKB.Local) || this.ConfirmInputData_MachineHeader())
+            if (m_Mode.Equals(nnsConstFile.ProcTargetKB.Local) || this.ConfirmInputData_MachineHeader())
             {
                 // Settings are validated before the confirm dialog, so the user is never asked
                 // about input that cannot be saved.
@@ -174,18 +171,18 @@ namespace ZaldaNor
                     {
                         // When the new authority equals the system-admin key, the warning text
                         // goes in front of the normal save question.
-                        if (m_uslSettings_Syvoria_AUTH.AUTHORTY_NEW.Equals(welvolorCommonFunc.ConvertToInt32(welvolorConstFile.CS_KEY_AUTH_ADMIN_SYS)))
+                        if (m_uslSettings_Syvoria_AUTH.AUTHORTY_NEW.Equals(nnsCommonFunc.ConvertToInt32(nnsConstFile.CS_KEY_AUTH_ADMIN_SYS)))
                         {
-                            strQuestion = welvolorConstFile.CS_MSG_SAVE_SYSTEM_AUTH_SYSADMIN;
+                            strQuestion = nnsConstFile.CS_MSG_SAVE_SYSTEM_AUTH_SYSADMIN;
                         }
                     }
 
-                    strQuestion += welvolorConstFile.CS_MSG_SAVE;
-                    if (MessageBox.Show(strQuestion, welvolorConstFile.CS_MSG_SAVE_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
+                    strQuestion += nnsConstFile.CS_MSG_SAVE;
+                    if (MessageBox.Show(strQuestion, nnsConstFile.CS_MSG_SAVE_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
                     {
                         // Header changes are applied first. If they fail, for example on a
                         // duplicate name, no settings file is written.
-                        if (m_Mode.Equals(welvolorConstFile.ProcTargetKB.Local) || this.UpdateMachineHeaderInf())
+                        if (m_Mode.Equals(nnsConstFile.ProcTargetKB.Local) || this.UpdateMachineHeaderInf())
                         {
                             // 一括の保存
                             if (this.IsUpdateValue_Syvoria())
@@ -220,7 +217,7 @@ namespace ZaldaNor
 
                             // The local file is saved only in Local mode, matching the check in
                             // ConfirmInputData.
-                            if (m_Mode.Equals(welvolorConstFile.ProcTargetKB.Local) && this.IsUpdateValue_SyvoriaLocal())
+                            if (m_Mode.Equals(nnsConstFile.ProcTargetKB.Local) && this.IsUpdateValue_SyvoriaLocal())
                             {
                                 // 一括の保存
                                 this.GetValue_SyvoriaLocal();
@@ -244,15 +241,15 @@ namespace ZaldaNor
             bool blnResult = false;
 
             // step1:対象機械のヘッダー情報を取得
-            string strSHUBETSU_MEI_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
+            string strSHUBETSU_MEI_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
             int intSHUBETSU_KB_ORG = this.GetMachineShubetsuByName(strSHUBETSU_MEI_ORG);
-            string strMACHINE_NAME_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
+            string strMACHINE_NAME_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
             string strMachineDirFullPathOrg = System.IO.Path.Combine(m_ManegementDirFullPath, strMACHINE_NAME_ORG);
-            string strBIKOU_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
+            string strBIKOU_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
 
             // The original values come from the grid row, and the new ones from the edit controls.
             string strSHUBETSU_MEI_CHG = ((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._value;
-            int intSHUBETSU_KB_CHG = welvolorCommonFunc.ConvertToInt32(((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._key);
+            int intSHUBETSU_KB_CHG = nnsCommonFunc.ConvertToInt32(((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._key);
             string strMACHINE_NAME_CHG = txtSelMachineName.Text;
             string strMachineDirFullPathChg = System.IO.Path.Combine(m_ManegementDirFullPath, strMACHINE_NAME_CHG);
             string strBIKOU_CHG = txtBikou.Value;
@@ -267,14 +264,14 @@ namespace ZaldaNor
                 if (strMACHINE_NAME_CHG.Equals(string.Empty))
                 {
                     this.txtSelMachineName.Status = CutomControl.cclTextBox.ControlStaus.Erorr;
-                    MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME_EMPTY, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME_EMPTY, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
                 this.cmbMachineShubetsu.Status = CutomControl.cclComboBox.ControlStaus.Default;
                 if (strSHUBETSU_MEI_CHG.Equals(string.Empty))
                 {
                     this.cmbMachineShubetsu.Status = CutomControl.cclComboBox.ControlStaus.Erorr;
-                    MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_SHUBETSU_EMPTY, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_SHUBETSU_EMPTY, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
 
@@ -282,7 +279,7 @@ namespace ZaldaNor
                 if (!strMACHINE_NAME_CHG.Equals(strMACHINE_NAME_ORG) && this.ExistsFileInMachineInf(strMACHINE_NAME_CHG))
                 {
                     this.txtSelMachineName.Status = CutomControl.cclTextBox.ControlStaus.Erorr;
-                    MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
 
@@ -290,7 +287,7 @@ namespace ZaldaNor
                 if (this.IsIncludeIligalChar())
                 {
                     this.txtSelMachineName.Status = CutomControl.cclTextBox.ControlStaus.Erorr;
-                    MessageBox.Show(welvolorConstFile.CS_MSG_INCLUDE_ILLIGAL_CAHR, welvolorConstFile.CS_MSG_REG_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_INCLUDE_ILLIGAL_CAHR, nnsConstFile.CS_MSG_REG_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
             }
@@ -308,14 +305,14 @@ namespace ZaldaNor
             bool blnResult = false;
 
             // step1:対象機械のヘッダー情報を取得
-            string strSHUBETSU_MEI_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
+            string strSHUBETSU_MEI_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
             int intSHUBETSU_KB_ORG = this.GetMachineShubetsuByName(strSHUBETSU_MEI_ORG);
-            string strMACHINE_NAME_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
+            string strMACHINE_NAME_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
             string strMachineDirFullPathOrg = System.IO.Path.Combine(m_ManegementDirFullPath, strMACHINE_NAME_ORG);
-            string strBIKOU_ORG = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
+            string strBIKOU_ORG = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString();
 
             string strSHUBETSU_MEI_CHG = ((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._value;
-            int intSHUBETSU_KB_CHG = welvolorCommonFunc.ConvertToInt32(((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._key);
+            int intSHUBETSU_KB_CHG = nnsCommonFunc.ConvertToInt32(((CutomControl.cclComboBox.ComboBoxCustomItem)cmbMachineShubetsu.SelectedItem)._key);
             string strMACHINE_NAME_CHG = txtSelMachineName.Text;
             string strMachineDirFullPathChg = System.IO.Path.Combine(m_ManegementDirFullPath, strMACHINE_NAME_CHG);
             string strBIKOU_CHG = txtBikou.Value;
@@ -326,13 +323,13 @@ namespace ZaldaNor
                 // 機械名の空、機械種別空、機械名の文字列チェック
                 if (strMACHINE_NAME_CHG.Equals(string.Empty))
                 {
-                    MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME_EMPTY, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME_EMPTY, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
 
                 if (strSHUBETSU_MEI_CHG.Equals(string.Empty))
                 {
-                    MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_SHUBETSU_EMPTY, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_SHUBETSU_EMPTY, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return blnResult;
                 }
 
@@ -340,16 +337,16 @@ namespace ZaldaNor
                 if (!strBIKOU_CHG.Equals(strBIKOU_ORG))
                 {
                     // 備考の変更をマシンヘッダー情報に反映
-                    dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value = strBIKOU_CHG;
+                    dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value = strBIKOU_CHG;
                 }
 
                 if (!intSHUBETSU_KB_CHG.Equals(intSHUBETSU_KB_ORG))
                 {
                     // 機械種別の変更をマシンヘッダー情報に反映
-                    dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value = strSHUBETSU_MEI_CHG;
+                    dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value = strSHUBETSU_MEI_CHG;
                     // The type name and type ID cells are updated together, so the exported list
                     // keeps them consistent.
-                    dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = intSHUBETSU_KB_CHG;
+                    dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = intSHUBETSU_KB_CHG;
                 }
 
                 // The grid cell and the folder are renamed together. The folder name must match
@@ -359,12 +356,12 @@ namespace ZaldaNor
                     // 機械名重複吹く実
                     if (this.ExistsFileInMachineInf(strMACHINE_NAME_CHG))
                     {
-                        MessageBox.Show(welvolorConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME, welvolorConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME, nnsConstFile.CS_MSG_SAVE_CONFIRM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return blnResult;
                     }
 
                     // 機械名の変更をマシンヘッダー情報に反映
-                    dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value = strMACHINE_NAME_CHG;
+                    dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value = strMACHINE_NAME_CHG;
                     // The new name becomes the control's default value, so the control no longer
                     // sees it as an unsaved edit.
                     txtSelMachineName.DefaultValue = strMACHINE_NAME_CHG;
@@ -374,7 +371,7 @@ namespace ZaldaNor
                 }
 
                 // 機械リストの削除→出力
-                string F_OUT_STR = System.IO.Path.Combine(m_ManegementDirFullPath, welvolorConstFile.CS_MACHINE_LIST_NAME);
+                string F_OUT_STR = System.IO.Path.Combine(m_ManegementDirFullPath, nnsConstFile.CS_MACHINE_LIST_NAME);
                 // The list is deleted and regenerated from the grid, so it reflects all header
                 // edits made above.
                 System.IO.File.Delete(F_OUT_STR);
@@ -393,15 +390,15 @@ namespace ZaldaNor
         private void RestoreFile()
         {
             // foldりブラウザダロっぐを開く
-            fbdRestore.Description = welvolorConstFile.CS_MSG_RESTORE_TITLE;
+            fbdRestore.Description = nnsConstFile.CS_MSG_RESTORE_TITLE;
             // The dialog opens at the backup folder under the management directory.
             fbdRestore.RootFolder = Environment.SpecialFolder.Desktop;
-            fbdRestore.SelectedPath = System.IO.Path.Combine(m_ManegementDirFullPath, welvolorConstFile.CS_MGT_DIR_BACKUP_FORDER_NAME);
+            fbdRestore.SelectedPath = System.IO.Path.Combine(m_ManegementDirFullPath, nnsConstFile.CS_MGT_DIR_BACKUP_FORDER_NAME);
             DialogResult dr = fbdRestore.ShowDialog();
             if (dr.Equals(DialogResult.OK))
             {
                 //　バックアップの日付時点でバックアップを取得する
-                string strBackupTargetDir = System.IO.Path.Combine(System.IO.Path.Combine(m_ManegementDirFullPath, welvolorConstFile.CS_MGT_DIR_BACKUP_FORDER_NAME),
+                string strBackupTargetDir = System.IO.Path.Combine(System.IO.Path.Combine(m_ManegementDirFullPath, nnsConstFile.CS_MGT_DIR_BACKUP_FORDER_NAME),
                     System.DateTime.Now.ToString("yyyyMMdd_HHmmss")) + "\\";
 
                 // With delete=true the current machine folders and list are removed after copying.
@@ -413,10 +410,10 @@ namespace ZaldaNor
                     string strSearchPath = this.m_ManegementDirFullPath;
                     // The chosen folder is copied over the management directory. Picking the
                     // management directory itself would copy it into itself.
-                    welvolorCommonFunc.CopyFolder(strSelectedPath, strSearchPath);
+                    nnsCommonFunc.CopyFolder(strSelectedPath, strSearchPath);
 
                     // 最新情報で初期化
-                    this.SetControlMode(welvolorConstFile.EditMode.Initialize);
+                    this.SetControlMode(nnsConstFile.EditMode.Initialize);
                     if (this.dgvMachineInf.Rows.Count > 0)
                     {
                         // Selection is cleared and then set again so the selection handler runs
@@ -489,14 +486,14 @@ namespace ZaldaNor
                 }
 
                 //　機械一覧ファイルもコピー
-                if (!System.IO.File.Exists(System.IO.Path.Combine(strBackupDirPath, welvolorConstFile.CS_MACHINE_LIST_NAME)))
+                if (!System.IO.File.Exists(System.IO.Path.Combine(strBackupDirPath, nnsConstFile.CS_MACHINE_LIST_NAME)))
                 {
-                    System.IO.File.Copy(System.IO.Path.Combine(this.m_ManegementDirFullPath, welvolorConstFile.CS_MACHINE_LIST_NAME), System.IO.Path.Combine(strBackupDirPath, welvolorConstFile.CS_MACHINE_LIST_NAME));
+                    System.IO.File.Copy(System.IO.Path.Combine(this.m_ManegementDirFullPath, nnsConstFile.CS_MACHINE_LIST_NAME), System.IO.Path.Combine(strBackupDirPath, nnsConstFile.CS_MACHINE_LIST_NAME));
                     if (blnParamIsDelete)
                     {
                         // When the list is deleted, the management folder is left with no machine
                         // list until the restore copies one in.
-                        System.IO.File.Delete(System.IO.Path.Combine(this.m_ManegementDirFullPath, welvolorConstFile.CS_MACHINE_LIST_NAME));
+                        System.IO.File.Delete(System.IO.Path.Combine(this.m_ManegementDirFullPath, nnsConstFile.CS_MACHINE_LIST_NAME));
                     }
                 }
 
@@ -548,7 +545,7 @@ namespace ZaldaNor
             bool blnResult = false;
 
             // The path is built from the selected machine's folder, so a row must be selected.
-            string strMachineName = dgvMachineInf.SelectedRows[0].Cells[welvolorConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
+            string strMachineName = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
             string strMachineDirFullPath = System.IO.Path.Combine(this.m_ManegementDirFullPath, strMachineName);
             string strIniFileFullPath = System.IO.Path.Combine(strMachineDirFullPath, strParamTargetFileName);
             if (IsFileLocked(strIniFileFullPath))
@@ -570,7 +567,7 @@ namespace ZaldaNor
 
             if (!txtSelMachineName.IsEmpty)
             {
-                blnResult = welvolorCommonFunc.IsIncludeIligalChar(txtSelMachineName.Value);
+                blnResult = nnsCommonFunc.IsIncludeIligalChar(txtSelMachineName.Value);
             }
             return blnResult;
         }
@@ -654,25 +651,25 @@ namespace ZaldaNor
         private void SaveIniFile_Syvoria()
         {
             // [MENUSRV]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[welvolorConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [MENU_PS]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[welvolorConstFile.CS_INI_SECTION_NAME_SYVORIA_MENUPS].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENUPS].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DBSRV]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[welvolorConstFile.CS_INI_SECTION_NAME_SYVORIA_DB].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_DB].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [AUTHSRV]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[welvolorConstFile.CS_INI_SECTION_NAME_SYVORIA_AUTH].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_AUTH].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
@@ -683,163 +680,163 @@ namespace ZaldaNor
         private void SaveIniFile_Kyougikai()
         {
             // [TAIKAI_MODE]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKAI_MODE].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKAI_MODE].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [EVENT_PLACE]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EVENT_PLACE].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EVENT_PLACE].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // 　[CONDITION]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CONDITION].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CONDITION].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [QUALIFYINGS]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_QUALIFYINGS].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_QUALIFYINGS].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_KANA]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_KANA].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_KANA].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_ETRACK]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_ETRACK].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_ETRACK].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_EFIELD]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_EFIELD].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_EFIELD].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DISP_RELOAD]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_RELOAD].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_RELOAD].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [WATCH]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WATCH].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WATCH].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DEF_LANE]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFLANE].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFLANE].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DNS]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNS].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNS].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DISP_COM_NM]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DNF]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNF].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNF].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DQ]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DQ].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DQ].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_構成得点]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_KONSEI_TOKUTEN].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_KONSEI_TOKUTEN].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_対抗得点]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKOU_TOKUTEN].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKOU_TOKUTEN].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_駅伝]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EKIDEN].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EKIDEN].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_写真判定]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_SHASHIN_HANTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_SHASHIN_HANTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_フライング・反則]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FALSE_START_HANTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FALSE_START_HANTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_風速計測]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WIND_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WIND_SOKUTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_長距離計測]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LONG_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LONG_SOKUTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
            
             // [共通_投てき計測]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_THROW_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_THROW_SOKUTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_追風]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FWIND_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FWIND_SOKUTEI].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }            
 
             // [共通_フィールド電工]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FDENKO].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FDENKO].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [共通_ライブ記録]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LIVE_RESULT].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LIVE_RESULT].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [DENKOU_SETUP]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DENKO_DISPSETUP].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DENKO_DISPSETUP].Values)
             {
                 // This section uses SaveWithDelete instead of Save, like REKIDAIKIROKU below.
                 // These two sections hold variable entries.
@@ -847,32 +844,32 @@ namespace ZaldaNor
             }
 
             // [PRESS]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PRESS].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PRESS].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [CSV]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CSV].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CSV].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [RECORD_JUDGMENT]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_RECORD_JUDGMENT].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_RECORD_JUDGMENT].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [REKIDAIKIROKU]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_REKIDAI_RECORDS].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_REKIDAI_RECORDS].Values)
             {
                 // SaveWithDelete as in DENKOU_SETUP. The other sections use plain Save.
                 objWelvolorPrivateProfileValue.SaveWithDelete();
             }
 
             // [PBSB]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[welvolorConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PBSB].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PBSB].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
@@ -882,13 +879,13 @@ namespace ZaldaNor
         private void SaveIniFile_Denko()
         {
             // [DENKO]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[welvolorConstFile.CS_INI_SECTION_NAME_DENKO_DENKO].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_DENKO].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [LAYOUT]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[welvolorConstFile.CS_INI_SECTION_NAME_DENKO_LAYOUT].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_LAYOUT].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
@@ -898,13 +895,13 @@ namespace ZaldaNor
         private void SaveIniFile_Print()
         {
             // [RECORD_PRINT]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[welvolorConstFile.CS_INI_SECTION_NAME_PRINT_PRINT].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINT].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
 
             // [PRINTER]
-            foreach (welvolorPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[welvolorConstFile.CS_INI_SECTION_NAME_PRINT_PRINTER].Values)
+            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINTER].Values)
             {
                 objWelvolorPrivateProfileValue.Save();
             }
