@@ -1,6 +1,5 @@
 using System;
 using Excel = Microsoft.Office.Interop.Excel;
-using welvolorExcelControler = ZaldaNor.nnsExcelControler;
 
 namespace ZaldaNor
 {
@@ -13,7 +12,7 @@ namespace ZaldaNor
         private int FontSize;
         private bool FontBold;
         private Excel.XlHAlign XlHAlign;
-        private welvolorExcelControler.CellFormat CellFormat;
+        private nnsExcelControler.CellFormat CellFormat;
         private Excel.XlVAlign XlVAlign;
         private bool Orientation;
         private bool WrapText;
@@ -61,7 +60,7 @@ namespace ZaldaNor
         /// </summary>
         public bool SetFontBold { set { FontBold = value; ChkFontBold = true; } }
         public Excel.XlHAlign SetYokoIchi { set { XlHAlign = value; ChkXlHAlign = true; } }
-        public welvolorExcelControler.CellFormat SetCellFormat { set { CellFormat = value; ChkCellFormat = true; } }
+        public nnsExcelControler.CellFormat SetCellFormat { set { CellFormat = value; ChkCellFormat = true; } }
         public Excel.XlVAlign SetTateIchi { set { XlVAlign = value; ChkXlVAlign = true; } }
         public bool MojiHoukou { set { Orientation = value; ChkOrientation = true; } }
         public bool TextOrikaeshi { set { WrapText = value; ChkWrapText = true; } }
@@ -86,12 +85,12 @@ namespace ZaldaNor
                     {
                         // Normal counts as a chosen setting but leaves the range's number format
                         // unchanged.
-                        case welvolorExcelControler.CellFormat.Normal:
+                        case nnsExcelControler.CellFormat.Normal:
                             break;
-                        case welvolorExcelControler.CellFormat.Default:
+                        case nnsExcelControler.CellFormat.Default:
                             ActiveCell.NumberFormat = "G/標準";
                             break;
-                        case welvolorExcelControler.CellFormat.Text:
+                        case nnsExcelControler.CellFormat.Text:
                             ActiveCell.NumberFormat = "@";
                             break;
                         default:
