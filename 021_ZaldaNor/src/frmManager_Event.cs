@@ -651,27 +651,27 @@ namespace ZaldaNor
         private void SaveIniFile_Syvoria()
         {
             // [MENUSRV]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENU].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [MENU_PS]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENUPS].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_MENUPS].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DBSRV]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_DB].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_DB].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [AUTHSRV]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_AUTH].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Syvoria[nnsConstFile.CS_INI_SECTION_NAME_SYVORIA_AUTH].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
         }
         #endregion
@@ -680,198 +680,198 @@ namespace ZaldaNor
         private void SaveIniFile_Kyougikai()
         {
             // [TAIKAI_MODE]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKAI_MODE].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKAI_MODE].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [EVENT_PLACE]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EVENT_PLACE].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EVENT_PLACE].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // 　[CONDITION]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CONDITION].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CONDITION].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [QUALIFYINGS]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_QUALIFYINGS].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_QUALIFYINGS].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_KANA]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_KANA].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_KANA].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_ETRACK]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_ETRACK].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_ETRACK].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DEF_ROUND_MEI_EFIELD]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_EFIELD].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFROUNDMEI_EFIELD].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DISP_RELOAD]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_RELOAD].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_RELOAD].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [WATCH]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WATCH].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WATCH].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DEF_LANE]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFLANE].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DEFLANE].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DNS]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNS].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNS].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DISP_COM_NM]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_NM].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DNF]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNF].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DNF].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DISP_COM_DQ]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DQ].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DISP_COM_DQ].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_構成得点]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_KONSEI_TOKUTEN].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_KONSEI_TOKUTEN].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_対抗得点]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKOU_TOKUTEN].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_TAIKOU_TOKUTEN].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_駅伝]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EKIDEN].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_EKIDEN].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_写真判定]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_SHASHIN_HANTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_SHASHIN_HANTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_フライング・反則]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FALSE_START_HANTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FALSE_START_HANTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_風速計測]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WIND_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_WIND_SOKUTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_長距離計測]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LONG_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LONG_SOKUTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
            
             // [共通_投てき計測]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_THROW_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_THROW_SOKUTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_追風]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FWIND_SOKUTEI].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FWIND_SOKUTEI].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }            
 
             // [共通_フィールド電工]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FDENKO].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_FDENKO].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [共通_ライブ記録]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LIVE_RESULT].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_LIVE_RESULT].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [DENKOU_SETUP]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DENKO_DISPSETUP].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_DENKO_DISPSETUP].Values)
             {
                 // This section uses SaveWithDelete instead of Save, like REKIDAIKIROKU below.
                 // These two sections hold variable entries.
-                objWelvolorPrivateProfileValue.SaveWithDelete();
+                objPrivateProfileValue.SaveWithDelete();
             }
 
             // [PRESS]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PRESS].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PRESS].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [CSV]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CSV].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_CSV].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [RECORD_JUDGMENT]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_RECORD_JUDGMENT].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_RECORD_JUDGMENT].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [REKIDAIKIROKU]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_REKIDAI_RECORDS].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_REKIDAI_RECORDS].Values)
             {
                 // SaveWithDelete as in DENKOU_SETUP. The other sections use plain Save.
-                objWelvolorPrivateProfileValue.SaveWithDelete();
+                objPrivateProfileValue.SaveWithDelete();
             }
 
             // [PBSB]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PBSB].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Kyougikai[nnsConstFile.CS_INI_SECTION_NAME_KYOUGIKAI_PBSB].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
         }
         #endregion
@@ -879,15 +879,15 @@ namespace ZaldaNor
         private void SaveIniFile_Denko()
         {
             // [DENKO]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_DENKO].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_DENKO].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [LAYOUT]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_LAYOUT].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Denko[nnsConstFile.CS_INI_SECTION_NAME_DENKO_LAYOUT].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
         }
         #endregion
@@ -895,15 +895,15 @@ namespace ZaldaNor
         private void SaveIniFile_Print()
         {
             // [RECORD_PRINT]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINT].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINT].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
 
             // [PRINTER]
-            foreach (nnsPrivateProfileValue objWelvolorPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINTER].Values)
+            foreach (nnsPrivateProfileValue objPrivateProfileValue in this.m_SectionMap_Print[nnsConstFile.CS_INI_SECTION_NAME_PRINT_PRINTER].Values)
             {
-                objWelvolorPrivateProfileValue.Save();
+                objPrivateProfileValue.Save();
             }
         }
     }
