@@ -84,14 +84,14 @@ namespace ZaldaNor
 
             // Column positions come from the shared index constants, so the grid column order must
             // match them.
-            string strMachineName = dgvMachineInf.SelectedRows[0].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
+            string strMachineName = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
             txtSelMachineName.SetValue(strMachineName);
             txtSelMachineName.DefaultValue = strMachineName;
-            string strShubetsu = dgvMachineInf.SelectedRows[0].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
+            string strShubetsu = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
             // The type combo is picked from the type code of the selected row, not from the type
             // name read just above.
             SetSelMachineShubetsu();
-            txtBikou.SetValue(dgvMachineInf.SelectedRows[0].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString());
+            txtBikou.SetValue(dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value.ToString());
 
             //保存用のディレクトリを取得(管理ディレクトリ/装置名)
             string strIniFileDir = Path.Combine(m_ManegementDirFullPath, strMachineName);
@@ -190,19 +190,19 @@ namespace ZaldaNor
                 // SelectedRows[0] exists for the lookups below.
                 int intRowNo = dgvMachineInf.Rows.Add();
 
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_SELF_MACHINE].Value = nnsConstFile.CS_MY_COMPUTER_MARK;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value = strMachineName;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value = nnsConstFile.CS_MACHINESHUBETSU_NAME_OTHER_TANMATSU;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_SELF_MACHINE].Value = nnsConstFile.CS_MY_COMPUTER_MARK;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value = strMachineName;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value = nnsConstFile.CS_MACHINESHUBETSU_NAME_OTHER_TANMATSU;
                 // Type code 0 is stored so the type combo is selected from this value in
                 // SetSelMachineShubetsu.
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = 0;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.DisConnected;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.graylamp;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = Color.Gray;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = Color.Gray;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
-                dgvMachineInf.Rows[intRowNo].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value = string.Empty;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value = 0;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.DisConnected;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.graylamp;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = Color.Gray;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = Color.Gray;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
+                dgvMachineInf.Rows[intRowNo].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_BIKOU].Value = string.Empty;
                 dgvMachineInf.Rows[intRowNo].Selected = true;
 
                 //１件も無い状態でdgvを制御すると落ちるので、１件を上で追加し、このイベント回のみ受け付ける
@@ -517,7 +517,7 @@ namespace ZaldaNor
 
                 // The key is compared with the cell value as text; when no item matches, the combo
                 // keeps whatever selection it had.
-                if (strShubetsuKB.Equals(dgvMachineInf.SelectedRows[0].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value.ToString()))
+                if (strShubetsuKB.Equals(dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_KB].Value.ToString()))
                 {
                     cmbMachineShubetsu.SelectedIndex = intIndex;
                     break;
@@ -579,11 +579,11 @@ namespace ZaldaNor
                 }
                 catch
                 {
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_FAILED;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_FAILED;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.ConnectedFailed;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.realamp;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_FAILED;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_FAILED;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.ConnectedFailed;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.realamp;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
 
                     MessageBox.Show(string.Format(nnsConstFile.CS_MSG_PING_FAILED, strHostOrIP),
                                          nnsConstFile.CS_MSG_PING_FAILED_TITILE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -598,18 +598,18 @@ namespace ZaldaNor
                 }
 
                 //反映
-                dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = Color.Gray;
-                dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = Color.Gray;
-                dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = Color.Gray;
+                dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = Color.Gray;
+                dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 //結果表示
                 if (a_ret.Status == IPStatus.Success)
                 {
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_SUCCESS;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_SUCCESS;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.Connected;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.greenlamp;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = nnsCommonFunc.GetIPAddrByHostName(strHostOrIP);
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_SUCCESS;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_SUCCESS;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.Connected;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.greenlamp;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = nnsCommonFunc.GetIPAddrByHostName(strHostOrIP);
 
                     //次が空行ではないか
                     if (dgvMachineInf.Rows.Count > (intParamRowIndex + 1))
@@ -620,11 +620,11 @@ namespace ZaldaNor
                 }
                 else
                 {
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_FAILED;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_FAILED;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.ConnectedFailed;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.realamp;
-                    dgvMachineInf.Rows[intParamRowIndex].Cells[(int)nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.SelectionForeColor = nnsConstFile.CS_RGB_FAILED;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Style.ForeColor = nnsConstFile.CS_RGB_FAILED;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB].Value = nnsConstFile.ConnectRetKB.ConnectedFailed;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_KB_TEXT].Value = Resources.realamp;
+                    dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_CONNECTEDRET_IPADDR].Value = string.Empty;
 
                     MessageBox.Show(string.Format(nnsConstFile.CS_MSG_PING_FAILED, strHostOrIP),
                                          nnsConstFile.CS_MSG_PING_FAILED_TITILE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
