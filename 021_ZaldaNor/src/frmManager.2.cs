@@ -210,9 +210,9 @@ namespace ZaldaNor
                 SetControlMode(nnsConstFile.EditMode.Edit_Data);
 
                 //dgv選択した情報からtextvoxに表示
-                strMachineName = dgvMachineInf.SelectedRows[0].Cells[1].Value.ToString();
+                strMachineName = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
                 txtSelMachineName.Text = strMachineName;
-                string strShubetsu = dgvMachineInf.SelectedRows[0].Cells[2].Value.ToString();
+                string strShubetsu = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_SHUBETSU_MEI].Value.ToString();
 
                 SetSelMachineShubetsu();
 
@@ -316,7 +316,7 @@ namespace ZaldaNor
             {
                 // The name column is compared with an ordinal, case-sensitive match, so names
                 // differing only in case count as different machines.
-                if (drRow.Cells[1].Value.ToString().Equals(strParamMashineName))
+                if (drRow.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString().Equals(strParamMashineName))
                 {
                     blnRet = true;
                     break;
@@ -569,7 +569,7 @@ namespace ZaldaNor
             {
                 this.Cursor = Cursors.WaitCursor;
                 PingReply a_ret = null;
-                string strHostOrIP = dgvMachineInf.Rows[intParamRowIndex].Cells[1].Value.ToString();
+                string strHostOrIP = dgvMachineInf.Rows[intParamRowIndex].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
 
                 try
                 {

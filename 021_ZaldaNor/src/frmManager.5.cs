@@ -437,7 +437,7 @@ namespace ZaldaNor
             foreach (DataGridViewRow r in dgvMachineInf.SelectedRows)
             {
                 // Column 1 holds the machine name, which is also the folder name.
-                var filename = r.Cells[1].Value.ToString();
+                var filename = r.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
                 var fullpath = System.IO.Path.Combine(m_ManegementDirFullPath, filename);
                 var finfo = System.IO.Directory.GetFiles(fullpath);
                 foreach (var file in finfo)
@@ -486,7 +486,7 @@ namespace ZaldaNor
             {
                 foreach (DataGridViewRow r in dgvMachineInf.Rows)
                 {
-                    var filename = r.Cells[1].Value.ToString();
+                    var filename = r.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
                     var fullpath = System.IO.Path.Combine(m_ManegementDirFullPath, filename);
                     var finfo = System.IO.Directory.GetFiles(fullpath);
                     foreach (var file in finfo)
@@ -549,9 +549,9 @@ namespace ZaldaNor
             try
             {
                 //-- コピー元機械名称
-                var closeMachName = dgvMachineInf.SelectedRows[0].Cells[1].Value.ToString();
+                var closeMachName = dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
                 //-- コピー対象機械名称
-                var strMachName = String.Concat(dgvMachineInf.SelectedRows[0].Cells[1].Value, nnsConstFile.CS_MSG_FILE_COPY);
+                var strMachName = String.Concat(dgvMachineInf.SelectedRows[0].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value, nnsConstFile.CS_MSG_FILE_COPY);
 
                 //--　存在する場合、"コピー"を付けてくり返し
                 while (nnsCommonFunc.ExistsFileInMachineInf(nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME, strMachName, dgvMachineInf))
@@ -602,7 +602,7 @@ namespace ZaldaNor
 
 
                 //-- コピー先フォルダ
-                var fullpath = System.IO.Path.Combine(m_ManegementDirFullPath, dgvMachineInf.Rows[index].Cells[1].Value.ToString());
+                var fullpath = System.IO.Path.Combine(m_ManegementDirFullPath, dgvMachineInf.Rows[index].Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString());
                 if (!System.IO.Directory.Exists(fullpath))
                 {
                     System.IO.Directory.CreateDirectory(fullpath);

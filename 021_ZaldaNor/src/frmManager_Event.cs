@@ -453,7 +453,7 @@ namespace ZaldaNor
                 foreach (DataGridViewRow dgvMachine in this.dgvMachineInf.Rows)
                 {
                     // 機械名のサブフォルダを作る
-                    strMachineMain = dgvMachine.Cells[1].Value.ToString();
+                    strMachineMain = dgvMachine.Cells[nnsConstFile.CS_MACHINEINF_COL_INDEX_MACHINE_NAME].Value.ToString();
                     // The target path must end in a separator, because it is built by string
                     // addition.
                     System.IO.Directory.CreateDirectory(strBackupDirPath + strMachineMain);
