@@ -523,7 +523,7 @@ namespace ZaldaNor
                 // applied to it again below.
                 if (aryParamArgs == null || aryParamArgs.Length <= 0)
                 {
-                    strSheetName = strParamFormatOrKyougimei.ToString().Substring(0, 31);
+                    strSheetName = strParamFormatOrKyougimei.Substring(0, 31);
                 }
                 else
                 {
