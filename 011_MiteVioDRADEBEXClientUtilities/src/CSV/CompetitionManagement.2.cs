@@ -177,7 +177,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 								continue;
 							}
 							// 半角英数字チェック
-							if (CommonFunctions.IsValidHankakuEisu(buffer2))
+							if (CommonFunctions.ContainsNonHankakuEisu(buffer2))
 							{
 								CSVDataAccess.ReportNotice("{0}： {1}行目の競技名英字に半角英数以外が使用されています。", DataFormatter.GetDataDefinitionOf(DataKind.AthleticEventMaster).Title, rowCount + 1);
 								continue;

@@ -129,7 +129,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                         // The row is rejected when this check returns true for a non-empty English
                         // name; an empty English name skips the check and leads to deleting the
                         // extension row further down.
-                        if (!string.IsNullOrEmpty(s_englishName) && CommonFunctions.IsValidHankakuEisu(s_englishName))
+                        if (!string.IsNullOrEmpty(s_englishName) && CommonFunctions.ContainsNonHankakuEisu(s_englishName))
                         {
                             CSVDataAccess.ReportNotice("{0}： {1}行目の所属名英字に半角英数以外が使用されています。",
                                 DataFormatter.GetDataDefinitionOf(kind).Title, index + 1);

@@ -115,9 +115,9 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 						string teamNameEnglish = cellValues[CS_CSV_TITLE_TEAMMEI_E];
 						if (!string.IsNullOrEmpty(teamNameEnglish))
 						{
-							// The row is rejected when IsValidHankakuEisu returns true, and the
+							// The row is rejected when ContainsNonHankakuEisu returns true, and the
 							// notice text says non-half-width characters were found.
-							if (CommonFunctions.IsValidHankakuEisu(teamNameEnglish))
+							if (CommonFunctions.ContainsNonHankakuEisu(teamNameEnglish))
 							{
 								CSVDataAccess.ReportNotice("{0}： {1}行目のチーム名英字に半角英数以外が使用されています。", new object[2]
 								{
@@ -134,7 +134,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 						{
 							country = CS_KOKUSEKI_JAPAN;
 						}
-						else if (CommonFunctions.IsValidHankakuEisu(country))
+						else if (CommonFunctions.ContainsNonHankakuEisu(country))
 						{
 							CSVDataAccess.ReportNotice("{0}： {1}行目の国籍に半角英数以外が使用されています。", new object[2]
 							{

@@ -289,7 +289,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                                                 // Only a non-empty English name is checked. An empty
                                                                 // name is stored as it is.
                                                                 string strKyogisyamei = dcyCellValues[CS_CSV_TITLE_KYOUGISHAMEI_E];
-                                                                if (!string.IsNullOrEmpty(strKyogisyamei) && CommonFunctions.IsValidHankakuEisu(strKyogisyamei))
+                                                                if (!string.IsNullOrEmpty(strKyogisyamei) && CommonFunctions.ContainsNonHankakuEisu(strKyogisyamei))
                                                                 {
                                                                     CSVDataAccess.ReportNotice("{0}： {1}行目の競技者名英字に半角英数以外が使用されています。", DataFormatter.GetDataDefinitionOf(DataKind.Athletes_English).Title, index + 1);
                                                                 }
@@ -302,7 +302,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                                                     // row before any database write for it.
                                                                     if (!string.IsNullOrEmpty(strKokuseki))
                                                                     {
-                                                                        if (CommonFunctions.IsValidHankakuEisu(strKokuseki))
+                                                                        if (CommonFunctions.ContainsNonHankakuEisu(strKokuseki))
                                                                         {
                                                                             CSVDataAccess.ReportNotice("{0}： {1}行目の国籍に半角英数以外が使用されています。", DataFormatter.GetDataDefinitionOf(DataKind.Athletes_English).Title, index + 1);
                                                                             continue;

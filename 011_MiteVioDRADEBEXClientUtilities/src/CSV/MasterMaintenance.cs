@@ -1365,7 +1365,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                             // An empty English name is allowed. It selects the deletion path below
                             // instead of an extension write.
                             string nameYD = resultMap["所属地名英字"];
-                            if (!string.IsNullOrEmpty(nameYD) && CommonFunctions.IsValidHankakuEisu(nameYD))
+                            if (!string.IsNullOrEmpty(nameYD) && CommonFunctions.ContainsNonHankakuEisu(nameYD))
                             {
                                 CSVDataAccess.ReportNotice("{0}： {1}行目の所属地名英字に半角英数以外が使用されています。",
                                    DataFormatter.GetDataDefinitionOf(DataKind.AthleticEventMaster).Title, lines + 1);

@@ -134,7 +134,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
         /// <summary>
         /// 文字列に半角英数記号（空白を含む ASCII の印字可能文字）以外が含まれているとき true を返します。
         /// </summary>
-        internal static bool IsValidHankakuEisu(string value)
+        internal static bool ContainsNonHankakuEisu(string value)
         {
             foreach (char c in value)
             {
@@ -147,7 +147,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
         }
 
         /// <summary>
-        /// <see cref="IsValidHankakuEisu"/> と同じ判定を正規表現で行います。
+        /// <see cref="ContainsNonHankakuEisu"/> と同じ判定を正規表現で行います。
         /// </summary>
         internal static bool IsValidHankakuEisu_Regex(string value)
         {
