@@ -463,7 +463,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                 // selects between writing the extension row and deleting it below.
                                 string nameYD = data1["種目名英字"];
 
-                                if (!string.IsNullOrEmpty(nameYD) && CommonFunctions.IsValidHankakuEisu_Regex(nameYD))
+                                if (!string.IsNullOrEmpty(nameYD) && CommonFunctions.ContainsNonHankakuEisu_Regex(nameYD))
                                 {
                                     CSVDataAccess.ReportNotice("{0}： {1}行目の種目名英字に半角英数以外が使用されています。",
                                        DataFormatter.GetDataDefinitionOf(DataKind.AthleticEventMaster).Title, lines + 1);
@@ -471,7 +471,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                                 }
 
                                 string ryakuYD = data1["英字略"];
-                                if (!string.IsNullOrEmpty(ryakuYD) && CommonFunctions.IsValidHankakuEisu_Regex(ryakuYD))
+                                if (!string.IsNullOrEmpty(ryakuYD) && CommonFunctions.ContainsNonHankakuEisu_Regex(ryakuYD))
                                 {
                                     CSVDataAccess.ReportNotice("{0}： {1}行目の英字略に半角英数以外が使用されています。",
                                        DataFormatter.GetDataDefinitionOf(DataKind.AthleticEventMaster).Title, lines + 1);

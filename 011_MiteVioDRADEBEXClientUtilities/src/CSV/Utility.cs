@@ -149,7 +149,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
         /// <summary>
         /// <see cref="ContainsNonHankakuEisu"/> と同じ判定を正規表現で行います。
         /// </summary>
-        internal static bool IsValidHankakuEisu_Regex(string value)
+        internal static bool ContainsNonHankakuEisu_Regex(string value)
         {
             return System.Text.RegularExpressions.Regex.IsMatch(value, "[^\\x20-\\x7E]");
         }
