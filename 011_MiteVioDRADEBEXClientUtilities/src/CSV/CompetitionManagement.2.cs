@@ -57,27 +57,27 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 				// The first line is the header, and it is consumed in both formats. It picks the
 				// format only when it exactly matches the header of the English-name definition;
 				// any other first line means the older format.
-				string fl = sr.ReadLine();
+				string headerLine = sr.ReadLine();
 
-				bool blD;
-				if (DataFormatter.GetDataDefinitionOf(DataKind.AthleticEvent_English).Format.Equals(fl))
+				bool isEnglishFormat;
+				if (DataFormatter.GetDataDefinitionOf(DataKind.AthleticEvent_English).Format.Equals(headerLine))
 				{
 					// 競技名前
-					blD = true;
+					isEnglishFormat = true;
 					// Switching the kind makes Parse use the English-name column layout, and makes
 					// the notices carry that definition's title.
 					ctdExecKind = DataKind.AthleticEvent_English;
 				}
 				else
 				{
-					blD = false;
+					isEnglishFormat = false;
 				}
 
 				// 登録済みの競技名Noを取得する
 				RecordAdapter.ImportAthleticEventMaster(sq10101);
 
 				string buffer;
-				if (blD)
+				if (isEnglishFormat)
 				{
 					LogSender.SendTraceLog(TraceType.Information, "競技 CSV入力処理開始（英字対応フォーマット）");
 					List<int> listAthleticEventExte = new List<int>();
@@ -167,8 +167,8 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 						}
 
 						// 競技名英字
-						string buffer2 = cellValues["競技名英字"];
-						if (!string.IsNullOrEmpty(buffer2))
+						string kyogimeiEnglish = cellValues["競技名英字"];
+						if (!string.IsNullOrEmpty(kyogimeiEnglish))
 						{
 							// バイトチェック
 							if (!CommonFunctions.CheckByteCounts(cellValues["競技名英字"], 64))
@@ -177,7 +177,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 								continue;
 							}
 							// 半角英数字チェック
-							if (CommonFunctions.ContainsNonHankakuEisu(buffer2))
+							if (CommonFunctions.ContainsNonHankakuEisu(kyogimeiEnglish))
 							{
 								CSVDataAccess.ReportNotice("{0}： {1}行目の競技名英字に半角英数以外が使用されています。", DataFormatter.GetDataDefinitionOf(DataKind.AthleticEventMaster).Title, rowCount + 1);
 								continue;
@@ -256,7 +256,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 						}
 
 						// 競技名英字登録処理
-						if (!string.IsNullOrEmpty(buffer2))
+						if (!string.IsNullOrEmpty(kyogimeiEnglish))
 						{
 							// 競技名英字
 							try
@@ -264,7 +264,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 								SQL_INS020c sqlc = new SQL_INS020c(new SQL_INS020cParameters());
 								sqlc.Parameters.TAIKAINO = ctdExecCompetitionNo;
 								sqlc.Parameters.KYOGINO = iKyogiNo;
-								sqlc.Parameters.KYOGIMEI_E = buffer2;
+								sqlc.Parameters.KYOGIMEI_E = kyogimeiEnglish;
 
 								// The extension fields are always written as 0 or empty, on both
 								// insert and update.
@@ -286,7 +286,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 									SQL_UPD0207 sql7 = new SQL_UPD0207(new SQL_UPD0207Parameters());
 									sql7.Parameters.TAIKAINO = ctdExecCompetitionNo;
 									sql7.Parameters.KYOGINO = iKyogiNo;
-									sql7.Parameters.KYOGIMEI_E = buffer2;
+									sql7.Parameters.KYOGIMEI_E = kyogimeiEnglish;
 
 									sql7.Parameters.EXTEND1 = 0; // 拡張項目1
 									sql7.Parameters.EXTEND2 = 0; // 拡張項目2
