@@ -95,8 +95,8 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 
             int tmpWork;
             string strwkSeinenGappi = string.Empty;
-            string strWork = string.Empty;
-            string strWork2 = string.Empty;
+            string strMonth = string.Empty;
+            string strDay = string.Empty;
 
             try
             {
@@ -111,15 +111,15 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                 // returns false.
                 if (strParamSeinenGappi.Length == 4)
                 {
-                    strWork = strParamSeinenGappi.Substring(0, 2);
-                    strWork2 = strParamSeinenGappi.Substring(2, 2);
+                    strMonth = strParamSeinenGappi.Substring(0, 2);
+                    strDay = strParamSeinenGappi.Substring(2, 2);
                 }
                 else if (strParamSeinenGappi.Length == 3)
                 {
                     // A three-digit value is read as one month digit and two day digits: "501"
                     // gives month "05" and day "01".
-                    strWork = strParamSeinenGappi.PadLeft(4, '0').Substring(0, 2);
-                    strWork2 = strParamSeinenGappi.PadLeft(4, '0').Substring(2, 2);
+                    strMonth = strParamSeinenGappi.PadLeft(4, '0').Substring(0, 2);
+                    strDay = strParamSeinenGappi.PadLeft(4, '0').Substring(2, 2);
                 }
                 else
                 {
@@ -130,19 +130,19 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                 blnCheckRes = true;
                 strwkSeinenGappi = string.Empty;
                 //年または月が空白の場合は、00をセットします。
-                if (strWork == string.Empty)
+                if (strMonth == string.Empty)
                 {
-                    strWork = "00";
+                    strMonth = "00";
                 }
 
-                if (strWork2 == string.Empty)
+                if (strDay == string.Empty)
                 {
-                    strWork2 = "00";
+                    strDay = "00";
                 }
                 //年が空白か数値チェックを行います。
                 if (strParamYear == string.Empty || int.TryParse(strParamYear, out tmpWork))
                 {
-                    if (int.TryParse(strWork, out tmpWork) && int.TryParse(strWork2, out tmpWork))
+                    if (int.TryParse(strMonth, out tmpWork) && int.TryParse(strDay, out tmpWork))
                     {
                         //年がある場合
                         if (strParamYear != string.Empty)
@@ -150,15 +150,15 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                             // With both month and day set, the full date is parsed, so day
                             // overflow is caught: "0431" fails. The year is left-padded to four
                             // digits first.
-                            if (Convert.ToInt32(strWork) != 0 && Convert.ToInt32(strWork2) != 0)
+                            if (Convert.ToInt32(strMonth) != 0 && Convert.ToInt32(strDay) != 0)
                             {
-                                strwkSeinenGappi = strParamYear.PadLeft(4, '0') + strWork.PadLeft(2, '0') + strWork2.PadLeft(2, '0');
+                                strwkSeinenGappi = strParamYear.PadLeft(4, '0') + strMonth.PadLeft(2, '0') + strDay.PadLeft(2, '0');
                                 DateTime objDummy;
                                 blnCheckRes = DateTime.TryParseExact(strwkSeinenGappi, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out objDummy);
                             }
-                            else if (Convert.ToInt32(strWork) != 0 && Convert.ToInt32(strWork2) == 0)
+                            else if (Convert.ToInt32(strMonth) != 0 && Convert.ToInt32(strDay) == 0)
                             {
-                                if (Convert.ToInt32(strWork) > 12)
+                                if (Convert.ToInt32(strMonth) > 12)
                                 {
                                     blnCheckRes = false;
                                 }
@@ -167,9 +167,9 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                             {
                                 // A day without a month (MM = 00) is accepted when the day is 31
                                 // or less. "0000" passes all three branches untouched.
-                                if (Convert.ToInt32(strWork) == 0 && Convert.ToInt32(strWork2) != 0)
+                                if (Convert.ToInt32(strMonth) == 0 && Convert.ToInt32(strDay) != 0)
                                 {
-                                    if (Convert.ToInt32(strWork2) > 31)
+                                    if (Convert.ToInt32(strDay) > 31)
                                     {
                                         blnCheckRes = false;
                                     }
@@ -179,27 +179,27 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                         else
                         {
                             //"2008"
-                            if (Convert.ToInt32(strWork) != 0 && Convert.ToInt32(strWork2) != 0)
+                            if (Convert.ToInt32(strMonth) != 0 && Convert.ToInt32(strDay) != 0)
                             {
                                 // With no year, a fixed leap year is used so that "0229" is
                                 // accepted and a real day-overflow such as "0230" is still
                                 // rejected.
-                                strwkSeinenGappi = "2008" + strWork.PadLeft(2, '0') + strWork2.PadLeft(2, '0');
+                                strwkSeinenGappi = "2008" + strMonth.PadLeft(2, '0') + strDay.PadLeft(2, '0');
                                 DateTime objDummy;
                                 blnCheckRes = DateTime.TryParseExact(strwkSeinenGappi, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out objDummy);
                             }
-                            else if (Convert.ToInt32(strWork) != 0 && Convert.ToInt32(strWork2) == 0)
+                            else if (Convert.ToInt32(strMonth) != 0 && Convert.ToInt32(strDay) == 0)
                             {
-                                if (Convert.ToInt32(strWork) > 12)
+                                if (Convert.ToInt32(strMonth) > 12)
                                 {
                                     blnCheckRes = false;
                                 }
                             }
                             else
                             {
-                                if (Convert.ToInt32(strWork) == 0 && Convert.ToInt32(strWork2) != 0)
+                                if (Convert.ToInt32(strMonth) == 0 && Convert.ToInt32(strDay) != 0)
                                 {
-                                    if (Convert.ToInt32(strWork2) > 31)
+                                    if (Convert.ToInt32(strDay) > 31)
                                     {
                                         blnCheckRes = false;
                                     }
@@ -226,7 +226,7 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
                     // On success the ref value is always rewritten as four-digit MMdd, so "501"
                     // comes back as "0501". The year is checked but never written back; the caller
                     // keeps it separately.
-                    strParamSeinenGappi = strWork + strWork2;
+                    strParamSeinenGappi = strMonth + strDay;
                     return true;
                 }
             }
