@@ -358,18 +358,18 @@ namespace MiteVio.DRADEBEX.CM02201
             }
             else if (number.Length > 1)
             {
-                string tmp1 = number.Substring(0, 1);
-                byte[] byteValue = System.Text.Encoding.GetEncoding(932).GetBytes(tmp1);
-                if (byteValue.Length != tmp1.Length)
+                string prefix = number.Substring(0, 1);
+                byte[] byteValue = System.Text.Encoding.GetEncoding(932).GetBytes(prefix);
+                if (byteValue.Length != prefix.Length)
                 {
                     return ret;
                 }
 
-                string tmp2 = number.Substring(1);
-                if (int.TryParse(tmp2, out tmp))
+                string digits = number.Substring(1);
+                if (int.TryParse(digits, out tmp))
                 {
-                    ret[0] = tmp1;
-                    ret[1] = tmp2;
+                    ret[0] = prefix;
+                    ret[1] = digits;
                     return ret;
                 }
             }
