@@ -1442,11 +1442,11 @@ namespace MiteVio.DRADEBEX.CM06800
       }
 
       //変換
-      string str1 = kiroku.Replace(":", string.Empty);
+      string kirokuWithoutColons = kiroku.Replace(":", string.Empty);
       // Only colons are removed, so "1:02.34" becomes 102.34, not a number of seconds.
-      Console.WriteLine(str1);
+      Console.WriteLine(kirokuWithoutColons);
 
-      return Convert.ToDecimal(str1);
+      return Convert.ToDecimal(kirokuWithoutColons);
     }
 
     #endregion
