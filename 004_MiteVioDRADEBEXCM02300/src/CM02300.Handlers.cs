@@ -98,7 +98,7 @@ namespace MiteVio.DRADEBEX.CM02300
                         // m_Best8 is 0 when there is no selection, 1 after the three-attempt
                         // selection and 2 after the five-attempt selection. The sort and the TOP8
                         // column visibility both depend on this value.
-                        m_Best8 = 1;//TOP3
+                        m_Best8 = CS_MODE_TOP8_3;//TOP3
                         panelNormal.Visible = false;
                         panelTop8_5.Visible = false;
                         panelTop8_3.Visible = true;
@@ -186,7 +186,7 @@ namespace MiteVio.DRADEBEX.CM02300
                         }
                         // The value 2 makes the TOP8 view show both the three-attempt and the
                         // five-attempt columns.
-                        m_Best8 = 2;//TOP5
+                        m_Best8 = CS_MODE_TOP8_5;//TOP5
                         panelNormal.Visible = false;
                         panelTop8_3.Visible = false;
                         panelTop8_5.Visible = true;
@@ -262,7 +262,7 @@ namespace MiteVio.DRADEBEX.CM02300
                     }
                     DataAccessClient.Commit();
                 }
-                m_Best8 = 0;
+                m_Best8 = CS_MODE_NORMAL;
                 panelNormal.Visible = true;
                 panelTop8_3.Visible = false;
                 panelTop8_5.Visible = false;
@@ -511,13 +511,13 @@ namespace MiteVio.DRADEBEX.CM02300
                 //モードによってソートを切り替える
                 if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 == true)
                 {
-                    if (m_Best8 == 1)
+                    if (m_Best8 == CS_MODE_TOP8_3)
                     {
                         // In the TOP8 view, rows sort by the stored selection order for the
                         // current mode. With m_Best8 at 0 the result stays 0.
                         intResult = clsData1.TOP8SIGIJYUN3 - clsData2.TOP8SIGIJYUN3;
                     }
-                    else if (m_Best8 == 2)
+                    else if (m_Best8 == CS_MODE_TOP8_5)
                     {
                         intResult = clsData1.TOP8SIGIJYUN5 - clsData2.TOP8SIGIJYUN5;
                     }
@@ -857,7 +857,7 @@ namespace MiteVio.DRADEBEX.CM02300
                 {
                     // With no selection stored, the TOP8 view has nothing to list, so the rows are
                     // cleared rather than redrawn.
-                    if (m_Best8 == 0)
+                    if (m_Best8 == CS_MODE_NORMAL)
                     {
                         dataGridMain.Columns["colTop8_3"].Visible = false;
                         dataGridMain.Columns["colTop8_5"].Visible = false;
@@ -865,13 +865,13 @@ namespace MiteVio.DRADEBEX.CM02300
                     }
                     else
                     {
-                        if (m_Best8 == 1)
+                        if (m_Best8 == CS_MODE_TOP8_3)
                         {
                             dataGridMain.Columns["colTop8_3"].Visible = true;
                             dataGridMain.Columns["colTop8_5"].Visible = false;
                         }
                         // The five-attempt selection shows both TOP8 columns.
-                        if (m_Best8 == 2)
+                        if (m_Best8 == CS_MODE_TOP8_5)
                         {
                             dataGridMain.Columns["colTop8_3"].Visible = true;
                             dataGridMain.Columns["colTop8_5"].Visible = true;

@@ -46,15 +46,15 @@ namespace MiteVio.DRADEBEX.CM02300
             setdata.ResultSet = this.CreateDataSetToteki();
             // When m_Best8 is not 0, 1 or 2, Top8ThrowResult is left at whatever default C090402
             // gives it.
-            if (m_Best8 == 0)
+            if (m_Best8 == CS_MODE_NORMAL)
             {
                 setdata.Top8ThrowResult = BaseInfo.Ini_Top8.none;
             }
-            else if (m_Best8 == 1)
+            else if (m_Best8 == CS_MODE_TOP8_3)
             {
                 setdata.Top8ThrowResult = BaseInfo.Ini_Top8.Exist;
             }
-            else if (m_Best8 == 2)
+            else if (m_Best8 == CS_MODE_TOP8_5)
             {
                 setdata.Top8ThrowResult = BaseInfo.Ini_Top8.All;
             }
@@ -253,7 +253,7 @@ namespace MiteVio.DRADEBEX.CM02300
                 workObj.Add(m_Data.KUMINO);
 
                 // 最高試技・暫定5位試技のセット
-                if (m_Best8 == 2 || m_Best8 == 1)
+                if (m_Best8 == CS_MODE_TOP8_5 || m_Best8 == CS_MODE_TOP8_3)
                 {
                     for (int intJ = 0; intJ < m_List[intI].SIGILIST.Count; intJ++)
                     {
@@ -266,7 +266,7 @@ namespace MiteVio.DRADEBEX.CM02300
 
                             // With m_Best8 == 1 the scan stops after three attempts, so intBest5
                             // is never set and its columns stay null.
-                            if (m_Best8 == 1) // 順位が入っている選手のみ最高試技を表示する場合は、ループを抜ける
+                            if (m_Best8 == CS_MODE_TOP8_3) // 順位が入っている選手のみ最高試技を表示する場合は、ループを抜ける
                             {
                                 break;
                             }
@@ -370,11 +370,11 @@ namespace MiteVio.DRADEBEX.CM02300
                 // In top-8 view, the lane column carries the provisional order, after three
                 // attempts when m_Best8 is 1 or after five when m_Best8 is 2. An order of 0 falls
                 // back to the real lane.
-                if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 1 && m_List[intI].TOP8SIGIJYUN3 != 0)
+                if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_3 && m_List[intI].TOP8SIGIJYUN3 != 0)
                 {
                     workObj.Add(m_List[intI].TOP8SIGIJYUN3);
                 }
-                else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 2 && m_List[intI].TOP8SIGIJYUN5 != 0)
+                else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_5 && m_List[intI].TOP8SIGIJYUN5 != 0)
                 {
                     workObj.Add(m_List[intI].TOP8SIGIJYUN5);
                 }
@@ -457,11 +457,11 @@ namespace MiteVio.DRADEBEX.CM02300
 
                     // The key here must match the one in the player row so the attempt rows join
                     // to the same athlete.
-                    if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 1 && m_List[intI].TOP8SIGIJYUN3 != 0)
+                    if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_3 && m_List[intI].TOP8SIGIJYUN3 != 0)
                     {
                         workObj.Add(m_List[intI].TOP8SIGIJYUN3);
                     }
-                    else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 2 && m_List[intI].TOP8SIGIJYUN5 != 0)
+                    else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_5 && m_List[intI].TOP8SIGIJYUN5 != 0)
                     {
                         workObj.Add(m_List[intI].TOP8SIGIJYUN5);
                     }
@@ -602,7 +602,7 @@ namespace MiteVio.DRADEBEX.CM02300
                 workObj.Add(m_Data.KUMINO);
 
                 // 最高試技・暫定5位試技のセット
-                if (m_Best8 == 2 || m_Best8 == 1)
+                if (m_Best8 == CS_MODE_TOP8_5 || m_Best8 == CS_MODE_TOP8_3)
                 {
                     for (int intJ = 0; intJ < m_List[intI].SIGILIST.Count; intJ++)
                     {
@@ -610,7 +610,7 @@ namespace MiteVio.DRADEBEX.CM02300
                         {
                             intBest3 = intSai;
 
-                            if (m_Best8 == 1) // 順位が入っている選手のみ最高試技を表示する場合は、ループを抜ける
+                            if (m_Best8 == CS_MODE_TOP8_3) // 順位が入っている選手のみ最高試技を表示する場合は、ループを抜ける
                             {
                                 break;
                             }
@@ -700,11 +700,11 @@ namespace MiteVio.DRADEBEX.CM02300
 
                 workObj.Add(jyuni);
 
-                if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 1 && m_List[intI].TOP8SIGIJYUN3 != 0)
+                if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_3 && m_List[intI].TOP8SIGIJYUN3 != 0)
                 {
                     workObj.Add(m_List[intI].TOP8SIGIJYUN3);
                 }
-                else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 2 && m_List[intI].TOP8SIGIJYUN5 != 0)
+                else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_5 && m_List[intI].TOP8SIGIJYUN5 != 0)
                 {
                     workObj.Add(m_List[intI].TOP8SIGIJYUN5);
                 }
@@ -776,11 +776,11 @@ namespace MiteVio.DRADEBEX.CM02300
                 for (int intJ = 0; intJ < m_List[intI].SIGILIST.Count; intJ++)
                 {
                     List<Object> workObj = new List<Object>();
-                    if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 1 && m_List[intI].TOP8SIGIJYUN3 != 0)
+                    if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_3 && m_List[intI].TOP8SIGIJYUN3 != 0)
                     {
                         workObj.Add(m_List[intI].TOP8SIGIJYUN3);
                     }
-                    else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == 2 && m_List[intI].TOP8SIGIJYUN5 != 0)
+                    else if (((ComboxItem)comboBoxViewMode.SelectedItem).IsTop8 && m_Best8 == CS_MODE_TOP8_5 && m_List[intI].TOP8SIGIJYUN5 != 0)
                     {
                         workObj.Add(m_List[intI].TOP8SIGIJYUN5);
                     }

@@ -640,7 +640,7 @@ namespace MiteVio.DRADEBEX.CM02300
                     // All per-meet state is reset. m_Data being null is what later Closed events
                     // test for. m_YC_KyogisyaInfoList is cleared rather than nulled, so it must
                     // already exist.
-                    m_Best8 = 0;
+                    m_Best8 = CS_MODE_NORMAL;
                     this.m_relativePageId = string.Empty;
                     this.m_DataSEL060a = null;
                     this.m_LastSelectRow = null;
