@@ -174,7 +174,7 @@ namespace MiteVio.DRADEBEX.CM03000
                 {
                     return;
                 }
-                TransmissionAdapter a = m_deviceDenko.GetTransmissionAdapter();
+                TransmissionAdapter adapter = m_deviceDenko.GetTransmissionAdapter();
                 List<byte> buf = new List<byte>();
                 
                 buf.Add(0x02);
@@ -184,7 +184,7 @@ namespace MiteVio.DRADEBEX.CM03000
                 buf.Add(0x20);
                 buf.Add(0x03);
 
-                a.SendB(buf.ToArray());
+                adapter.SendB(buf.ToArray());
             }
         }
 
