@@ -512,7 +512,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         // 最少差を求める
                         // ﾚｺｰﾄを入れ替えて同じ組に同じ所属がいないか
-                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !CanSwapSyozoku(b, a))
+                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !SwapCausesSameSyozoku(b, a))
                         {
                             // The difference is truncated to int for the comparison on the next
                             // pass. This assumes KIROKU differences fit in an int.
@@ -566,26 +566,26 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <summary>
         /// 所属を交換すると重複が生じるかどうか
         /// </summary>
-        /// <param name="n">入れ替えたい所属の行</param>
-        /// <param name="m">重複ある所属の行</param>
+        /// <param name="candidateRow">入れ替えたい所属の行</param>
+        /// <param name="clashRow">重複ある所属の行</param>
         /// <returns>重複が生じるなら真</returns>
-        private bool CanSwapSyozoku(int n, int m)
+        private bool SwapCausesSameSyozoku(int candidateRow, int clashRow)
         {
             // 入れ替えると同じ所属同士になるならtrueを返す
             for (int i = 0; i < m_List.Count; i++)
             {
                 // The two rows being swapped are excluded, since after the swap they occupy each
                 // other's heats.
-                if (i != n && i != m)
+                if (i != candidateRow && i != clashRow)
                 {
                     // 重複のある組に入れ替えたい選手と同じ所属がいれば重複
-                    if (m_List[i].KUMI == m_List[m].KUMI && m_List[i].SYOZOKUNO == m_List[n].SYOZOKUNO)
+                    if (m_List[i].KUMI == m_List[clashRow].KUMI && m_List[i].SYOZOKUNO == m_List[candidateRow].SYOZOKUNO)
                     {
                         return true;
                     }
 
                     // 入れ替えたい組に重複のある選手と同じ所属がいれば重複
-                    if (m_List[i].KUMI == m_List[n].KUMI && m_List[i].SYOZOKUNO == m_List[m].SYOZOKUNO)
+                    if (m_List[i].KUMI == m_List[candidateRow].KUMI && m_List[i].SYOZOKUNO == m_List[clashRow].SYOZOKUNO)
                     {
                         return true;
                     }
@@ -637,7 +637,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         // 記録差を求める
                         // 同じ組に同じ所属がいないか
-                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !CanSwapSyozokuti(b, a))
+                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !SwapCausesSameSyozokuti(b, a))
                         {
                             rckinn = Convert.ToInt32(Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU));
                             ckinn = b;
@@ -684,25 +684,25 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <summary>
         /// 所属団を交換すると重複が生じるかどうか
         /// </summary>
-        /// <param name="n">入れ替えたい所属団の行</param>
-        /// <param name="m">重複ある所属団の行</param>
+        /// <param name="candidateRow">入れ替えたい所属団の行</param>
+        /// <param name="clashRow">重複ある所属団の行</param>
         /// <returns>重複が生じるなら真</returns>
-        private bool CanSwapSyozokuti(int n, int m)
+        private bool SwapCausesSameSyozokuti(int candidateRow, int clashRow)
         {
             // 入れ替えると同じ所属同士になるならtrueを返す
             for (int i = 0; i < m_List.Count; i++)
             {
-                // Both rows of the proposed swap are excluded, as in CanSwapSyozoku.
-                if (i != n && i != m)
+                // Both rows of the proposed swap are excluded, as in SwapCausesSameSyozoku.
+                if (i != candidateRow && i != clashRow)
                 {
                     // 重複のある組に入れ替えたい選手と同じ所属団がいれば重複
-                    if (m_List[i].KUMI == m_List[m].KUMI && m_List[i].SYOZOKUTINO == m_List[n].SYOZOKUTINO)
+                    if (m_List[i].KUMI == m_List[clashRow].KUMI && m_List[i].SYOZOKUTINO == m_List[candidateRow].SYOZOKUTINO)
                     {
                         return true;
                     }
 
                     // 入れ替えたい組に重複のある選手と同じ所属団がいれば重複
-                    if (m_List[i].KUMI == m_List[n].KUMI && m_List[i].SYOZOKUTINO == m_List[m].SYOZOKUTINO)
+                    if (m_List[i].KUMI == m_List[candidateRow].KUMI && m_List[i].SYOZOKUTINO == m_List[clashRow].SYOZOKUTINO)
                     {
                         return true;
                     }
