@@ -903,7 +903,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     {
                         strWork = drdData[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI].ToString();
                     }
-                    ExistsDoubleKyougisha(
+                    AddsNoDoubleKyougishaRow(
                             Convert.ToInt32(drdData[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO])
                             , drdData[CS_CULUMNNAME_KUMIWAKEGO_NUMBER].ToString()
                             , strWork

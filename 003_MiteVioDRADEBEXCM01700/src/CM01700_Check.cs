@@ -22,12 +22,12 @@ namespace MiteVio.DRADEBEX.CM01700
         /// matches, or every match was already listed or was filtered out. Rows are added only for
         /// matches not seen before in m_DoubleCheckKyogishaInfList.
         /// </summary>
-        private bool ExistsDoubleKyougisha(int intParamKyougishaNo, string strParamNumber, string strParamKyougishaMei, string intParamShozokuMei, ref System.Data.DataTable dtbParamSource)
+        private bool AddsNoDoubleKyougishaRow(int intParamKyougishaNo, string strParamNumber, string strParamKyougishaMei, string strParamShozokuMei, ref System.Data.DataTable dtbParamSource)
         {
-            bool binheit = false;
+            bool noRowAdded = false;
 
             int iRows = 0;
-            DataRow vg_Row = null;
+            DataRow newRow = null;
 
             List<CM01700DataUnit> newdata = null;
 
@@ -36,7 +36,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 newdata = m_List.FindAll(delegate (CM01700DataUnit unit)
                 {
                     // Team events ignore the number and match only on name and affiliation.
-                    if (unit.KYOGISYANO != intParamKyougishaNo && unit.KYOGISYAMEI.Equals(strParamKyougishaMei) && unit.SYOZOKUMEI.Equals(intParamShozokuMei))
+                    if (unit.KYOGISYANO != intParamKyougishaNo && unit.KYOGISYAMEI.Equals(strParamKyougishaMei) && unit.SYOZOKUMEI.Equals(strParamShozokuMei))
                     {
                         return true;
                     }
@@ -50,7 +50,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     // For individual events the number is compared as NUMBER1 and NUMBER2 joined
                     // as text, so NUMBER1 "12" with NUMBER2 3 matches strParamNumber "123". The
                     // entrant's own KYOGISYANO is always excluded.
-                    if (unit.KYOGISYANO != intParamKyougishaNo && (unit.NUMBER1.ToString() + unit.NUMBER2.ToString()).Equals(strParamNumber) && unit.KYOGISYAMEI.Equals(strParamKyougishaMei) && unit.SYOZOKUMEI.Equals(intParamShozokuMei))
+                    if (unit.KYOGISYANO != intParamKyougishaNo && (unit.NUMBER1.ToString() + unit.NUMBER2.ToString()).Equals(strParamNumber) && unit.KYOGISYAMEI.Equals(strParamKyougishaMei) && unit.SYOZOKUMEI.Equals(strParamShozokuMei))
                     {
                         return true;
                     }
@@ -61,20 +61,20 @@ namespace MiteVio.DRADEBEX.CM01700
             if (newdata == null || newdata.Count == 0)
             {
                 //データが無いからそのまま。
-                binheit = true;
+                noRowAdded = true;
             }
             else
             {
                 foreach (CM01700DataUnit unit in newdata)
                 {
-                    int vg_index = 0;
+                    int listedIndex = 0;
 
-                    vg_index = m_DoubleCheckKyogishaInfList.FindIndex(delegate (CM01700DataUnit chkUnit)
+                    listedIndex = m_DoubleCheckKyogishaInfList.FindIndex(delegate (CM01700DataUnit chkUnit)
                     {
                         return chkUnit.KYOGISYANO == unit.KYOGISYANO;
                     });
 
-                    if (0 <= vg_index)
+                    if (0 <= listedIndex)
                         continue;
 
                     // The entrant is recorded before the SQL_SELb751 check below. An entrant whose
@@ -95,27 +95,27 @@ namespace MiteVio.DRADEBEX.CM01700
                     if (pKyogishaInfList.ResultSet.Tables[0].Rows.Count < 5)
                     {
 
-                        vg_Row = dtbParamSource.Rows.Add();
+                        newRow = dtbParamSource.Rows.Add();
                         iRows++;
-                        vg_Row["組"] = unit.KUMI.ToString();
-                        vg_Row[CS_CULUMNNAME_KUMIWAKEGO_LANE] = unit.LANE.ToString();
+                        newRow["組"] = unit.KUMI.ToString();
+                        newRow[CS_CULUMNNAME_KUMIWAKEGO_LANE] = unit.LANE.ToString();
                         if (IsTeamKyougi())
                         {
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_NUMBER] = unit.KYOGISYANO.ToString();
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI] = unit.KYOGISYAMEI;
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI_KANA] = unit.KYOGISYAKANA;
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_NUMBER] = unit.KYOGISYANO.ToString();
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI] = unit.KYOGISYAMEI;
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI_KANA] = unit.KYOGISYAKANA;
                         }
                         else
                         {
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_NUMBER] = unit.NUMBER1.ToString() + unit.NUMBER2.ToString();
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_NUMBER_1] = unit.NUMBER1.ToString();
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_NUMBER_2] = unit.NUMBER2.ToString();
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI] = unit.KYOGISYAMEI;
-                            vg_Row[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA] = unit.KYOGISYAKANA;
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_NUMBER] = unit.NUMBER1.ToString() + unit.NUMBER2.ToString();
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_NUMBER_1] = unit.NUMBER1.ToString();
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_NUMBER_2] = unit.NUMBER2.ToString();
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI] = unit.KYOGISYAMEI;
+                            newRow[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA] = unit.KYOGISYAKANA;
                         }
-                        vg_Row[CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI] = unit.SYOZOKUMEI;
-                        vg_Row[CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI_KANA] = unit.SYOZOKUKANA;
-                        vg_Row[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO] = unit.KYOGISYANO.ToString();
+                        newRow[CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI] = unit.SYOZOKUMEI;
+                        newRow[CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI_KANA] = unit.SYOZOKUKANA;
+                        newRow[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO] = unit.KYOGISYANO.ToString();
                     }
                 }
 
@@ -124,10 +124,10 @@ namespace MiteVio.DRADEBEX.CM01700
                 if (iRows <= 0)
                 {
                     //データが無いからそのまま。
-                    binheit = true;
+                    noRowAdded = true;
                 }
             }
-            return binheit;
+            return noRowAdded;
         }
 
         private bool ShowCheckKekkaDialog(Icon icnParamIcon, int intParamMode, string strParamFormCaption, DataTable dtbParamSource, string strParamTitle, string strParamOKTitle, string strParamCANCELTitle, bool blnParamIsVisible_OK, bool blnParamIsVisible_Cancel)
@@ -150,7 +150,7 @@ namespace MiteVio.DRADEBEX.CM01700
         }
 
         /// <summary>
-        /// Unlike ExistsDoubleKyougisha, this needs the same KYOGISYANO, number parts, name and
+        /// Unlike AddsNoDoubleKyougishaRow, this needs the same KYOGISYANO, number parts, name and
         /// affiliation number. It stops at the first such unit whose SQL_SELb751 result has fewer
         /// than 5 rows.
         /// </summary>
