@@ -721,13 +721,13 @@ namespace MiteVio.DRADEBEX.CM01700
         /// IsExecuteByDoubleKyougishaInfForInsertコリジョン解消
         /// </summary>
         /// <param name="strParamNumber1">ビブス番号前半</param>
-        /// <param name="strParamNumber2">ビブス番号後半</param>
+        /// <param name="intParamNumber2">ビブス番号後半</param>
         /// <param name="strParamKyougishaMei">競技者名</param>
         /// <param name="intParamShozokuNO">所属NO</param>
         /// <param name="intParamKyougishaFlag">競技者Flag</param>
         /// <param name="intParamKyougishaNo">競技者NO</param>
         /// <returns>true:成功/false:失敗</returns>
-        private bool IsExecuteByDoubleKyougishaInfForInsert(string strParamNumber1, int? strParamNumber2, string strParamKyougishaMei,
+        private bool IsExecuteByDoubleKyougishaInfForInsert(string strParamNumber1, int? intParamNumber2, string strParamKyougishaMei,
                                                 int intParamShozokuNO, int intParamKyougishaFlag, int intParamKyougishaNo)
         {
             // 返却値
@@ -742,7 +742,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 var paramSQL_SELb753 = new SQL_SELb753Parameters();
                 paramSQL_SELb753.TAIKAINO = m_TaikaiNo;                 // 大会No
                 paramSQL_SELb753.NUMBER1 = strParamNumber1;             // ビブス番号前半
-                paramSQL_SELb753.NUMBER2 = strParamNumber2;             // ビブス番号後半
+                paramSQL_SELb753.NUMBER2 = intParamNumber2;             // ビブス番号後半
                 paramSQL_SELb753.KYOGISYAMEI = strParamKyougishaMei;    // 競技者名
                 paramSQL_SELb753.SYOZOKUNO1 = intParamShozokuNO;        // 所属No
                 paramSQL_SELb753.KYOGISYAFLG = intParamKyougishaFlag;   // 競技者Flag
