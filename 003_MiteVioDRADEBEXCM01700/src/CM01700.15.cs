@@ -914,7 +914,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
             //表示される文言
             {
-                int strtbl = 4;
+                int intCheckKindBase = 4;
                 {
                     string strMessage = string.Empty;
                     // An empty duplicate table means no prompt and success. Otherwise the user's
@@ -932,11 +932,11 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         if (IsTeamKyougi())
                         {
-                            strtbl = 5;
+                            intCheckKindBase = 5;
                             strMessage = string.Format("重複した{0}が見つかりました。\r\nこのまま登録処理を続行する場合はＯＫを押してください。", "チーム");
                         }
 
-                        blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, strtbl,
+                        blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, intCheckKindBase,
                         "チェック結果", clsTbl,
                         strMessage, "OK", "キャンセル", true, true);
                     }

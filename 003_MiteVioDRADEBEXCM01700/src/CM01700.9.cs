@@ -650,13 +650,13 @@ namespace MiteVio.DRADEBEX.CM01700
                 dtrSource.ItemArray = row.ItemArray;
             }
 
-            Int32 tmpTableType = 0;
+            Int32 intCheckKindBase = 0;
 
             if (IsTeamKyougi())
             {
-                tmpTableType = 1;
+                intCheckKindBase = 1;
             }
-            fs = new frmSearchKekka(SystemIcons.Question, tmpTableType, this.txtSaerchConditions.Text, dtbSearchData);
+            fs = new frmSearchKekka(SystemIcons.Question, intCheckKindBase, this.txtSaerchConditions.Text, dtbSearchData);
             try
             {
                 DialogResult dr = fs.ShowDialog();
