@@ -17,18 +17,6 @@ using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 
 
-using SelectHZM0301 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0301;
-using SelectHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0306;
-using SelectHZM0332 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0332;
-using SelectHZM0333 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0333;
-using SelectHZM0331 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0331;
-using SelectHZMb747 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SELb747;
-using UpdateHZM0310 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0310;
-using UpdateHZM0307 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0307;
-
-using InsertHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_INS0306;
-using DeleteHZM0309 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_DEL0309;
-
 namespace MiteVio.DRADEBEX.CM01700
 {
     /// <summary>
@@ -47,7 +35,7 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <param name="intParamKumiNo">編集画面に渡す組番号</param>
         /// <param name="intParamLaneNo">編集画面に渡すレーン番号</param>
         /// <returns>編集可能 / 編集不可能</returns>
-        private bool ConfirmInputByUpdateKyougishaInf(ref SelectHZMb747 KyougishaInf_Select, ref int intParamKumiNo, ref int intParamLaneNo)
+        private bool ConfirmInputByUpdateKyougishaInf(ref SQL_SELb747 KyougishaInf_Select, ref int intParamKumiNo, ref int intParamLaneNo)
         {
             //組・行が選択されていない場合は編集不可
             if (m_LastClickKumi == 0 || m_LastClickGrid == null || m_LastClickGrid.SelectedRows.Count == 0)
@@ -286,7 +274,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     // Without a prior round (PREROUNDNO 0 or below), the record flag and record
                     // come from SEL0332. A result of zero or several rows keeps the values copied
                     // from the edit screen.
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
 
                     if (queryHZM0332.Items.Length == 1)
                     {
@@ -301,7 +289,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     // With a prior round, rank, EXTEND2 and record are carried over from that
                     // round, again only when exactly one row comes back.
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                     if (queryHZM0333.Items.Length == 1)
                     {
                         CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
@@ -464,7 +452,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 //予選のみ・・・組合番号、記録（m_Data.PREROUNDNO = 0）
                 if (m_Data.PREROUNDNO <= 0)
                 {
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
                     if (queryHZM0332.Items.Length == 1)
                     {
                         CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
@@ -474,7 +462,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                     if (queryHZM0333.Items.Length == 1)
                     {
                         CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
@@ -594,7 +582,7 @@ namespace MiteVio.DRADEBEX.CM01700
             {
                 // Unlike the insert paths, RANKING is not recomputed when PREROUNDNO is 0. It
                 // changes only when a prior-round row is found.
-                SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
+                SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
                 if (queryHZM0332.Items.Length == 1)
                 {
                     CM01700ParamSource.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
@@ -604,7 +592,7 @@ namespace MiteVio.DRADEBEX.CM01700
             }
             else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
             {
-                SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
                 if (queryHZM0333.Items.Length == 1)
                 {
                     CM01700ParamSource.RANKING = queryHZM0333[0].RANK;
