@@ -274,27 +274,27 @@ namespace MiteVio.DRADEBEX.CM01700
                     // Without a prior round (PREROUNDNO 0 or below), the record flag and record
                     // come from SEL0332. A result of zero or several rows keeps the values copied
                     // from the edit screen.
-                    SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
 
-                    if (queryHZM0332.Items.Length == 1)
+                    if (sel0332.Items.Length == 1)
                     {
                         // int.MinValue marks an absent flag and is stored as 0. EXTEND2 carries
                         // the same flag as text, so 0 becomes "0".
-                        CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                        CM01700Data_Work.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                         CM01700Data_Work.EXTEND2 = CM01700Data_Work.KIROKUFLG.ToString();
-                        CM01700Data_Work.KIROKU = queryHZM0332[0].KIROKU;
+                        CM01700Data_Work.KIROKU = sel0332[0].KIROKU;
                     }
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
                     // With a prior round, rank, EXTEND2 and record are carried over from that
                     // round, again only when exactly one row comes back.
-                    SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                    if (queryHZM0333.Items.Length == 1)
+                    SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    if (sel0333.Items.Length == 1)
                     {
-                        CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
-                        CM01700Data_Work.EXTEND2 = queryHZM0333[0].EXTEND2;
-                        CM01700Data_Work.KIROKU = queryHZM0333[0].KIROKU;
+                        CM01700Data_Work.RANKING = sel0333[0].RANK;
+                        CM01700Data_Work.EXTEND2 = sel0333[0].EXTEND2;
+                        CM01700Data_Work.KIROKU = sel0333[0].KIROKU;
                     }
                 }
 
@@ -452,22 +452,22 @@ namespace MiteVio.DRADEBEX.CM01700
                 //予選のみ・・・組合番号、記録（m_Data.PREROUNDNO = 0）
                 if (m_Data.PREROUNDNO <= 0)
                 {
-                    SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
-                    if (queryHZM0332.Items.Length == 1)
+                    SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    if (sel0332.Items.Length == 1)
                     {
-                        CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                        CM01700Data_Work.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                         CM01700Data_Work.EXTEND2 = CM01700Data_Work.KIROKUFLG.ToString();
-                        CM01700Data_Work.KIROKU = queryHZM0332[0].KIROKU;
+                        CM01700Data_Work.KIROKU = sel0332[0].KIROKU;
                     }
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
-                    SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                    if (queryHZM0333.Items.Length == 1)
+                    SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    if (sel0333.Items.Length == 1)
                     {
-                        CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
-                        CM01700Data_Work.EXTEND2 = queryHZM0333[0].EXTEND2;
-                        CM01700Data_Work.KIROKU = queryHZM0333[0].KIROKU;
+                        CM01700Data_Work.RANKING = sel0333[0].RANK;
+                        CM01700Data_Work.EXTEND2 = sel0333[0].EXTEND2;
+                        CM01700Data_Work.KIROKU = sel0333[0].KIROKU;
                     }
                 }
 
@@ -582,22 +582,22 @@ namespace MiteVio.DRADEBEX.CM01700
             {
                 // Unlike the insert paths, RANKING is not recomputed when PREROUNDNO is 0. It
                 // changes only when a prior-round row is found.
-                SQL_SEL0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
-                if (queryHZM0332.Items.Length == 1)
+                SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
+                if (sel0332.Items.Length == 1)
                 {
-                    CM01700ParamSource.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                    CM01700ParamSource.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                     CM01700ParamSource.EXTEND2 = CM01700ParamSource.KIROKUFLG.ToString();
-                    CM01700ParamSource.KIROKU = queryHZM0332[0].KIROKU;
+                    CM01700ParamSource.KIROKU = sel0332[0].KIROKU;
                 }
             }
             else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
             {
-                SQL_SEL0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                if (queryHZM0333.Items.Length == 1)
+                SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                if (sel0333.Items.Length == 1)
                 {
-                    CM01700ParamSource.RANKING = queryHZM0333[0].RANK;
-                    CM01700ParamSource.EXTEND2 = queryHZM0333[0].EXTEND2;
-                    CM01700ParamSource.KIROKU = queryHZM0333[0].KIROKU;
+                    CM01700ParamSource.RANKING = sel0333[0].RANK;
+                    CM01700ParamSource.EXTEND2 = sel0333[0].EXTEND2;
+                    CM01700ParamSource.KIROKU = sel0333[0].KIROKU;
                 }
             }
 
@@ -669,20 +669,20 @@ namespace MiteVio.DRADEBEX.CM01700
             // ExecuteSQL_INS0306 results, and 0 for an empty list.
             for (int i = 0; i < m_AddKumiList.Count; i++)
             {
-                SQL_INS0306Parameters queryHZM0306InParam = new SQL_INS0306Parameters();
-                queryHZM0306InParam.TAIKAINO = m_TaikaiNo;
-                queryHZM0306InParam.KYOGINO = m_Data.KYOGINO;
-                queryHZM0306InParam.SUBNO = m_Data.SUBNO;
-                queryHZM0306InParam.ROUNDNO = m_Data.ROUNDNO;
-                queryHZM0306InParam.KUMINO = m_AddKumiList[i].KUMI;
-                queryHZM0306InParam.KAISI = m_AddKumiList[i].KAISI;
-                queryHZM0306InParam.SYOSYU = m_AddKumiList[i].SYOSYU;
-                queryHZM0306InParam.BASYO = m_AddKumiList[i].BASYO;
+                SQL_INS0306Parameters ins0306Param = new SQL_INS0306Parameters();
+                ins0306Param.TAIKAINO = m_TaikaiNo;
+                ins0306Param.KYOGINO = m_Data.KYOGINO;
+                ins0306Param.SUBNO = m_Data.SUBNO;
+                ins0306Param.ROUNDNO = m_Data.ROUNDNO;
+                ins0306Param.KUMINO = m_AddKumiList[i].KUMI;
+                ins0306Param.KAISI = m_AddKumiList[i].KAISI;
+                ins0306Param.SYOSYU = m_AddKumiList[i].SYOSYU;
+                ins0306Param.BASYO = m_AddKumiList[i].BASYO;
                 // New heats start with the "Default" codes for roll call, event state and lap
                 // state, and with an empty HOST.
-                queryHZM0306InParam.ROLLCALLFLG = GenericCodeMap.GroupOf("RollCallState")["Default"].Code;
-                queryHZM0306InParam.KYOGIFLG = GenericCodeMap.GroupOf("EventState")["Default"].Code;
-                queryHZM0306InParam.HOST = string.Empty;
+                ins0306Param.ROLLCALLFLG = GenericCodeMap.GroupOf("RollCallState")["Default"].Code;
+                ins0306Param.KYOGIFLG = GenericCodeMap.GroupOf("EventState")["Default"].Code;
+                ins0306Param.HOST = string.Empty;
 
                 // 競技種目に道路が含まれている場合、ロード・競歩に該当するためTrue
                 bool blnIsRoad = false;
@@ -692,12 +692,12 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     blnIsRoad = true;
                 }
-                queryHZM0306InParam.STARTTIME = GetStartTime(m_AddKumiList[i].KAISI.ToString(), blnIsRoad);
+                ins0306Param.STARTTIME = GetStartTime(m_AddKumiList[i].KAISI.ToString(), blnIsRoad);
 
-                queryHZM0306InParam.LAPFLG = GenericCodeMap.GroupOf("LapState")["Default"].Code;
-                queryHZM0306InParam.KINOUFLG = 0;
+                ins0306Param.LAPFLG = GenericCodeMap.GroupOf("LapState")["Default"].Code;
+                ins0306Param.KINOUFLG = 0;
 
-                intQueryCount += ProgramOrganization.ExecuteSQL_INS0306(queryHZM0306InParam);
+                intQueryCount += ProgramOrganization.ExecuteSQL_INS0306(ins0306Param);
             }
             return intQueryCount;
         }
