@@ -5,9 +5,9 @@ using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators;
 using MiteVio.DRADEBEX.CoreGadgets.CustomControl;
 using System.Windows.Forms;
-using NS = MiteVio.DRADEBEX.ClientUtilities;
-using NN = MiteVio.DRADEBEX.CoreGadgets;
-using NT13 = MiteVio.DRADEBEX.CoreGadgets.DataAccess;
+using ClientUtilities = MiteVio.DRADEBEX.ClientUtilities;
+using CoreGadgets = MiteVio.DRADEBEX.CoreGadgets;
+using DataAccess = MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 using MiteVio.DRADEBEX.UtilityEfml;
 using MiteVio.DRADEBEX.UtilityEfml.ProgramOrganization;
@@ -48,7 +48,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 SEL0340ParamData.ROUNDNO = intParamRoundNo;
                 SEL0340ParamData.KUMINO = intParamKumiNo;
 
-                SEL0340ResultSetUpDate = NT13.ProgramOrganization.ExecuteSQL_SEL0340(SEL0340ParamData);
+                SEL0340ResultSetUpDate = DataAccess.ProgramOrganization.ExecuteSQL_SEL0340(SEL0340ParamData);
             }
             finally
             {
@@ -85,7 +85,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 SEL0341ParamData.ROUNDNO = intParamRoundNo;
                 SEL0341ParamData.KUMINO = intParamKumiNo;
 
-                SEL0341ResultSetUpDate = NT13.ProgramOrganization.ExecuteSQL_SEL0341(SEL0341ParamData);
+                SEL0341ResultSetUpDate = DataAccess.ProgramOrganization.ExecuteSQL_SEL0341(SEL0341ParamData);
             }
             finally
             {
@@ -118,7 +118,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 SEL0342ParamData.SUBNO = m_Data.SUBNO;
                 SEL0342ParamData.ROUNDNO = m_Data.ROUNDNO;
                 SEL0342ParamData.KUMINO = intParamKumi;
-                SEL0342ResultSet = NT13.ProgramOrganization.ExecuteSQL_SEL0342(SEL0342ParamData);
+                SEL0342ResultSet = DataAccess.ProgramOrganization.ExecuteSQL_SEL0342(SEL0342ParamData);
                
                 // Any row for the heat counts as an existing result.
                 if (SEL0342ResultSet.ResultSet.Tables[0].Rows.Count > 0) 
@@ -187,7 +187,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 INS0606ParamData.EXTEND4 = string.Empty;
                 INS0606ParamData.EXTEND5 = string.Empty;
                 // 記録テーブル登録
-                NT13.ResultRegistration.ExecuteSQL_INS0606(INS0606ParamData);
+                DataAccess.ResultRegistration.ExecuteSQL_INS0606(INS0606ParamData);
             }
             finally
             {
@@ -236,7 +236,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     INS0608ParamData.EXTEND5 = string.Empty;
 
                     // 記録詳細テーブル登録
-                    NT13.ResultRegistration.ExecuteSQL_INS0608(INS0608ParamData);
+                    DataAccess.ResultRegistration.ExecuteSQL_INS0608(INS0608ParamData);
                 }
             }
             finally
@@ -345,7 +345,7 @@ namespace MiteVio.DRADEBEX.CM01700
             s755.KYOGINO = this.m_Data.KYOGINO;
             s755.SUBNO = this.m_Data.SUBNO;
 
-            NT13.QueryEvaluators.SQL_SELb755 SelB755 = NT13.ProgramOrganization.ExecuteSQL_SELb755(s755);
+            DataAccess.QueryEvaluators.SQL_SELb755 SelB755 = DataAccess.ProgramOrganization.ExecuteSQL_SELb755(s755);
 
             // If no row comes back for the event, the result stays false and the add-heat button
             // is disabled. A ROUNDCOUNT of 0 or 1 enables it.
@@ -377,9 +377,9 @@ namespace MiteVio.DRADEBEX.CM01700
 
             // Unlike the other lookups, this query is built and evaluated directly through
             // DataAccessClient.
-            NT13.QueryEvaluators.SQL_SELb717 SelB717 = new SQL_SELb717(s717);
+            DataAccess.QueryEvaluators.SQL_SELb717 SelB717 = new SQL_SELb717(s717);
 
-            NT13.DataAccessClient.Evaluate(SelB717);
+            DataAccess.DataAccessClient.Evaluate(SelB717);
 
             // 取得結果見て終了
             if (SelB717.ResultSet.Tables[0].Rows.Count > 0)
@@ -407,7 +407,7 @@ namespace MiteVio.DRADEBEX.CM01700
             //===========================
             SQL_SELb775Parameters PARAM775 = new SQL_SELb775Parameters();
             PARAM775.TAIKAINO = m_TaikaiNo;
-            SQL_SELb775 SelB775 = NT13.ResultRegistration.ExecuteSQL_SELb775(PARAM775);
+            SQL_SELb775 SelB775 = DataAccess.ResultRegistration.ExecuteSQL_SELb775(PARAM775);
             
             foreach (SQL_SELb775Unit selB775Unit in SelB775)
             {
@@ -438,7 +438,7 @@ namespace MiteVio.DRADEBEX.CM01700
             //===========================
             SQL_SELb782Parameters PARAM782 = new SQL_SELb782Parameters();
             PARAM782.TAIKAINO = m_TaikaiNo;
-            SQL_SELb782 SelB782 = NT13.ResultRegistration.ExecuteSQL_SELb782(PARAM782);
+            SQL_SELb782 SelB782 = DataAccess.ResultRegistration.ExecuteSQL_SELb782(PARAM782);
 
             foreach (SQL_SELb782Unit selB782Unit in SelB782)
             {
@@ -449,7 +449,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 
             }
             //備考表示選択用
-            SQL_SEL0423 sql_sel0423_table = NT13.RollCall.ExecuteSQL_SEL0423();
+            SQL_SEL0423 sql_sel0423_table = DataAccess.RollCall.ExecuteSQL_SEL0423();
             // Labels are added in the order the comment rows come back, and GetBikoStrings follows
             // that order when joining remarks.
             foreach (SQL_SEL0423Unit sql_sel0423_list in sql_sel0423_table)
@@ -503,7 +503,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 bool isRevision = false;
 
                 // 除外者入力画面を開く
-                System.Windows.Forms.DialogResult ret = NN.PrimaryGears.ShowDialog("CM01900"); ;
+                System.Windows.Forms.DialogResult ret = CoreGadgets.PrimaryGears.ShowDialog("CM01900"); ;
                 // Any result other than OK and Cancel falls through and still prints, with both
                 // flags false.
                 switch (ret) // 除外者入力のリターンで分岐
@@ -511,7 +511,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     case DialogResult.OK:         // OK
 
                         // 除外者入力の共有データから、その他の取得
-                        SharedData data = NN.PrimaryGears.GetSharedData("CM01900");
+                        SharedData data = CoreGadgets.PrimaryGears.GetSharedData("CM01900");
                         int reprintFlag = Convert.ToInt32(data.Volatilly["REPRINT"]);
                         int revisionFlag = Convert.ToInt32(data.Volatilly["REVISION"]);
 
@@ -858,7 +858,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     int forTrack = 0;
                     // The flag comes from EXTEND2 only for track events. Non-track events and an
                     // empty EXTEND2 give 0, and non-numeric text throws.
-                    if (NS.CommonFunctions.IsTrack(m_Data.SYUMOKUKUBUN))
+                    if (ClientUtilities.CommonFunctions.IsTrack(m_Data.SYUMOKUKUBUN))
                     {
                         forTrack = string.IsNullOrEmpty(row.EXTEND2) ? 0 : System.Convert.ToInt32(row.EXTEND2);
                     }
@@ -968,7 +968,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     // As in the individual preliminary table, only track events read EXTEND2.
                     int forTrack = 0;
-                    if (NS.CommonFunctions.IsTrack(m_Data.SYUMOKUKUBUN))
+                    if (ClientUtilities.CommonFunctions.IsTrack(m_Data.SYUMOKUKUBUN))
                     {
                         forTrack = string.IsNullOrEmpty(row.EXTEND2) ? 0 : System.Convert.ToInt32(row.EXTEND2);
                     }
