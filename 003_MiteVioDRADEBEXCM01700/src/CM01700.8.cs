@@ -755,9 +755,9 @@ namespace MiteVio.DRADEBEX.CM01700
             m_List[n].KUMI = m_List[m].KUMI;
             m_List[m].KUMI = tmpKumi;
 
-            tmpKumi = m_List[n].LANE;
+            int tmpLane = m_List[n].LANE;
             m_List[n].LANE = m_List[m].LANE;
-            m_List[m].LANE = tmpKumi;
+            m_List[m].LANE = tmpLane;
         }
 
         /// <summary>
