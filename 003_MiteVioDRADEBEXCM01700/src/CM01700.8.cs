@@ -492,7 +492,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         if (this.inputGroupComboBox.SelectedIndex == 1)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 // With grouping on, a swap is allowed only when both athletes are
                                 // on the same side of the seeded block, so seeded lanes stay with
@@ -504,7 +504,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         else if (this.inputGroupComboBox.SelectedIndex == 2)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -620,7 +620,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         if (this.inputGroupComboBox.SelectedIndex == 1)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -629,7 +629,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         else if (this.inputGroupComboBox.SelectedIndex == 2)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -716,11 +716,11 @@ namespace MiteVio.DRADEBEX.CM01700
         /// 種目のﾚｰﾝ外とﾌﾞﾛｯｸに分割する処理です
         /// （入れ替えたいレーンがブロックの範囲にあるかどうか）
         /// </summary>
-        /// <param name="l">選手のﾚｰﾝ</param>
+        /// <param name="playerLane">選手のﾚｰﾝ</param>
         /// <param name="start">ﾌﾞﾛｯｸの先頭ﾚｰﾝ</param>
         /// <param name="lane">ﾌﾞﾛｯｸﾚｰﾝ数</param>
         /// <returns>ﾌﾞﾛｯｸ内なら真</returns>
-        private bool IsGroupingDispersion(int l, int start, int lane)
+        private bool IsLaneInCentralBlock(int playerLane, int start, int lane)
         {
             // The block is the 4 central lanes. The start is moved up by half the spare lanes,
             // rounding up. For example, start 1 with 9 lanes gives lanes 4..7, and with 8 lanes
@@ -740,7 +740,7 @@ namespace MiteVio.DRADEBEX.CM01700
             e = s + 4 - 1;
 
             // ﾚｰﾝがﾌﾞﾛｯｸ内なら真
-            if (s <= l && l <= e)
+            if (s <= playerLane && playerLane <= e)
             {
                 ret = true;
             }
@@ -792,7 +792,7 @@ namespace MiteVio.DRADEBEX.CM01700
             ldo.Sort(CompareForSplitAsc);
 
             // tmp is the first of the 4 central seeded lanes, found by the same rule as
-            // IsGroupingDispersion.
+            // IsLaneInCentralBlock.
             int tmp = intParamStartLane + ((intParamLaneSuu - 4) / 2);
 
             if (((intParamLaneSuu - 4) % 2) > 0)
