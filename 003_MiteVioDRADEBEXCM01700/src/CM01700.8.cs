@@ -726,7 +726,6 @@ namespace MiteVio.DRADEBEX.CM01700
             // rounding up. For example, start 1 with 9 lanes gives lanes 4..7, and with 8 lanes
             // gives lanes 3..6.
             int s, e;
-            bool ret = false;
 
             // ﾌﾞﾛｯｸの先頭ﾚｰﾝを求める。
             s = start + ((lane - 4) / 2);
@@ -740,12 +739,7 @@ namespace MiteVio.DRADEBEX.CM01700
             e = s + 4 - 1;
 
             // ﾚｰﾝがﾌﾞﾛｯｸ内なら真
-            if (s <= playerLane && playerLane <= e)
-            {
-                ret = true;
-            }
-
-            return ret;
+            return s <= playerLane && playerLane <= e;
         }
 
         private void Swap(int n, int m)

@@ -311,8 +311,6 @@ namespace MiteVio.DRADEBEX.CM01700
 
         private bool IsKirokuAriByKumiNo(int inParamKumiNo)
         {
-            bool result = false;
-
             SQL_SEL0340 pCommonEntryKyogiNoSelect108 = new SQL_SEL0340(new SQL_SEL0340Parameters());
             pCommonEntryKyogiNoSelect108.Parameters.TAIKAINO = m_TaikaiNo;
             pCommonEntryKyogiNoSelect108.Parameters.KYOGINO = m_Data.KYOGINO;
@@ -323,15 +321,11 @@ namespace MiteVio.DRADEBEX.CM01700
 
             // True when any SQL_SEL0340 row exists for this meet, event, sub-event, round and
             // heat.
-            result = pCommonEntryKyogiNoSelect108.ResultSet.Tables[0].Rows.Count > 0;
-
-            return result;
+            return pCommonEntryKyogiNoSelect108.ResultSet.Tables[0].Rows.Count > 0;
         }
 
         private bool IsKirokuAriByLaneNo(int inParamKumiNo, int inParamLaneNo)
         {
-            bool result = false;
-
             SQL_SEL0340 pCommonEntryKyogiNoSelect108 = new SQL_SEL0340(new SQL_SEL0340Parameters());
             pCommonEntryKyogiNoSelect108.Parameters.TAIKAINO = m_TaikaiNo;
             pCommonEntryKyogiNoSelect108.Parameters.KYOGINO = m_Data.KYOGINO;
@@ -343,9 +337,7 @@ namespace MiteVio.DRADEBEX.CM01700
             // The whole heat is fetched and then filtered in memory by DataTable.Select, for
             // example the expression "LANE = 3".
             DataRow[] drs = pCommonEntryKyogiNoSelect108.ResultSet.Tables[0].Select("LANE = " + inParamLaneNo.ToString());
-            result = drs.Length > 0;
-
-            return result;
+            return drs.Length > 0;
         }
 
         private void MovePageMain(Button btnParamTargetButton)
