@@ -311,32 +311,32 @@ namespace MiteVio.DRADEBEX.CM01700
 
         private bool IsKirokuAriByKumiNo(int inParamKumiNo)
         {
-            SQL_SEL0340 pCommonEntryKyogiNoSelect108 = new SQL_SEL0340(new SQL_SEL0340Parameters());
-            pCommonEntryKyogiNoSelect108.Parameters.TAIKAINO = m_TaikaiNo;
-            pCommonEntryKyogiNoSelect108.Parameters.KYOGINO = m_Data.KYOGINO;
-            pCommonEntryKyogiNoSelect108.Parameters.SUBNO = m_Data.SUBNO;
-            pCommonEntryKyogiNoSelect108.Parameters.ROUNDNO = m_Data.ROUNDNO;
-            pCommonEntryKyogiNoSelect108.Parameters.KUMINO = inParamKumiNo;
-            DataAccessClient.Evaluate(pCommonEntryKyogiNoSelect108);
+            SQL_SEL0340 sel0340 = new SQL_SEL0340(new SQL_SEL0340Parameters());
+            sel0340.Parameters.TAIKAINO = m_TaikaiNo;
+            sel0340.Parameters.KYOGINO = m_Data.KYOGINO;
+            sel0340.Parameters.SUBNO = m_Data.SUBNO;
+            sel0340.Parameters.ROUNDNO = m_Data.ROUNDNO;
+            sel0340.Parameters.KUMINO = inParamKumiNo;
+            DataAccessClient.Evaluate(sel0340);
 
             // True when any SQL_SEL0340 row exists for this meet, event, sub-event, round and
             // heat.
-            return pCommonEntryKyogiNoSelect108.ResultSet.Tables[0].Rows.Count > 0;
+            return sel0340.ResultSet.Tables[0].Rows.Count > 0;
         }
 
         private bool IsKirokuAriByLaneNo(int inParamKumiNo, int inParamLaneNo)
         {
-            SQL_SEL0340 pCommonEntryKyogiNoSelect108 = new SQL_SEL0340(new SQL_SEL0340Parameters());
-            pCommonEntryKyogiNoSelect108.Parameters.TAIKAINO = m_TaikaiNo;
-            pCommonEntryKyogiNoSelect108.Parameters.KYOGINO = m_Data.KYOGINO;
-            pCommonEntryKyogiNoSelect108.Parameters.SUBNO = m_Data.SUBNO;
-            pCommonEntryKyogiNoSelect108.Parameters.ROUNDNO = m_Data.ROUNDNO;
-            pCommonEntryKyogiNoSelect108.Parameters.KUMINO = inParamKumiNo;
-            DataAccessClient.Evaluate(pCommonEntryKyogiNoSelect108);
+            SQL_SEL0340 sel0340 = new SQL_SEL0340(new SQL_SEL0340Parameters());
+            sel0340.Parameters.TAIKAINO = m_TaikaiNo;
+            sel0340.Parameters.KYOGINO = m_Data.KYOGINO;
+            sel0340.Parameters.SUBNO = m_Data.SUBNO;
+            sel0340.Parameters.ROUNDNO = m_Data.ROUNDNO;
+            sel0340.Parameters.KUMINO = inParamKumiNo;
+            DataAccessClient.Evaluate(sel0340);
 
             // The whole heat is fetched and then filtered in memory by DataTable.Select, for
             // example the expression "LANE = 3".
-            DataRow[] drs = pCommonEntryKyogiNoSelect108.ResultSet.Tables[0].Select("LANE = " + inParamLaneNo.ToString());
+            DataRow[] drs = sel0340.ResultSet.Tables[0].Select("LANE = " + inParamLaneNo.ToString());
             return drs.Length > 0;
         }
 
