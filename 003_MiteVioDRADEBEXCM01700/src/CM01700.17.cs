@@ -328,14 +328,14 @@ namespace MiteVio.DRADEBEX.CM01700
         /// </summary>
         private void SetAddKumiButtonEnabled()
         {
-            this.btnAddKumi.Enabled = IsRoundCount1();
+            this.btnAddKumi.Enabled = IsSingleRound();
         }
 
         /// <summary>大会ラウンド数が１かどうかをチェック
         /// 
         /// </summary>
         /// <returns>true:ラウンド数が１以下、false：それ以外</returns>
-        private bool IsRoundCount1()
+        private bool IsSingleRound()
         {
             bool retCode = false;
 
