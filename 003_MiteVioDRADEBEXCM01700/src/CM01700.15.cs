@@ -764,7 +764,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA;
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[3].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI;
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
-                    intCheckKindBase = 2;
+                    intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA;
                     strMessageBase = string.Format("重複する{0}が見つかりました。\r\n登録を続行する場合はＯＫを押してください。", "競技者");
                     blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, intCheckKindBase,
                                                                     "チェック結果", resultSQL_SELb753.ResultSet.Tables[0],
@@ -794,7 +794,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA;
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[3].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI;
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
-                    intCheckKindBase = 3;
+                    intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_TEAM;
                     strMessageBase = string.Format("重複する{0}が見つかりました。\r\n登録を続行する場合はＯＫを押してください。", "チーム");
                     // For teams, the name columns are renamed a second time to the team titles,
                     // replacing the competitor titles set just above.
@@ -829,7 +829,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
             var resultSQL_SELb752 = ProgramOrganization.ExecuteSQL_SELb752(paramSQL_SELb752);
             {
-                int intCheckKindBase = 6;
+                int intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_MIKUMIWAKE;
                 string strMessageBase = string.Format("組分されていない{0}が見つかりました。\r\n内容をご確認ください", "競技者");
 
                 if (resultSQL_SELb752.ResultSet.Tables[0].Rows.Count <= 0)
@@ -846,7 +846,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb752.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
                     if (IsTeamKyougi())
                     {
-                        intCheckKindBase = 7;
+                        intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_MIKUMIWAKE_TEAM;
                         strMessageBase = string.Format("組分されていない{0}が見つかりました。\r\n内容をご確認ください。", "チーム");
                         resultSQL_SELb752.ResultSet.Tables[0].Columns[1].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI;
                         resultSQL_SELb752.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI_KANA;
@@ -914,7 +914,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
             //表示される文言
             {
-                int intCheckKindBase = 4;
+                int intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_KUMIWAKENAI;
                 {
                     string strMessage = string.Empty;
                     // An empty duplicate table means no prompt and success. Otherwise the user's
@@ -932,7 +932,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         if (IsTeamKyougi())
                         {
-                            intCheckKindBase = 5;
+                            intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_KUMIWAKENAI_TEAM;
                             strMessage = string.Format("重複した{0}が見つかりました。\r\nこのまま登録処理を続行する場合はＯＫを押してください。", "チーム");
                         }
 

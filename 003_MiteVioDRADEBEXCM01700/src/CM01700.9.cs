@@ -650,11 +650,11 @@ namespace MiteVio.DRADEBEX.CM01700
                 dtrSource.ItemArray = row.ItemArray;
             }
 
-            Int32 intCheckKindBase = 0;
+            Int32 intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_QUES_SERCH;
 
             if (IsTeamKyougi())
             {
-                intCheckKindBase = 1;
+                intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_QUES_SERCH_TEAM;
             }
             fs = new frmSearchKekka(SystemIcons.Question, intCheckKindBase, this.txtSaerchConditions.Text, dtbSearchData);
             try
