@@ -891,7 +891,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                 // A lookup that returns fewer than 5 rows sends the competitor to the duplicate
                 // list. With 5 or more rows the competitor is not added.
-                if (resultSQL_SELb751.ResultSet.Tables[0].Rows.Count < 5)
+                if (resultSQL_SELb751.ResultSet.Tables[0].Rows.Count < CS_SANKAKYOUGI_COUNT_MAX)
                 {
                     // 該当データは既に登録済み → 重複のリストに反映
                     var strWork = string.Empty;

@@ -92,7 +92,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                     // Only entrants whose SQL_SELb751 result has fewer than 5 rows are written to
                     // the table.
-                    if (pKyogishaInfList.ResultSet.Tables[0].Rows.Count < 5)
+                    if (pKyogishaInfList.ResultSet.Tables[0].Rows.Count < CS_SANKAKYOUGI_COUNT_MAX)
                     {
 
                         newRow = dtbParamSource.Rows.Add();
@@ -177,7 +177,7 @@ namespace MiteVio.DRADEBEX.CM01700
                            }
                        );
 
-                    if (pKyogishaInfList.ResultSet.Tables[0].Rows.Count < 5)
+                    if (pKyogishaInfList.ResultSet.Tables[0].Rows.Count < CS_SANKAKYOUGI_COUNT_MAX)
                     {
                         result = true;
                         break;
