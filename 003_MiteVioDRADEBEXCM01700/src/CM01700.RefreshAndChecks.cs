@@ -721,13 +721,13 @@ namespace MiteVio.DRADEBEX.CM01700
         /// IsExecuteByDoubleKyougishaInfForInsertコリジョン解消
         /// </summary>
         /// <param name="strParamNumber1">ビブス番号前半</param>
-        /// <param name="strParamNumber2">ビブス番号後半</param>
+        /// <param name="intParamNumber2">ビブス番号後半</param>
         /// <param name="strParamKyougishaMei">競技者名</param>
         /// <param name="intParamShozokuNO">所属NO</param>
         /// <param name="intParamKyougishaFlag">競技者Flag</param>
         /// <param name="intParamKyougishaNo">競技者NO</param>
         /// <returns>true:成功/false:失敗</returns>
-        private bool IsExecuteByDoubleKyougishaInfForInsert(string strParamNumber1, int? strParamNumber2, string strParamKyougishaMei,
+        private bool IsExecuteByDoubleKyougishaInfForInsert(string strParamNumber1, int? intParamNumber2, string strParamKyougishaMei,
                                                 int intParamShozokuNO, int intParamKyougishaFlag, int intParamKyougishaNo)
         {
             // 返却値
@@ -742,7 +742,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 var paramSQL_SELb753 = new SQL_SELb753Parameters();
                 paramSQL_SELb753.TAIKAINO = m_TaikaiNo;                 // 大会No
                 paramSQL_SELb753.NUMBER1 = strParamNumber1;             // ビブス番号前半
-                paramSQL_SELb753.NUMBER2 = strParamNumber2;             // ビブス番号後半
+                paramSQL_SELb753.NUMBER2 = intParamNumber2;             // ビブス番号後半
                 paramSQL_SELb753.KYOGISYAMEI = strParamKyougishaMei;    // 競技者名
                 paramSQL_SELb753.SYOZOKUNO1 = intParamShozokuNO;        // 所属No
                 paramSQL_SELb753.KYOGISYAFLG = intParamKyougishaFlag;   // 競技者Flag
@@ -764,7 +764,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA;
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[3].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI;
                     resultSQL_SELb753.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
-                    intCheckKindBase = 2;
+                    intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA;
                     strMessageBase = string.Format("重複する{0}が見つかりました。\r\n登録を続行する場合はＯＫを押してください。", "競技者");
                     blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, intCheckKindBase,
                                                                     "チェック結果", resultSQL_SELb753.ResultSet.Tables[0],
@@ -794,7 +794,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI_KANA;
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[3].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_SHOZOKUMEI;
                     resultSQL_SELb765.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
-                    intCheckKindBase = 3;
+                    intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_TEAM;
                     strMessageBase = string.Format("重複する{0}が見つかりました。\r\n登録を続行する場合はＯＫを押してください。", "チーム");
                     // For teams, the name columns are renamed a second time to the team titles,
                     // replacing the competitor titles set just above.
@@ -829,7 +829,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
             var resultSQL_SELb752 = ProgramOrganization.ExecuteSQL_SELb752(paramSQL_SELb752);
             {
-                int intCheckKindBase = 6;
+                int intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_MIKUMIWAKE;
                 string strMessageBase = string.Format("組分されていない{0}が見つかりました。\r\n内容をご確認ください", "競技者");
 
                 if (resultSQL_SELb752.ResultSet.Tables[0].Rows.Count <= 0)
@@ -846,7 +846,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     resultSQL_SELb752.ResultSet.Tables[0].Columns[4].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO;
                     if (IsTeamKyougi())
                     {
-                        intCheckKindBase = 7;
+                        intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_MIKUMIWAKE_TEAM;
                         strMessageBase = string.Format("組分されていない{0}が見つかりました。\r\n内容をご確認ください。", "チーム");
                         resultSQL_SELb752.ResultSet.Tables[0].Columns[1].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI;
                         resultSQL_SELb752.ResultSet.Tables[0].Columns[2].ColumnName = CS_CULUMNNAME_KUMIWAKEGO_TEAMMEI_KANA;
@@ -891,7 +891,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                 // A lookup that returns fewer than 5 rows sends the competitor to the duplicate
                 // list. With 5 or more rows the competitor is not added.
-                if (resultSQL_SELb751.ResultSet.Tables[0].Rows.Count < 5)
+                if (resultSQL_SELb751.ResultSet.Tables[0].Rows.Count < CS_SANKAKYOUGI_COUNT_MAX)
                 {
                     // 該当データは既に登録済み → 重複のリストに反映
                     var strWork = string.Empty;
@@ -903,7 +903,7 @@ namespace MiteVio.DRADEBEX.CM01700
                     {
                         strWork = drdData[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHAMEI].ToString();
                     }
-                    ExistsDoubleKyougisha(
+                    AddsNoDoubleKyougishaRow(
                             Convert.ToInt32(drdData[CS_CULUMNNAME_KUMIWAKEGO_KYOUGISHANO])
                             , drdData[CS_CULUMNNAME_KUMIWAKEGO_NUMBER].ToString()
                             , strWork
@@ -914,7 +914,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
             //表示される文言
             {
-                int strtbl = 4;
+                int intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_KUMIWAKENAI;
                 {
                     string strMessage = string.Empty;
                     // An empty duplicate table means no prompt and success. Otherwise the user's
@@ -932,11 +932,11 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         if (IsTeamKyougi())
                         {
-                            strtbl = 5;
+                            intCheckKindBase = CS_CHECKKEKKA_DIALOG_MODE_DOUBLEKYOUGISHA_KUMIWAKENAI_TEAM;
                             strMessage = string.Format("重複した{0}が見つかりました。\r\nこのまま登録処理を続行する場合はＯＫを押してください。", "チーム");
                         }
 
-                        blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, strtbl,
+                        blnResultFlag = this.ShowCheckKekkaDialog(SystemIcons.Warning, intCheckKindBase,
                         "チェック結果", clsTbl,
                         strMessage, "OK", "キャンセル", true, true);
                     }

@@ -492,7 +492,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         if (this.inputGroupComboBox.SelectedIndex == 1)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 // With grouping on, a swap is allowed only when both athletes are
                                 // on the same side of the seeded block, so seeded lanes stay with
@@ -504,7 +504,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         else if (this.inputGroupComboBox.SelectedIndex == 2)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -512,7 +512,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         // 最少差を求める
                         // ﾚｺｰﾄを入れ替えて同じ組に同じ所属がいないか
-                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !CanSwapSyozoku(b, a))
+                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !SwapCausesSameSyozoku(b, a))
                         {
                             // The difference is truncated to int for the comparison on the next
                             // pass. This assumes KIROKU differences fit in an int.
@@ -566,26 +566,26 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <summary>
         /// 所属を交換すると重複が生じるかどうか
         /// </summary>
-        /// <param name="n">入れ替えたい所属の行</param>
-        /// <param name="m">重複ある所属の行</param>
+        /// <param name="candidateRow">入れ替えたい所属の行</param>
+        /// <param name="clashRow">重複ある所属の行</param>
         /// <returns>重複が生じるなら真</returns>
-        private bool CanSwapSyozoku(int n, int m)
+        private bool SwapCausesSameSyozoku(int candidateRow, int clashRow)
         {
             // 入れ替えると同じ所属同士になるならtrueを返す
             for (int i = 0; i < m_List.Count; i++)
             {
                 // The two rows being swapped are excluded, since after the swap they occupy each
                 // other's heats.
-                if (i != n && i != m)
+                if (i != candidateRow && i != clashRow)
                 {
                     // 重複のある組に入れ替えたい選手と同じ所属がいれば重複
-                    if (m_List[i].KUMI == m_List[m].KUMI && m_List[i].SYOZOKUNO == m_List[n].SYOZOKUNO)
+                    if (m_List[i].KUMI == m_List[clashRow].KUMI && m_List[i].SYOZOKUNO == m_List[candidateRow].SYOZOKUNO)
                     {
                         return true;
                     }
 
                     // 入れ替えたい組に重複のある選手と同じ所属がいれば重複
-                    if (m_List[i].KUMI == m_List[n].KUMI && m_List[i].SYOZOKUNO == m_List[m].SYOZOKUNO)
+                    if (m_List[i].KUMI == m_List[candidateRow].KUMI && m_List[i].SYOZOKUNO == m_List[clashRow].SYOZOKUNO)
                     {
                         return true;
                     }
@@ -620,7 +620,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         if (this.inputGroupComboBox.SelectedIndex == 1)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -629,7 +629,7 @@ namespace MiteVio.DRADEBEX.CM01700
                         else if (this.inputGroupComboBox.SelectedIndex == 2)
                         {
                             // a番目の選手とｸﾞﾙｰﾌﾟ外
-                            if (IsGroupingDispersion(m_List[b].LANE, start, lane) != IsGroupingDispersion(m_List[a].LANE, start, lane))
+                            if (IsLaneInCentralBlock(m_List[b].LANE, start, lane) != IsLaneInCentralBlock(m_List[a].LANE, start, lane))
                             {
                                 continue;
                             }
@@ -637,7 +637,7 @@ namespace MiteVio.DRADEBEX.CM01700
 
                         // 記録差を求める
                         // 同じ組に同じ所属がいないか
-                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !CanSwapSyozokuti(b, a))
+                        if (Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU) < rckinn && !SwapCausesSameSyozokuti(b, a))
                         {
                             rckinn = Convert.ToInt32(Math.Abs(m_List[b].KIROKU - m_List[a].KIROKU));
                             ckinn = b;
@@ -684,25 +684,25 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <summary>
         /// 所属団を交換すると重複が生じるかどうか
         /// </summary>
-        /// <param name="n">入れ替えたい所属団の行</param>
-        /// <param name="m">重複ある所属団の行</param>
+        /// <param name="candidateRow">入れ替えたい所属団の行</param>
+        /// <param name="clashRow">重複ある所属団の行</param>
         /// <returns>重複が生じるなら真</returns>
-        private bool CanSwapSyozokuti(int n, int m)
+        private bool SwapCausesSameSyozokuti(int candidateRow, int clashRow)
         {
             // 入れ替えると同じ所属同士になるならtrueを返す
             for (int i = 0; i < m_List.Count; i++)
             {
-                // Both rows of the proposed swap are excluded, as in CanSwapSyozoku.
-                if (i != n && i != m)
+                // Both rows of the proposed swap are excluded, as in SwapCausesSameSyozoku.
+                if (i != candidateRow && i != clashRow)
                 {
                     // 重複のある組に入れ替えたい選手と同じ所属団がいれば重複
-                    if (m_List[i].KUMI == m_List[m].KUMI && m_List[i].SYOZOKUTINO == m_List[n].SYOZOKUTINO)
+                    if (m_List[i].KUMI == m_List[clashRow].KUMI && m_List[i].SYOZOKUTINO == m_List[candidateRow].SYOZOKUTINO)
                     {
                         return true;
                     }
 
                     // 入れ替えたい組に重複のある選手と同じ所属団がいれば重複
-                    if (m_List[i].KUMI == m_List[n].KUMI && m_List[i].SYOZOKUTINO == m_List[m].SYOZOKUTINO)
+                    if (m_List[i].KUMI == m_List[candidateRow].KUMI && m_List[i].SYOZOKUTINO == m_List[clashRow].SYOZOKUTINO)
                     {
                         return true;
                     }
@@ -716,17 +716,16 @@ namespace MiteVio.DRADEBEX.CM01700
         /// 種目のﾚｰﾝ外とﾌﾞﾛｯｸに分割する処理です
         /// （入れ替えたいレーンがブロックの範囲にあるかどうか）
         /// </summary>
-        /// <param name="l">選手のﾚｰﾝ</param>
+        /// <param name="playerLane">選手のﾚｰﾝ</param>
         /// <param name="start">ﾌﾞﾛｯｸの先頭ﾚｰﾝ</param>
         /// <param name="lane">ﾌﾞﾛｯｸﾚｰﾝ数</param>
         /// <returns>ﾌﾞﾛｯｸ内なら真</returns>
-        private bool IsGroupingDispersion(int l, int start, int lane)
+        private bool IsLaneInCentralBlock(int playerLane, int start, int lane)
         {
             // The block is the 4 central lanes. The start is moved up by half the spare lanes,
             // rounding up. For example, start 1 with 9 lanes gives lanes 4..7, and with 8 lanes
             // gives lanes 3..6.
             int s, e;
-            bool ret = false;
 
             // ﾌﾞﾛｯｸの先頭ﾚｰﾝを求める。
             s = start + ((lane - 4) / 2);
@@ -740,12 +739,7 @@ namespace MiteVio.DRADEBEX.CM01700
             e = s + 4 - 1;
 
             // ﾚｰﾝがﾌﾞﾛｯｸ内なら真
-            if (s <= l && l <= e)
-            {
-                ret = true;
-            }
-
-            return ret;
+            return s <= playerLane && playerLane <= e;
         }
 
         private void Swap(int n, int m)
@@ -755,9 +749,9 @@ namespace MiteVio.DRADEBEX.CM01700
             m_List[n].KUMI = m_List[m].KUMI;
             m_List[m].KUMI = tmpKumi;
 
-            tmpKumi = m_List[n].LANE;
+            int tmpLane = m_List[n].LANE;
             m_List[n].LANE = m_List[m].LANE;
-            m_List[m].LANE = tmpKumi;
+            m_List[m].LANE = tmpLane;
         }
 
         /// <summary>
@@ -792,7 +786,7 @@ namespace MiteVio.DRADEBEX.CM01700
             ldo.Sort(CompareForSplitAsc);
 
             // tmp is the first of the 4 central seeded lanes, found by the same rule as
-            // IsGroupingDispersion.
+            // IsLaneInCentralBlock.
             int tmp = intParamStartLane + ((intParamLaneSuu - 4) / 2);
 
             if (((intParamLaneSuu - 4) % 2) > 0)

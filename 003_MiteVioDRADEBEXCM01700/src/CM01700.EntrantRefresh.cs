@@ -17,18 +17,6 @@ using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
 using MiteVio.DRADEBEX.ClientUtilities.SharedDataSchema;
 
 
-using SelectHZM0301 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0301;
-using SelectHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0306;
-using SelectHZM0332 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0332;
-using SelectHZM0333 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0333;
-using SelectHZM0331 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SEL0331;
-using SelectHZMb747 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_SELb747;
-using UpdateHZM0310 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0310;
-using UpdateHZM0307 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_UPD0307;
-
-using InsertHZM0306 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_INS0306;
-using DeleteHZM0309 = MiteVio.DRADEBEX.CoreGadgets.DataAccess.QueryEvaluators.SQL_DEL0309;
-
 namespace MiteVio.DRADEBEX.CM01700
 {
     /// <summary>
@@ -47,7 +35,7 @@ namespace MiteVio.DRADEBEX.CM01700
         /// <param name="intParamKumiNo">編集画面に渡す組番号</param>
         /// <param name="intParamLaneNo">編集画面に渡すレーン番号</param>
         /// <returns>編集可能 / 編集不可能</returns>
-        private bool ConfirmInputByUpdateKyougishaInf(ref SelectHZMb747 KyougishaInf_Select, ref int intParamKumiNo, ref int intParamLaneNo)
+        private bool ConfirmInputByUpdateKyougishaInf(ref SQL_SELb747 KyougishaInf_Select, ref int intParamKumiNo, ref int intParamLaneNo)
         {
             //組・行が選択されていない場合は編集不可
             if (m_LastClickKumi == 0 || m_LastClickGrid == null || m_LastClickGrid.SelectedRows.Count == 0)
@@ -286,27 +274,27 @@ namespace MiteVio.DRADEBEX.CM01700
                     // Without a prior round (PREROUNDNO 0 or below), the record flag and record
                     // come from SEL0332. A result of zero or several rows keeps the values copied
                     // from the edit screen.
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
 
-                    if (queryHZM0332.Items.Length == 1)
+                    if (sel0332.Items.Length == 1)
                     {
                         // int.MinValue marks an absent flag and is stored as 0. EXTEND2 carries
                         // the same flag as text, so 0 becomes "0".
-                        CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                        CM01700Data_Work.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                         CM01700Data_Work.EXTEND2 = CM01700Data_Work.KIROKUFLG.ToString();
-                        CM01700Data_Work.KIROKU = queryHZM0332[0].KIROKU;
+                        CM01700Data_Work.KIROKU = sel0332[0].KIROKU;
                     }
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
                     // With a prior round, rank, EXTEND2 and record are carried over from that
                     // round, again only when exactly one row comes back.
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                    if (queryHZM0333.Items.Length == 1)
+                    SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    if (sel0333.Items.Length == 1)
                     {
-                        CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
-                        CM01700Data_Work.EXTEND2 = queryHZM0333[0].EXTEND2;
-                        CM01700Data_Work.KIROKU = queryHZM0333[0].KIROKU;
+                        CM01700Data_Work.RANKING = sel0333[0].RANK;
+                        CM01700Data_Work.EXTEND2 = sel0333[0].EXTEND2;
+                        CM01700Data_Work.KIROKU = sel0333[0].KIROKU;
                     }
                 }
 
@@ -464,22 +452,22 @@ namespace MiteVio.DRADEBEX.CM01700
                 //予選のみ・・・組合番号、記録（m_Data.PREROUNDNO = 0）
                 if (m_Data.PREROUNDNO <= 0)
                 {
-                    SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
-                    if (queryHZM0332.Items.Length == 1)
+                    SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700Data_Work.KYOGISYANO });
+                    if (sel0332.Items.Length == 1)
                     {
-                        CM01700Data_Work.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                        CM01700Data_Work.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                         CM01700Data_Work.EXTEND2 = CM01700Data_Work.KIROKUFLG.ToString();
-                        CM01700Data_Work.KIROKU = queryHZM0332[0].KIROKU;
+                        CM01700Data_Work.KIROKU = sel0332[0].KIROKU;
                     }
                 }
                 else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
                 {
-                    SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                    if (queryHZM0333.Items.Length == 1)
+                    SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700Data_Work.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                    if (sel0333.Items.Length == 1)
                     {
-                        CM01700Data_Work.RANKING = queryHZM0333[0].RANK;
-                        CM01700Data_Work.EXTEND2 = queryHZM0333[0].EXTEND2;
-                        CM01700Data_Work.KIROKU = queryHZM0333[0].KIROKU;
+                        CM01700Data_Work.RANKING = sel0333[0].RANK;
+                        CM01700Data_Work.EXTEND2 = sel0333[0].EXTEND2;
+                        CM01700Data_Work.KIROKU = sel0333[0].KIROKU;
                     }
                 }
 
@@ -594,22 +582,22 @@ namespace MiteVio.DRADEBEX.CM01700
             {
                 // Unlike the insert paths, RANKING is not recomputed when PREROUNDNO is 0. It
                 // changes only when a prior-round row is found.
-                SelectHZM0332 queryHZM0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
-                if (queryHZM0332.Items.Length == 1)
+                SQL_SEL0332 sel0332 = ProgramOrganization.ExecuteSQL_SEL0332(new SQL_SEL0332Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, KYOGISYANO = CM01700ParamSource.KYOGISYANO });
+                if (sel0332.Items.Length == 1)
                 {
-                    CM01700ParamSource.KIROKUFLG = queryHZM0332[0].KIROKUFLG == int.MinValue ? 0 : queryHZM0332[0].KIROKUFLG;
+                    CM01700ParamSource.KIROKUFLG = sel0332[0].KIROKUFLG == int.MinValue ? 0 : sel0332[0].KIROKUFLG;
                     CM01700ParamSource.EXTEND2 = CM01700ParamSource.KIROKUFLG.ToString();
-                    CM01700ParamSource.KIROKU = queryHZM0332[0].KIROKU;
+                    CM01700ParamSource.KIROKU = sel0332[0].KIROKU;
                 }
             }
             else//決勝・・・順位、記録（m_Data.PREROUNDNO != 0）
             {
-                SelectHZM0333 queryHZM0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
-                if (queryHZM0333.Items.Length == 1)
+                SQL_SEL0333 sel0333 = ProgramOrganization.ExecuteSQL_SEL0333(new SQL_SEL0333Parameters() { TAIKAINO = m_TaikaiNo, KYOGINO = m_Data.KYOGINO, SUBNO = m_Data.SUBNO, KYOGISYANO = CM01700ParamSource.KYOGISYANO, ROUNDNO = m_Data.PREROUNDNO });
+                if (sel0333.Items.Length == 1)
                 {
-                    CM01700ParamSource.RANKING = queryHZM0333[0].RANK;
-                    CM01700ParamSource.EXTEND2 = queryHZM0333[0].EXTEND2;
-                    CM01700ParamSource.KIROKU = queryHZM0333[0].KIROKU;
+                    CM01700ParamSource.RANKING = sel0333[0].RANK;
+                    CM01700ParamSource.EXTEND2 = sel0333[0].EXTEND2;
+                    CM01700ParamSource.KIROKU = sel0333[0].KIROKU;
                 }
             }
 
@@ -681,20 +669,20 @@ namespace MiteVio.DRADEBEX.CM01700
             // ExecuteSQL_INS0306 results, and 0 for an empty list.
             for (int i = 0; i < m_AddKumiList.Count; i++)
             {
-                SQL_INS0306Parameters queryHZM0306InParam = new SQL_INS0306Parameters();
-                queryHZM0306InParam.TAIKAINO = m_TaikaiNo;
-                queryHZM0306InParam.KYOGINO = m_Data.KYOGINO;
-                queryHZM0306InParam.SUBNO = m_Data.SUBNO;
-                queryHZM0306InParam.ROUNDNO = m_Data.ROUNDNO;
-                queryHZM0306InParam.KUMINO = m_AddKumiList[i].KUMI;
-                queryHZM0306InParam.KAISI = m_AddKumiList[i].KAISI;
-                queryHZM0306InParam.SYOSYU = m_AddKumiList[i].SYOSYU;
-                queryHZM0306InParam.BASYO = m_AddKumiList[i].BASYO;
+                SQL_INS0306Parameters ins0306Param = new SQL_INS0306Parameters();
+                ins0306Param.TAIKAINO = m_TaikaiNo;
+                ins0306Param.KYOGINO = m_Data.KYOGINO;
+                ins0306Param.SUBNO = m_Data.SUBNO;
+                ins0306Param.ROUNDNO = m_Data.ROUNDNO;
+                ins0306Param.KUMINO = m_AddKumiList[i].KUMI;
+                ins0306Param.KAISI = m_AddKumiList[i].KAISI;
+                ins0306Param.SYOSYU = m_AddKumiList[i].SYOSYU;
+                ins0306Param.BASYO = m_AddKumiList[i].BASYO;
                 // New heats start with the "Default" codes for roll call, event state and lap
                 // state, and with an empty HOST.
-                queryHZM0306InParam.ROLLCALLFLG = GenericCodeMap.GroupOf("RollCallState")["Default"].Code;
-                queryHZM0306InParam.KYOGIFLG = GenericCodeMap.GroupOf("EventState")["Default"].Code;
-                queryHZM0306InParam.HOST = string.Empty;
+                ins0306Param.ROLLCALLFLG = GenericCodeMap.GroupOf("RollCallState")["Default"].Code;
+                ins0306Param.KYOGIFLG = GenericCodeMap.GroupOf("EventState")["Default"].Code;
+                ins0306Param.HOST = string.Empty;
 
                 // 競技種目に道路が含まれている場合、ロード・競歩に該当するためTrue
                 bool blnIsRoad = false;
@@ -704,12 +692,12 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     blnIsRoad = true;
                 }
-                queryHZM0306InParam.STARTTIME = GetStartTime(m_AddKumiList[i].KAISI.ToString(), blnIsRoad);
+                ins0306Param.STARTTIME = GetStartTime(m_AddKumiList[i].KAISI.ToString(), blnIsRoad);
 
-                queryHZM0306InParam.LAPFLG = GenericCodeMap.GroupOf("LapState")["Default"].Code;
-                queryHZM0306InParam.KINOUFLG = 0;
+                ins0306Param.LAPFLG = GenericCodeMap.GroupOf("LapState")["Default"].Code;
+                ins0306Param.KINOUFLG = 0;
 
-                intQueryCount += ProgramOrganization.ExecuteSQL_INS0306(queryHZM0306InParam);
+                intQueryCount += ProgramOrganization.ExecuteSQL_INS0306(ins0306Param);
             }
             return intQueryCount;
         }
