@@ -17,15 +17,6 @@ namespace ZaldaNorTests
     [Collection(ManagerScreen.COLLECTION)]
     public class BackupExportTests
     {
-        private static void Register(ManagerScreen screen, string name)
-        {
-            ManagerScreen.Answering(() => screen.Click("btnNew"), dialog =>
-            {
-                ManagerScreen.Field<cclTextBox>(dialog, "txtMachineName").Text = name;
-                ManagerScreen.Field<Button>(dialog, "btnOK").PerformClick();
-            });
-        }
-
         private static string Backup(ManagerScreen screen)
         {
             string[] before = Directory.GetDirectories(Path.Combine(screen.Manegement, "bak"));
@@ -36,12 +27,44 @@ namespace ZaldaNorTests
             return after[after.Length - 1];
         }
 
+        // Exports the first machine of the list through the template and reads the workbook back.
+        private static IWorkbook ExportSelectedMachine(ManagerScreen screen)
+        {
+            string template = Path.Combine("Templates", "Manegement", "NANS設定ファイル.xlsx");
+            Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
+            screen.SelectRow(0);
+
+            // The workbook is left open in Excel; the stand-in shows it by writing it into its
+            // screen folder.
+            string folder = System.Configuration.ConfigurationManager.AppSettings["ExcelScreenFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelScreen");
+            string book = Path.Combine(folder, "NANS設定ファイル.xlsx");
+            File.Delete(book);
+
+            // The template is found from the working folder, which the program starts in.
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = screen.Root;
+            try
+            {
+                screen.Menu("tsmOutputExecute");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+
+            using (var stream = File.OpenRead(book))
+            {
+                return new XSSFWorkbook(stream);
+            }
+        }
+
         [Fact]
         public void BackupCopiesEveryMachineAndTheListIntoADatedFolder()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01");
+                screen.Register("PC01");
                 string bak = Backup(screen);
 
                 Assert.Matches(@"^\d{8}_\d{6}$", Path.GetFileName(bak));
@@ -58,13 +81,13 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01");
+                screen.Register("PC01");
                 string bak = Backup(screen);
                 string list = screen.MachineList();
                 byte[] syvoria = File.ReadAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini"));
 
                 // Changes after the backup: a second machine, and another value in PC01's file.
-                Register(screen, "PC02");
+                screen.Register("PC02");
                 File.WriteAllBytes(Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini"), ManagerScreen.SJIS.GetBytes("[Menu]\r\nWatch=0\r\n"));
                 Thread.Sleep(1100); // the backup taken by the restore gets its own second
 
@@ -89,98 +112,52 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                string template = Path.Combine("Templates", "Manegement", "NANS設定ファイル.xlsx");
-                Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
-                Register(screen, "PC01");
-                screen.SelectRow(0);
-
-                // The workbook is left open in Excel; the stand-in shows it by writing it into its
-                // screen folder.
-                string folder = System.Configuration.ConfigurationManager.AppSettings["ExcelScreenFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelScreen");
-                string book = Path.Combine(folder, "NANS設定ファイル.xlsx");
-                File.Delete(book);
-
-                // The template is found from the working folder, which the program starts in.
-                string cwd = Environment.CurrentDirectory;
-                Environment.CurrentDirectory = screen.Root;
-                try
+                screen.Register("PC01");
+                IWorkbook workbook = ExportSelectedMachine(screen);
+                ISheet system = workbook.GetSheetAt(0);
+                Assert.Equal("端末名：PC01", system.GetRow(3).GetCell(1).StringCellValue);
+                Assert.Equal(4, workbook.NumberOfSheets); // the local sheet is only for Local mode
+                bool found = false;
+                foreach (IRow row in system)
                 {
-                    screen.Menu("tsmOutputExecute");
-                }
-                finally
-                {
-                    Environment.CurrentDirectory = cwd;
-                }
-
-                using (var stream = File.OpenRead(book))
-                {
-                    IWorkbook workbook = new XSSFWorkbook(stream);
-                    ISheet system = workbook.GetSheetAt(0);
-                    Assert.Equal("端末名：PC01", system.GetRow(3).GetCell(1).StringCellValue);
-                    Assert.Equal(4, workbook.NumberOfSheets); // the local sheet is only for Local mode
-                    bool found = false;
-                    foreach (IRow row in system)
+                    foreach (ICell cell in row)
                     {
-                        foreach (ICell cell in row)
-                        {
-                            found |= cell.CellType == CellType.String && cell.StringCellValue == "(local)";
-                        }
+                        found |= cell.CellType == CellType.String && cell.StringCellValue == "(local)";
                     }
-                    Assert.True(found, "the DB server of PC01's SYVORIA.ini is on the system sheet");
                 }
+                Assert.True(found, "the DB server of PC01's SYVORIA.ini is on the system sheet");
             }
         }
-            [Fact]
+
+        [Fact]
         public void ExportLabelsEachMenuSettingWithItsOwnName()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                string template = Path.Combine("Templates", "Manegement", "NANS設定ファイル.xlsx");
-                Directory.CreateDirectory(Path.Combine(screen.Root, "Templates", "Manegement"));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(screen.Root, template));
-                Register(screen, "PC01");
+                screen.Register("PC01");
                 // PC01 shows the time-race menu but not the inter-team one.
                 string ini = Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini");
                 File.WriteAllBytes(ini, ManagerScreen.SJIS.GetBytes(ManagerScreen.SJIS.GetString(File.ReadAllBytes(ini)).Replace("Taiko=1\r\n", "Taiko=0\r\n")));
-                screen.SelectRow(0);
 
-                string folder = System.Configuration.ConfigurationManager.AppSettings["ExcelScreenFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelScreen");
-                string book = Path.Combine(folder, "NANS設定ファイル.xlsx");
-                File.Delete(book);
-                string cwd = Environment.CurrentDirectory;
-                Environment.CurrentDirectory = screen.Root;
-                try
+                ISheet system = ExportSelectedMachine(screen).GetSheetAt(0);
+                string timeRace = null, taiko = null;
+                foreach (IRow row in system)
                 {
-                    screen.Menu("tsmOutputExecute");
-                }
-                finally
-                {
-                    Environment.CurrentDirectory = cwd;
-                }
-
-                using (var stream = File.OpenRead(book))
-                {
-                    ISheet system = new XSSFWorkbook(stream).GetSheetAt(0);
-                    string timeRace = null, taiko = null;
-                    foreach (IRow row in system)
+                    foreach (ICell cell in row)
                     {
-                        foreach (ICell cell in row)
+                        if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "タイムレース集計" && timeRace == null)
                         {
-                            if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "タイムレース集計" && timeRace == null)
-                            {
-                                timeRace = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
-                            }
-                            if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "対抗戦集計" && taiko == null)
-                            {
-                                taiko = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
-                            }
+                            timeRace = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
+                        }
+                        if (cell.CellType == CellType.String && cell.StringCellValue.Trim() == "対抗戦集計" && taiko == null)
+                        {
+                            taiko = row.GetCell(cell.ColumnIndex + 1).StringCellValue;
                         }
                     }
-                    Assert.StartsWith("1：", timeRace);
-                    Assert.StartsWith("0：", taiko);
                 }
+                Assert.StartsWith("1：", timeRace);
+                Assert.StartsWith("0：", taiko);
             }
         }
-}
+    }
 }

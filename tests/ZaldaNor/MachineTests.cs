@@ -13,23 +13,12 @@ namespace ZaldaNorTests
     [Collection(ManagerScreen.COLLECTION)]
     public class MachineTests
     {
-        // Registers a machine through the New button and its dialog.
-        private static void Register(ManagerScreen screen, string name, string note)
-        {
-            ManagerScreen.Answering(() => screen.Click("btnNew"), dialog =>
-            {
-                ManagerScreen.Field<cclTextBox>(dialog, "txtMachineName").Text = name;
-                ManagerScreen.Field<cclTextBox>(dialog, "txtBikou").Text = note;
-                ManagerScreen.Field<Button>(dialog, "btnOK").PerformClick();
-            });
-        }
-
         [Fact]
         public void RegisterCopiesTheSettingsAndAddsTheCsvRow()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "memo");
+                screen.Register("PC01", "memo");
 
                 foreach (string ini in new[] { "SYVORIA.ini", "SYVORIALocal.ini", "KYOUGIKAI.ini", "Denko.ini", "PRINT.ini" })
                 {
@@ -44,7 +33,7 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "memo");
+                screen.Register("PC01", "memo");
                 screen.SelectRow(0);
                 screen.Click("btnlCopy");
 
@@ -58,8 +47,8 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "");
-                Register(screen, "PC02", "");
+                screen.Register("PC01", "");
+                screen.Register("PC02", "");
                 screen.SelectRow(0);
 
                 ManagerScreen.Answering(() => screen.Click("btnDel"), ManagerScreen.Press(DialogResult.No));
@@ -77,8 +66,8 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "");
-                Register(screen, "PC02", "");
+                screen.Register("PC01", "");
+                screen.Register("PC02", "");
 
                 ManagerScreen.Answering(() => screen.Click("btnDelAll"), ManagerScreen.Press(DialogResult.Yes));
 
@@ -104,7 +93,7 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "memo");
+                screen.Register("PC01", "memo");
                 SaveHeader(screen, "PC09", "new memo");
 
                 Assert.False(Directory.Exists(Path.Combine(screen.Manegement, "PC01")));
@@ -118,8 +107,8 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "");
-                Register(screen, "PC02", "");
+                screen.Register("PC01", "");
+                screen.Register("PC02", "");
                 var seen = SaveHeader(screen, "PC02", "");
 
                 Assert.Contains(nnsConstFile.CS_MSG_SAVE_DUP_MACHINE_NAME, seen[0]);
@@ -133,8 +122,8 @@ namespace ZaldaNorTests
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                Register(screen, "PC01", "memo");
-                Register(screen, "PC02", "");
+                screen.Register("PC01", "memo");
+                screen.Register("PC02", "");
                 // The key goes to the grid through the framework's Control.OnKeyDown (Mono's SendKeys and X key
                 // events do not reach a window under Xvfb).
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ZaldaNor;
+using ZaldaNor.CutomControl;
 
 namespace ZaldaNorTests
 {
@@ -90,6 +91,17 @@ namespace ZaldaNorTests
         {
             Get<ToolStripMenuItem>(item).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Registers a machine through the New button and its dialog.</summary>
+        public void Register(string name, string note = "")
+        {
+            Answering(() => Click("btnNew"), dialog =>
+            {
+                Field<cclTextBox>(dialog, "txtMachineName").Text = name;
+                Field<cclTextBox>(dialog, "txtBikou").Text = note;
+                Field<Button>(dialog, "btnOK").PerformClick();
+            });
         }
 
         public void SelectRow(int index)

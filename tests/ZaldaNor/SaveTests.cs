@@ -80,16 +80,13 @@ namespace ZaldaNorTests
                 Assert.Equal(old.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
             }
         }
+
         [Fact]
         public void SavingAMachineKeepsItsTenCharacterDatabasePassword()
         {
             using (var screen = new ManagerScreen(nnsConstFile.ProcTargetKB.Manager))
             {
-                ManagerScreen.Answering(() => screen.Click("btnNew"), dialog =>
-                {
-                    ManagerScreen.Field<cclTextBox>(dialog, "txtMachineName").Text = "PC01";
-                    ManagerScreen.Field<Button>(dialog, "btnOK").PerformClick();
-                });
+                screen.Register("PC01");
                 string path = Path.Combine(screen.Manegement, "PC01", "SYVORIA.ini");
                 string text = ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)).Replace("Password=sa\r\n", "Password=sapassword\r\n");
                 File.WriteAllBytes(path, ManagerScreen.SJIS.GetBytes(text));
@@ -103,5 +100,5 @@ namespace ZaldaNorTests
                 Assert.Equal(text.Replace("Server=(local)\r\n", "Server=myserver\r\n"), ManagerScreen.SJIS.GetString(File.ReadAllBytes(path)));
             }
         }
-}
+    }
 }
