@@ -119,6 +119,13 @@ namespace Tests.ClientUtilities
             Directory.Delete(folder, true);
         }
 
+        // The header of an athlete file: the athlete's columns, then the given columns of each of the five events.
+        private static string AthleteHeader(params string[] eventColumns)
+        {
+            return "競技者NO,ナンバー,ナンバー2,所属コード1,所属コード2,競技者名,競技者名カナ,競技者名略称,性別,学年,生年,月日,個人所属地名,陸連コード,競技者名英字,国籍"
+                + string.Concat(Enumerable.Range(1, 5).SelectMany(i => eventColumns.Select(c => ",参加競技-" + c + i)));
+        }
+
         private static void Clean()
         {
             foreach (string table in MeetTables)
@@ -254,9 +261,7 @@ namespace Tests.ClientUtilities
             Sql.Run(
                 "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9802, 1, 9901, 9911, 1, N'100m', N'', N'', NULL, NULL, 2, 0, 0)",
                 "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA, SYOZOKURYAKU, SYOZOKUSEISIKI) VALUES (9802, 1, 9951, N'東京陸協', N'', N'', N'')");
-            string header = "競技者NO,ナンバー,ナンバー2,所属コード1,所属コード2,競技者名,競技者名カナ,競技者名略称,性別,学年,生年,月日,個人所属地名,陸連コード,競技者名英字,国籍"
-                + string.Concat(Enumerable.Range(1, 5).Select(i => ",参加競技-競技コード" + i + ",参加競技-自己記録" + i + ",参加競技-オープン参加FLG" + i + ",参加競技-記録FLG" + i
-                    + ",参加競技-PB記録" + i + ",参加競技-記録FLG_PB" + i + ",参加競技-SB記録" + i + ",参加競技-記録FLG_SB" + i));
+            string header = AthleteHeader("競技コード", "自己記録", "オープン参加FLG", "記録FLG", "PB記録", "記録FLG_PB", "SB記録", "記録FLG_SB");
             string path = Path.Combine(folder, "athletes.csv");
             File.WriteAllLines(path, new[] {
                 header,
@@ -284,8 +289,7 @@ namespace Tests.ClientUtilities
             Sql.Run(
                 "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, SYUBETUNO, SEIBETUNO, KYOGIMEI, KYOGIKANA, KYOGISEISIKI, KIROKUA, KIROKUB, KIROKUFLGA, KIROKUFLGB, GATTAIFLG) VALUES (9803, 1, 9901, 9911, 1, N'100m', N'', N'', NULL, NULL, 2, 0, 0)",
                 "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA, SYOZOKURYAKU, SYOZOKUSEISIKI) VALUES (9803, 1, 9951, N'東京陸協', N'', N'', N'')");
-            string header = "競技者NO,ナンバー,ナンバー2,所属コード1,所属コード2,競技者名,競技者名カナ,競技者名略称,性別,学年,生年,月日,個人所属地名,陸連コード,競技者名英字,国籍"
-                + string.Concat(Enumerable.Range(1, 5).Select(i => ",参加競技-競技コード" + i + ",参加競技-自己記録" + i + ",参加競技-オープン参加FLG" + i + ",参加競技-記録FLG" + i));
+            string header = AthleteHeader("競技コード", "自己記録", "オープン参加FLG", "記録FLG");
             string path = Path.Combine(folder, "athletes.csv");
             File.WriteAllLines(path, new[] {
                 header,
