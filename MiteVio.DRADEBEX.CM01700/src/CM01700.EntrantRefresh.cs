@@ -180,7 +180,7 @@ namespace MiteVio.DRADEBEX.CM01700
                 {
                     strTargetName = "2_1";
                     drgParamTargetGrid = this.dataGridView2_1;
-                    txtParamTargetText = this.textBox1_1;
+                    txtParamTargetText = this.textBox2_1;
                 }
                 if (this.m_CurrentGrid.Equals(this.dataGridView2_2))
                 {

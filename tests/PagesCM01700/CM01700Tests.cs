@@ -10,6 +10,7 @@ using MiteVio.DRADEBEX.CoreGadgets.CodeMap;
 using MiteVio.DRADEBEX.CoreGadgets.DataAccess;
 using MiteVio.DRADEBEX.CoreGadgets.MissionAssistant;
 using MiteVio.DRADEBEX.CoreGadgets.PageBuilder;
+using MiteVio.DRADEBEX.CoreGadgets.Utilities;
 using Xunit;
 
 namespace Tests.PagesCM01700
@@ -150,9 +151,9 @@ namespace Tests.PagesCM01700
         /// A window message handed to the control as the message loop hands it: unlike PerformClick, Mono's click on a
         /// button first moves the focus there, so the box left is validated.
         /// </summary>
-        private static void Send(Control control, int message, int wParam)
+        private static void Send(Control control, int message, int wParam, int lParam = (5 << 16) | 5)
         {
-            object[] args = { Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)((5 << 16) | 5)) };
+            object[] args = { Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam) };
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args);
         }
 
@@ -185,6 +186,35 @@ namespace Tests.PagesCM01700
             }
         }
 
+        /// <summary>The README's start line of the page, on meet 9170.</summary>
+        private const string StartLine = "MN00500 CM01700 MEET=9170 DATA=@MN00500AndCM01700Data DATA.KYOGINO=1 DATA.SUBNO=0 DATA.ROUNDNO=1"
+            + " DATA.PREROUNDNO=0 DATA.KUMISU=2 DATA.KUMIWAKEFLG=1 DATA.SYUMOKUKUBUN=1 DATA.KIROKUKUBUN=1 DATA.KYOGIMEI=男子100m DATA.ROUNDMEI=予選";
+
+        /// <summary>
+        /// Meet 9170 as the Start_ tests insert it: 男子100m, its first round in two heats not grouped yet, with the start
+        /// lane and lane count stored for the round (NULL: unset), four entrants and one of another event.
+        /// </summary>
+        private static void InsertMeet(string kaisiLane, string laneSuu)
+        {
+            TestDatabase.Connect();
+            Clean();
+            TestDatabase.Run(
+                "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG) VALUES (9170, N'春季記録会', N'競技場', '20260501', '20260502', 0)",
+                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9170, 1, 1, N'男子100m')",
+                "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, ROUNDMEI, KUMISUU, KUMIWAKEFLG, KAISILANE, LANESUU) VALUES (9170, 1, 0, 1, N'予選', 2, 1, "
+                + kaisiLane + ", " + laneSuu + ")",
+                "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG) VALUES (9170, 1, 0, 1, 1, 0), (9170, 1, 0, 1, 2, 0)",
+                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA) VALUES"
+                + " (9170, 1, 0, N'東陸上部', N'ヒガシ'), (9170, 2, 0, N'西陸上部', N'ニシ'), (9170, 3, 0, N'南陸上部', N'ミナミ'), (9170, 4, 0, N'北陸上部', N'キタ')",
+                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES"
+                + " (9170, 11, '101', 0, 1, N'走者一', N'イチ', 0), (9170, 12, '102', 0, 2, N'走者二', N'ニ', 0), (9170, 13, '103', 0, 3, N'走者三', N'サン', 0),"
+                + " (9170, 14, '104', 0, 4, N'走者四', N'ヨン', 0), (9170, 15, '105', 0, 1, N'走者五', N'ゴ', 0)",
+                "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES"
+                + " (9170, 11, 1, 25.2, 0, 0), (9170, 12, 1, 24.40, 0, 0), (9170, 13, 1, 24.97, 0, 0), (9170, 14, 1, 24.70, 0, 0),"
+                + " (9170, 15, 2, 10.10, 0, 0)");
+            CompetitionBundler.Current.Invalidate();
+        }
+
         /// <summary>
         /// From the client's start as the README gives it for MN00500, on meet 9170: the first round of 男子100m (two heats,
         /// not grouped yet) opens locked by this machine with the event's entrants ranked by entry record (the other
@@ -196,28 +226,12 @@ namespace Tests.PagesCM01700
         [Fact]
         public void Start_GroupsTheRoundAndRegistersHeatsAndLanes()
         {
-            TestDatabase.Connect();
-            Clean();
-            TestDatabase.Run(
-                "INSERT INTO TBL_TAIKAI (TAIKAINO, TAIKAIMEI, KYOGIJOUMEI, KAISI, SYURYO, TAIKAIFLG) VALUES (9170, N'春季記録会', N'競技場', '20260501', '20260502', 0)",
-                "INSERT INTO TBL_KYOGI (TAIKAINO, KYOGINO, SYUMOKUNO, KYOGIMEI) VALUES (9170, 1, 1, N'男子100m')",
-                "INSERT INTO TBL_ROUND (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, ROUNDMEI, KUMISUU, KUMIWAKEFLG) VALUES (9170, 1, 0, 1, N'予選', 2, 1)",
-                "INSERT INTO TBL_KUMI (TAIKAINO, KYOGINO, SUBNO, ROUNDNO, KUMINO, KYOGIFLG) VALUES (9170, 1, 0, 1, 1, 0), (9170, 1, 0, 1, 2, 0)",
-                "INSERT INTO TBL_SYOZOKU (TAIKAINO, SYOZOKUNO, SYOZOKUTINO, SYOZOKUMEI, SYOZOKUKANA) VALUES"
-                + " (9170, 1, 0, N'東陸上部', N'ヒガシ'), (9170, 2, 0, N'西陸上部', N'ニシ'), (9170, 3, 0, N'南陸上部', N'ミナミ'), (9170, 4, 0, N'北陸上部', N'キタ')",
-                "INSERT INTO TBL_KYOGISYA (TAIKAINO, KYOGISYANO, NUMBER1, NUMBER2, SYOZOKUNO1, KYOGISYAMEI, KYOGISYAKANA, KYOGISYAFLG) VALUES"
-                + " (9170, 11, '101', 0, 1, N'走者一', N'イチ', 0), (9170, 12, '102', 0, 2, N'走者二', N'ニ', 0), (9170, 13, '103', 0, 3, N'走者三', N'サン', 0),"
-                + " (9170, 14, '104', 0, 4, N'走者四', N'ヨン', 0), (9170, 15, '105', 0, 1, N'走者五', N'ゴ', 0)",
-                "INSERT INTO TBL_SANKAKYOGI (TAIKAINO, KYOGISYANO, KYOGINO, KIROKU, OPENFLG, KIROKUFLG) VALUES"
-                + " (9170, 11, 1, 25.2, 0, 0), (9170, 12, 1, 24.40, 0, 0), (9170, 13, 1, 24.97, 0, 0), (9170, 14, 1, 24.70, 0, 0),"
-                + " (9170, 15, 2, 10.10, 0, 0)");
-            CompetitionBundler.Current.Invalidate();
+            InsertMeet("NULL", "NULL");
             try
             {
                 using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
                 {
-                    start.Start("MN00500 CM01700 MEET=9170 DATA=@MN00500AndCM01700Data DATA.KYOGINO=1 DATA.SUBNO=0 DATA.ROUNDNO=1 DATA.PREROUNDNO=0"
-                        + " DATA.KUMISU=2 DATA.KUMIWAKEFLG=1 DATA.SYUMOKUKUBUN=1 DATA.KIROKUKUBUN=1 DATA.KYOGIMEI=男子100m DATA.ROUNDMEI=予選");
+                    start.Start(StartLine);
                     Assert.Equal(new[] { Environment.MachineName }, TestDatabase.Texts("SELECT HOST AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
                     Tests.Client.ClientPageStart.Find<ComboBox>(start.Page, "cmbKumiwakeHoushiki").SelectedIndex = 0;
                     Assert.StartsWith("WARNING|組数が足りません(4名/2組)|", Assert.Single(TypeLanesAndGroup(start.Page, "1", "1")));
@@ -241,6 +255,57 @@ namespace Tests.PagesCM01700
                     Application.DoEvents();
                     Assert.Equal("MN00500", start.Host.CurrentPage.PageId);
                     Assert.Equal(new[] { "3:" }, TestDatabase.Texts("SELECT CAST(KUMIWAKEFLG AS VARCHAR(4)) + ':' + ISNULL(HOST, '') AS V FROM TBL_ROUND WHERE TAIKAINO = 9170"));
+                }
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        private static void Click(Control control)
+        {
+            Send(control, 0x0201 /* WM_LBUTTONDOWN */, 1);
+            Send(control, 0x0202 /* WM_LBUTTONUP */, 0);
+        }
+
+        /// <summary>
+        /// From the start as above, grouped in lanes 1 to 8: the one-grid layout paged to heat 2, the two-grid layout paged
+        /// back to heats 1 and 2, a double-click on a name in the first grid hands that entrant to the edit dialog CM01300
+        /// (not in the repository), not the entrant of the one-grid layout's heat in that lane.
+        /// </summary>
+        [Fact]
+        public void EditEntrant_TheTwoGridLayoutsFirstGridEditsItsOwnHeat()
+        {
+            InsertMeet("NULL", "NULL");
+            try
+            {
+                using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+                {
+                    start.Start(StartLine);
+                    Tests.Client.ClientPageStart.Find<ComboBox>(start.Page, "cmbKumiwakeHoushiki").SelectedIndex = 0;
+                    TypeLanesAndGroup(start.Page, "1", "8");
+                    foreach (string control in new[] { "radio1Men", "btnNextPage", "radio2Men", "btnFirstPage" })
+                    {
+                        Click(Tests.Client.ClientPageStart.Find<Control>(start.Page, control));
+                    }
+                    Assert.Equal("1", Tests.Client.ClientPageStart.Find<TextBox>(start.Page, "textBox2_1").Text);
+                    DataGridView grid = Tests.Client.ClientPageStart.Find<DataGridView>(start.Page, "dataGridView2_1");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => !string.IsNullOrEmpty(r.Cells[3].Value as string));
+                    System.Drawing.Rectangle name = grid.GetCellDisplayRectangle(3, row.Index, false);
+                    System.Drawing.Point at = new System.Drawing.Point(name.X + name.Width / 2, name.Y + name.Height / 2);
+                    // Mono's grid takes the double-clicked cell from the pointer's position, the click's from the message
+                    Cursor.Position = grid.PointToScreen(at);
+                    SharedDataUnit edited = SharedDataPool.GetSharedData("CM01700", "CM01300").Volatilly;
+                    edited.Clear();
+                    ZaldaNorTests.ManagerScreen.Answering(() =>
+                    {
+                        foreach (int message in new[] { 0x0201, 0x0202, 0x0203 /* WM_LBUTTONDBLCLK */, 0x0202 })
+                        {
+                            Send(grid, message, message == 0x0202 ? 0 : 1, (at.Y << 16) | at.X);
+                        }
+                    });
+                    Assert.Equal(row.Cells[3].Value, edited["KYOGISYAMEI"]);
                 }
             }
             finally
