@@ -144,9 +144,9 @@ namespace MiteVio.DRADEBEX.CM01700
 				{
 					inputStartLane.Text = (sel320.Items[0].KAISILANE == int.MinValue) || (sel320.Items[0].KAISILANE == 0) ? m_Start.ToString() : sel320.Items[0].KAISILANE.ToString();
 					// The box shows the last lane number, not the lane count: start lane 2 with 8
-					// lanes shows 9. A stored value of int.MinValue or 0 counts as unset and falls
-					// back to m_Start or m_LaneNum.
-					inputLaneNum.Text = (sel320.Items[0].LANESUU == int.MinValue) || (sel320.Items[0].LANESUU == 0) ? m_LaneNum.ToString() : (sel320.Items[0].LANESUU + sel320.Items[0].KAISILANE - 1).ToString();
+					// lanes shows 9. The lanes are counted from the start lane as shown, so an unset
+					// start lane (int.MinValue or 0) counts from m_Start; an unset count shows m_LaneNum.
+					inputLaneNum.Text = (sel320.Items[0].LANESUU == int.MinValue) || (sel320.Items[0].LANESUU == 0) ? m_LaneNum.ToString() : (sel320.Items[0].LANESUU + inputStartLane.Value - 1).ToString();
 					// The fields are read back from the controls after the text is set, so they
 					// hold the values as the controls parsed them.
 					m_InputStartLane = inputStartLane.Value;

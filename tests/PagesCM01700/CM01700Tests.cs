@@ -313,5 +313,31 @@ namespace Tests.PagesCM01700
                 Clean();
             }
         }
+
+        /// <summary>
+        /// From the start as above on a round that stores its start lane and lane count: the boxes show the start lane and
+        /// the last lane (what 組分 and 組分登録 read back as the count, last - start + 1); an unset start lane (NULL, 0)
+        /// shows the settings' start lane 1, and the last lane is counted from it.
+        /// </summary>
+        [Theory]
+        [InlineData("2", "8", "", "2", "9")]
+        [InlineData("NULL", "8", "", "1", "8")]
+        [InlineData("0", "6", "", "1", "6")]
+        public void Start_ShowsTheStoredLanesAsStartAndLastLane(string kaisiLane, string laneSuu, string arguments, string startLane, string lastLane)
+        {
+            InsertMeet(kaisiLane, laneSuu);
+            try
+            {
+                using (Tests.Client.ClientPageStart start = new Tests.Client.ClientPageStart())
+                {
+                    start.Start(StartLine + arguments);
+                    Assert.Equal(new[] { startLane, lastLane }, new[] { "inputStartLane", "inputLaneNum" }.Select(box => Tests.Client.ClientPageStart.Find<TextBox>(start.Page, box).Text));
+                }
+            }
+            finally
+            {
+                Clean();
+            }
+        }
     }
 }
