@@ -315,9 +315,9 @@ namespace MiteVio.DRADEBEX.CM01700
 				if (sel320.Items.Length > 0)
 				{
 					inputStartLane.Text = (sel320.Items[0].KAISILANE == int.MinValue) || (sel320.Items[0].KAISILANE == 0) ? m_Start.ToString() : sel320.Items[0].KAISILANE.ToString();
-					// Unlike SetPanel, this shows LANESUU as stored. Start lane 2 with 8 lanes
-					// shows 8 here.
-					inputLaneNum.Text = (sel320.Items[0].LANESUU == int.MinValue) || (sel320.Items[0].LANESUU == 0) ? m_LaneNum.ToString() : sel320.Items[0].LANESUU.ToString();
+					// As in SetPanel, the box shows the last lane counted from the start lane as
+					// shown: start lane 2 with 8 lanes shows 9.
+					inputLaneNum.Text = (sel320.Items[0].LANESUU == int.MinValue) || (sel320.Items[0].LANESUU == 0) ? m_LaneNum.ToString() : (sel320.Items[0].LANESUU + inputStartLane.Value - 1).ToString();
 					m_InputStartLane = inputStartLane.Value;
 					m_InputLaneNum = inputLaneNum.Value;
 				}
