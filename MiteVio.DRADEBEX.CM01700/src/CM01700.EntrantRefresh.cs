@@ -66,14 +66,6 @@ namespace MiteVio.DRADEBEX.CM01700
             // column.
             string strParamMrgColumn = GetTargetColumnInf(ref drgParamTargetGrid, ref txtParamTargetText);
 
-            //編集対象行のレーン番号を取得する
-            intParamLaneNo = Convert.ToInt32(drgParamTargetGrid.SelectedRows[0].Cells[strParamMrgColumn + "Lane"].Value.ToString());
-            //編集対象の組番号を取得する
-            intParamKumiNo = Convert.ToInt32(txtParamTargetText.Text);
-
-            //編集データ選択の取得
-            int intParamKyougishaNo = GetKyougishaNoByKumiNoAndLaneNo(intParamKumiNo, intParamLaneNo);
-
             if (drgParamTargetGrid == null)
             {
                 // Relay and long relay entries are teams, so the message names a team instead of a
@@ -88,6 +80,14 @@ namespace MiteVio.DRADEBEX.CM01700
                 }
                 return false;
             }
+
+            //編集対象行のレーン番号を取得する
+            intParamLaneNo = Convert.ToInt32(drgParamTargetGrid.SelectedRows[0].Cells[strParamMrgColumn + "Lane"].Value.ToString());
+            //編集対象の組番号を取得する
+            intParamKumiNo = Convert.ToInt32(txtParamTargetText.Text);
+
+            //編集データ選択の取得
+            int intParamKyougishaNo = GetKyougishaNoByKumiNoAndLaneNo(intParamKumiNo, intParamLaneNo);
             //編集対象レーンの競技者情報を取得する為、指定データの入力済み判定を行い、メッセージを表示する
             SQL_SELb747Parameters queryParamInpFlgSelect = new SQL_SELb747Parameters();
 

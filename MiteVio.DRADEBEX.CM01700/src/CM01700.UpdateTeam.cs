@@ -740,9 +740,17 @@ namespace MiteVio.DRADEBEX.CM01700
                     DataGridView dataGridViewTarget = null;
                     TextBox txtKumi = null;
                     string strTargetColumn = GetTargetColumnInf(ref dataGridViewTarget, ref txtKumi);
-                    // The ref values are written before validation, so the caller sees them even
-                    // when false is returned. A non-numeric lane cell or group text throws
-                    // FormatException.
+
+                    //レーンが選択されていない場合
+                    if (dataGridViewTarget == null)
+                    {
+                        PrimaryGears.ShowWarning("CM01700_MSG99", "登録するレーンを選択してください");
+                        return result;
+                    }
+
+                    // The ref values are written before the empty-lane check, so the caller sees
+                    // them even when false is returned. A non-numeric lane cell or group text
+                    // throws FormatException.
                     intParamLaneNo =
                         Convert.ToInt32(dataGridViewTarget.SelectedRows[0].Cells[strTargetColumn +
                         "Lane"].Value.ToString());
@@ -754,13 +762,8 @@ namespace MiteVio.DRADEBEX.CM01700
                         dataGridViewTarget.SelectedRows[0].Cells[strTargetColumn +
                         "Name"].Value.ToString();
 
-                    //レーンが選択されていない場合
-                    if (dataGridViewTarget == null)
-                    {
-                        PrimaryGears.ShowWarning("CM01700_MSG99", "登録するレーンを選択してください");
-                    }
                     //空のレーン以外を選択した場合
-                    else if (!strBuffTeam.Equals(string.Empty))
+                    if (!strBuffTeam.Equals(string.Empty))
                     {
                         // A lane whose name cell is not empty already holds an entrant.
                         PrimaryGears.ShowWarning("CM01700_MSG99", "空レーンを選択してください");
