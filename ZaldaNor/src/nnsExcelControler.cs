@@ -130,8 +130,9 @@ namespace ZaldaNor
                     this.DeleteSheet(1);
                 }
             }
-            // After the loop this is the only sheet left, but it is not stored in
-            // m_ActiveWorkSheet here.
+            // After the loop this is the only sheet left. Selecting it makes it the write target,
+            // as Open does with the active sheet.
+            this.SheetsSelect(1);
             Excel.Worksheet wks = (Excel.Worksheet)m_ActiveWorkBook.Sheets[1];
             wks.Name = CS_DEFAULT_SHEET_NAME;
 

@@ -1,3 +1,5 @@
+extern alias ZaldaNorExe;
+
 using System;
 using System.IO;
 using System.Threading;
@@ -7,6 +9,9 @@ using NPOI.XSSF.UserModel;
 using Xunit;
 using ZaldaNor;
 using ZaldaNor.CutomControl;
+using Excel = Microsoft.Office.Interop.Excel;
+// 001 compiles the same controller into its own assembly; the one tested here is ZaldaNor's.
+using nnsExcelControler = ZaldaNorExe::ZaldaNor.nnsExcelControler;
 
 namespace ZaldaNorTests
 {
@@ -157,6 +162,21 @@ namespace ZaldaNorTests
                 }
                 Assert.StartsWith("1：", timeRace);
                 Assert.StartsWith("0：", taiko);
+            }
+        }
+
+        // The workbook controller behind the export, through its own public methods (the export
+        // itself opens the template and selects each sheet before writing).
+        [Fact]
+        public void ExcelControllerWritesIntoTheSheetOfANewWorkbook()
+        {
+            using (var excel = new nnsExcelControler())
+            {
+                excel.NewOpen();
+                excel.Write(1, 1, "端末名：PC01");
+                excel.SetSheetMei("{0}の設定", "PC01");
+                Assert.Equal("端末名：PC01", excel.GetCellText(1, 1));
+                Assert.Equal("PC01の設定", ((Excel.Worksheet)excel.ActiveWorkBook.Sheets[1]).Name);
             }
         }
     }
