@@ -45,9 +45,7 @@ namespace ZaldaNor
             }
             set
             {
-                // The setter takes the value as a key into the Workbooks collection (an index or a
-                // name), not as a workbook object.
-                this.m_ActiveWorkBook = m_WorkBooks[value];
+                this.m_ActiveWorkBook = value;
             }
         }
 

@@ -179,5 +179,19 @@ namespace ZaldaNorTests
                 Assert.Equal("PC01の設定", ((Excel.Worksheet)excel.ActiveWorkBook.Sheets[1]).Name);
             }
         }
+
+        [Fact]
+        public void ExcelControllerTakesAWorkbookAssignedToIt()
+        {
+            using (var first = new nnsExcelControler())
+            using (var second = new nnsExcelControler())
+            {
+                first.NewOpen();
+                second.NewOpen();
+                // A workbook of another Excel instance, so no key of first's own Workbooks.
+                first.ActiveWorkBook = second.ActiveWorkBook;
+                Assert.Same(second.ActiveWorkBook, first.ActiveWorkBook);
+            }
+        }
     }
 }
