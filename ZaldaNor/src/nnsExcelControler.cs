@@ -465,8 +465,9 @@ namespace ZaldaNor
             {
                 //表示先のBookIndexを指定して確実に表示。
                 m_Application.Workbooks[intParamTargetBookIndex].Activate();
-                // SheetsSelect works on m_ActiveWorkBook, while the delete below uses the book
-                // given by intParamTargetBookIndex.
+                // SheetsSelect works on m_ActiveWorkBook, so the given book becomes the current
+                // one before its sheet is selected.
+                m_ActiveWorkBook = m_WorkBooks[intParamTargetBookIndex];
                 this.SheetsSelect(i);
                 Excel.Worksheet sheets = (Excel.Worksheet)m_WorkBooks[intParamTargetBookIndex].Sheets[i];
                 try

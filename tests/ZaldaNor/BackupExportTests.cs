@@ -193,5 +193,21 @@ namespace ZaldaNorTests
                 Assert.Same(second.ActiveWorkBook, first.ActiveWorkBook);
             }
         }
+
+        [Fact]
+        public void ExcelControllerDeletesSheet1OfTheBookItIsGiven()
+        {
+            using (var excel = new nnsExcelControler())
+            {
+                excel.NewOpen(); // book 1: Sheet1
+                excel.WorkBooks.Add(string.Empty);
+                ((Excel.Worksheet)excel.WorkBooks[2].Sheets[1]).Name = "設定";
+                excel.CopySheet(1, 1, 2, true); // book 2: 設定, Sheet1
+                excel.DeleteSheet_Default(2);
+                Assert.Equal(1, excel.WorkBooks[2].Sheets.Count);
+                Assert.Equal("設定", ((Excel.Worksheet)excel.WorkBooks[2].Sheets[1]).Name);
+                Assert.Equal("Sheet1", ((Excel.Worksheet)excel.WorkBooks[1].Sheets[1]).Name);
+            }
+        }
     }
 }
