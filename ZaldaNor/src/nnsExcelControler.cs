@@ -45,9 +45,7 @@ namespace ZaldaNor
             }
             set
             {
-                // The setter takes the value as a key into the Workbooks collection (an index or a
-                // name), not as a workbook object.
-                this.m_ActiveWorkBook = m_WorkBooks[value];
+                this.m_ActiveWorkBook = value;
             }
         }
 
@@ -130,8 +128,9 @@ namespace ZaldaNor
                     this.DeleteSheet(1);
                 }
             }
-            // After the loop this is the only sheet left, but it is not stored in
-            // m_ActiveWorkSheet here.
+            // After the loop this is the only sheet left. Selecting it makes it the write target,
+            // as Open does with the active sheet.
+            this.SheetsSelect(1);
             Excel.Worksheet wks = (Excel.Worksheet)m_ActiveWorkBook.Sheets[1];
             wks.Name = CS_DEFAULT_SHEET_NAME;
 
@@ -466,8 +465,9 @@ namespace ZaldaNor
             {
                 //表示先のBookIndexを指定して確実に表示。
                 m_Application.Workbooks[intParamTargetBookIndex].Activate();
-                // SheetsSelect works on m_ActiveWorkBook, while the delete below uses the book
-                // given by intParamTargetBookIndex.
+                // SheetsSelect works on m_ActiveWorkBook, so the given book becomes the current
+                // one before its sheet is selected.
+                m_ActiveWorkBook = m_WorkBooks[intParamTargetBookIndex];
                 this.SheetsSelect(i);
                 Excel.Worksheet sheets = (Excel.Worksheet)m_WorkBooks[intParamTargetBookIndex].Sheets[i];
                 try

@@ -1,3 +1,5 @@
+extern alias ZaldaNorExe;
+
 using System;
 using System.IO;
 using System.Threading;
@@ -7,6 +9,9 @@ using NPOI.XSSF.UserModel;
 using Xunit;
 using ZaldaNor;
 using ZaldaNor.CutomControl;
+using Excel = Microsoft.Office.Interop.Excel;
+// 001 compiles the same controller into its own assembly; the one tested here is ZaldaNor's.
+using nnsExcelControler = ZaldaNorExe::ZaldaNor.nnsExcelControler;
 
 namespace ZaldaNorTests
 {
@@ -157,6 +162,51 @@ namespace ZaldaNorTests
                 }
                 Assert.StartsWith("1：", timeRace);
                 Assert.StartsWith("0：", taiko);
+            }
+        }
+
+        // The workbook controller behind the export, through its own public methods (the export
+        // itself opens the template and selects each sheet before writing).
+        [Fact]
+        public void ExcelControllerWritesIntoTheSheetOfANewWorkbook()
+        {
+            using (var excel = new nnsExcelControler())
+            {
+                excel.NewOpen();
+                excel.Write(1, 1, "端末名：PC01");
+                excel.SetSheetMei("{0}の設定", "PC01");
+                Assert.Equal("端末名：PC01", excel.GetCellText(1, 1));
+                Assert.Equal("PC01の設定", ((Excel.Worksheet)excel.ActiveWorkBook.Sheets[1]).Name);
+            }
+        }
+
+        [Fact]
+        public void ExcelControllerTakesAWorkbookAssignedToIt()
+        {
+            using (var first = new nnsExcelControler())
+            using (var second = new nnsExcelControler())
+            {
+                first.NewOpen();
+                second.NewOpen();
+                // A workbook of another Excel instance, so no key of first's own Workbooks.
+                first.ActiveWorkBook = second.ActiveWorkBook;
+                Assert.Same(second.ActiveWorkBook, first.ActiveWorkBook);
+            }
+        }
+
+        [Fact]
+        public void ExcelControllerDeletesSheet1OfTheBookItIsGiven()
+        {
+            using (var excel = new nnsExcelControler())
+            {
+                excel.NewOpen(); // book 1: Sheet1
+                excel.WorkBooks.Add(string.Empty);
+                ((Excel.Worksheet)excel.WorkBooks[2].Sheets[1]).Name = "設定";
+                excel.CopySheet(1, 1, 2, true); // book 2: 設定, Sheet1
+                excel.DeleteSheet_Default(2);
+                Assert.Equal(1, excel.WorkBooks[2].Sheets.Count);
+                Assert.Equal("設定", ((Excel.Worksheet)excel.WorkBooks[2].Sheets[1]).Name);
+                Assert.Equal("Sheet1", ((Excel.Worksheet)excel.WorkBooks[1].Sheets[1]).Name);
             }
         }
     }
