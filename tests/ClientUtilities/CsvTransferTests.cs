@@ -306,5 +306,22 @@ namespace Tests.ClientUtilities
             Assert.Equal(new[] { "301|1" }, Sql.Rows("SELECT KYOGISYANO, KYOGINO FROM TBL_SANKAKYOGI WHERE TAIKAINO = 9803"));
             Assert.Equal(new[] { "301" }, Sql.Rows("SELECT KYOGISYANO FROM TBL_KYOGISYA_EXTE WHERE TAIKAINO = 9803"));
         }
+
+        [Fact]
+        public void Import_OfARefusedTeamLine_KeepsTheTeamsMembers()
+        {
+            // team 201 of the source meet has members 101 and 102; the line names affiliation 9, which the meet lacks
+            const string header = "チームNO,チーム名,チーム名カナ,チーム名略称,チーム名正式名称,所属コード,ID,競技者NO,競技者名,参加競技-競技コード,参加競技-オープン参加FLG,参加競技-記録FLG,参加競技-自己記録";
+            const string line = "201,東京A,トウキョウエー,東京A,東京陸協A,9,1,101,山田太郎,2,0,2,45.120";
+            string path = Path.Combine(folder, "teams.csv");
+            foreach (string[] lines in new[] { new[] { header + ",チーム名英字,国籍", line + ",Tokyo A,JPN" } })
+            {
+                File.WriteAllLines(path, lines, ShiftJis);
+
+                Assert.Equal(new[] { "チーム情報： 2行目の「所属コード」は未登録のコード値が使用されています。" },
+                    CSVDataAccess.Input(new ContextData(DataKind.Team, Source, path)));
+                Assert.Equal(new[] { "201|1|101", "201|2|102" }, Sql.Rows("SELECT TEAMNO, ID, KYOGISYANO FROM TBL_TEAM WHERE TAIKAINO = 9801 ORDER BY ID"));
+            }
+        }
     }
 }

@@ -167,16 +167,6 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 						}
 						else
 						{
-							// This deletes the team's existing membership rows before the
-							// affiliation and event checks run. A row that later fails a check has
-							// still cleared its old members. int.Parse throws on a non-numeric or
-							// empty チームNO, and nothing here catches it, so such a row ends the
-							// whole import.
-							DataAccessClient.Evaluate(new SQL_DEL0205(new SQL_DEL0205Parameters
-							{
-								TEAMNO = int.Parse(cellValues["チームNO"]),
-								TAIKAINO = mskTaikaiNo
-							}));
 							if (!IsNumeric(cellValues["所属コード"].ToString(), blnIsEmptyTrue: true))
 							{
 								CSVDataAccess.ReportNotice("{0}： {1}行目の「所属コード」は半角数字を指定してください。", new object[2]
@@ -265,6 +255,16 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 										continue;
 									}
 								}
+								// The team's existing membership rows are deleted only once the
+								// row has passed every check; the writes below re-insert the
+								// members of its accepted rows. int.Parse throws on a non-numeric
+								// or empty チームNO, and nothing here catches it, so such a row
+								// ends the whole import.
+								DataAccessClient.Evaluate(new SQL_DEL0205(new SQL_DEL0205Parameters
+								{
+									TEAMNO = int.Parse(cellValues["チームNO"]),
+									TAIKAINO = mskTaikaiNo
+								}));
 								// Rows accumulate in the map, keyed by line, so that the writes
 								// below run per team rather than per CSV row.
 								definitions.AddTeamDefinition(cellValues, lineNumber);
