@@ -314,7 +314,8 @@ namespace Tests.ClientUtilities
             const string header = "チームNO,チーム名,チーム名カナ,チーム名略称,チーム名正式名称,所属コード,ID,競技者NO,競技者名,参加競技-競技コード,参加競技-オープン参加FLG,参加競技-記録FLG,参加競技-自己記録";
             const string line = "201,東京A,トウキョウエー,東京A,東京陸協A,9,1,101,山田太郎,2,0,2,45.120";
             string path = Path.Combine(folder, "teams.csv");
-            foreach (string[] lines in new[] { new[] { header + ",チーム名英字,国籍", line + ",Tokyo A,JPN" } })
+            // the English format, then the old one
+            foreach (string[] lines in new[] { new[] { header + ",チーム名英字,国籍", line + ",Tokyo A,JPN" }, new[] { header, line } })
             {
                 File.WriteAllLines(path, lines, ShiftJis);
 

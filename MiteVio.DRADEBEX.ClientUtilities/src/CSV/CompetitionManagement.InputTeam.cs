@@ -515,11 +515,6 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 					}
 					else
 					{
-						DataAccessClient.Evaluate(new SQL_DEL0205(new SQL_DEL0205Parameters
-						{
-							TEAMNO = int.Parse(cellValues["チームNO"]),
-							TAIKAINO = mskTaikaiNo
-						}));
 						if (!IsNumeric(cellValues["所属コード"].ToString(), blnIsEmptyTrue: true))
 						{
 							CSVDataAccess.ReportNotice("{0}： {1}行目の「所属コード」は半角数字を指定してください。", new object[2]
@@ -604,6 +599,13 @@ namespace MiteVio.DRADEBEX.ClientUtilities.CSV
 								continue;
 							}
 						}
+						// As in the English branch, the team's membership rows are deleted only
+						// for a row that has passed every check.
+						DataAccessClient.Evaluate(new SQL_DEL0205(new SQL_DEL0205Parameters
+						{
+							TEAMNO = int.Parse(cellValues["チームNO"]),
+							TAIKAINO = mskTaikaiNo
+						}));
 						definitions.AddTeamDefinition(cellValues, lineNumber);
 					}
 				}
