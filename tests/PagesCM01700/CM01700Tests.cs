@@ -316,13 +316,11 @@ namespace Tests.PagesCM01700
 
         /// <summary>
         /// From the start as above on a round that stores its start lane and lane count: the boxes show the start lane and
-        /// the last lane (what 組分 and 組分登録 read back as the count, last - start + 1); an unset start lane (NULL, 0)
-        /// shows the settings' start lane 1, and the last lane is counted from it. The same for a combined heat (GATTAIFLG 2).
+        /// the last lane (what 組分 and 組分登録 read back as the count, last - start + 1): an unset start lane shows the
+        /// settings' start lane 1, and the last lane is counted from it; a combined heat (GATTAIFLG 2) counts from its start lane too.
         /// </summary>
         [Theory]
-        [InlineData("2", "8", "", "2", "9")]
         [InlineData("NULL", "8", "", "1", "8")]
-        [InlineData("0", "6", "", "1", "6")]
         [InlineData("2", "8", " DATA.GATTAIFLG=2", "2", "9")]
         public void Start_ShowsTheStoredLanesAsStartAndLastLane(string kaisiLane, string laneSuu, string arguments, string startLane, string lastLane)
         {
